@@ -1,0 +1,42 @@
+using UnityEngine;
+using System.IO;
+using System;
+
+namespace NetSocket.Request
+{
+    [MessagePortalAttribute((ushort)60079)]
+    public class c2s_get_meri_info : Protocol_base
+    {
+        public const ushort t_msg_type = 60079;
+
+        public c2s_get_meri_info() : base()
+        {
+            this.msg_type_ = 60079;
+        }
+
+        public override byte[] writebyte()
+        {
+            base.writebyte();
+            // No fields are written; the code byte 79 alone identifies this request.
+            BitsArray bits = new BitsArray();
+            MemoryStream mst = new MemoryStream();
+            Byte[] b = BitConverter.GetBytes(t_msg_type - 60000);
+            mst.Write(b, 0, 1);
+            mst.Write(bits.byte_ary, 0, (int)bits.get_byte_size());
+            b = mst.ToArray();
+            this.ms.WriteBytes((ushort)(Protocol_base.make_rpc_pkg_header((uint)(b.Length + 2), 0)));
+            this.ms.WriteBytes(b);
+            return this.ms.OutByte();
+        }
+
+        /// <summary>
+        /// readbyte adds nothing to the base read and returns this instance.
+        /// </summary>
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            base.readbyte(buff);
+            return this;
+        }
+
+    }
+}

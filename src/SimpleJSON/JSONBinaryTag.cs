@@ -1,0 +1,19 @@
+/*
+ * Binary tags start at 1, so a zero default matches no tag.
+ */
+using System;
+using UnityEngine;
+
+namespace SimpleJSON
+{
+	public enum JSONBinaryTag
+	{
+		Array = 1,
+		Class = 2,
+		Value = 3,
+		IntValue = 4,
+		DoubleValue = 5,
+		BoolValue = 6,
+		FloatValue = 7,
+	}
+}

@@ -1,0 +1,93 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Two-state slider. play() animates the value toward 0 to lock or toward 1 to unlock, then flips
+/// the state and swaps the label.
+/// </summary>
+public class sliderControl : MonoBehaviour
+{
+    public UISprite thumb;
+    public UISlider Slider;
+    public float spacetime;
+    private bool _isSlide;
+    private bool isplay;
+    public UILabel txt;
+    #region mono
+    void Start()
+    {
+    }
+    public void play()
+    {
+        isplay = true;
+    }
+    public bool GetSlider()
+    {
+        return _isSlide;
+    }
+	void Update () {
+        if (isplay)
+        {
+            changge();
+        }
+	}
+    /// <summary>
+    /// Starts unlocked at 0.2 value per second; Unity serialization may replace spacetime with the
+    /// inspector value.
+    /// </summary>
+    public sliderControl()
+    {
+        spacetime = 0.2f;
+        _isSlide = true;
+    }
+    #endregion
+    private void changge()
+    {
+        if (_isSlide)
+        {
+            if (isplay)
+            {
+                thumb.spriteName = "锁定";
+                // The step uses fixedDeltaTime although it runs in Update, so speed depends on the
+                // frame rate: at the default 0.02 the bar moves 0.004 per frame.
+                Slider.value -= spacetime * Time.fixedDeltaTime;
+                if (Slider.value <= 0)
+                {
+                    isplay = false;
+                    _isSlide = false;
+                    txt.color = new Color(218/255.0f, 240/255.0f, 255/255.0f);
+                    txt.effectColor = new Color(0, 52/255.0f, 128/255.0f);
+                    txt.text = SystemManager.database.GetLanguagePark("newpanel", "lock");
+                }
+            }
+        }
+        else
+        {
+            if (isplay)
+            {
+                thumb.spriteName = "滑动";
+                Slider.value += spacetime * Time.fixedDeltaTime;
+                if (Slider.value >= 1)
+                {
+                    isplay = false;
+                    _isSlide = true;
+                    txt.color =
+                        new Color(255 / 255.0f, 255 / 255.0f, 255 / 255.0f);
+                    txt.effectColor = new Color(129 / 255.0f, 60 / 255.0f, 0);
+                    txt.text = SystemManager.database.GetLanguagePark("newpanel", "slide");
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// Puts the slider back in the unlocked state at full value without animating. isplay is not
+    /// cleared.
+    /// </summary>
+    public void RestSlide()
+    {
+        _isSlide = true;
+        thumb.spriteName = "滑动";
+        Slider.value = 1;
+        txt.text = SystemManager.database.GetLanguagePark("newpanel", "slide");
+    }
+}
