@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Two-state slider. play() animates the value toward 0 to lock or toward 1 to unlock, then flips

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Cross;
 using UnityEngine;
-using UnityEngine.UI;
 using NetSocket.Request;
 using XLua;
 

@@ -1,0 +1,54 @@
+// Stand-in for the Unity engine: PlayerPrefs, kept in a file under persistentDataPath.
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text.Json;
+
+namespace UnityEngine
+{
+    public static class PlayerPrefs
+    {
+        static Dictionary<string, string> values;
+        static string loadedFrom;
+
+        static string FilePath { get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.json"); } }
+
+        static Dictionary<string, string> Values
+        {
+            get
+            {
+                if (values == null || loadedFrom != FilePath)
+                {
+                    loadedFrom = FilePath;
+                    values = File.Exists(FilePath)
+                        ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(FilePath))
+                        : new Dictionary<string, string>();
+                }
+                return values;
+            }
+        }
+
+        static void Set(string key, string value) { Values[key] = value; Save(); }
+        public static void Save() { File.WriteAllText(FilePath, JsonSerializer.Serialize(Values)); }
+
+        public static bool HasKey(string key) { return Values.ContainsKey(key); }
+        public static void DeleteKey(string key) { Values.Remove(key); Save(); }
+        public static void DeleteAll() { Values.Clear(); Save(); }
+
+        public static void SetString(string key, string value) { Set(key, value); }
+        public static string GetString(string key) { return GetString(key, ""); }
+        public static string GetString(string key, string defaultValue) { return Values.TryGetValue(key, out string v) ? v : defaultValue; }
+        public static void SetInt(string key, int value) { Set(key, value.ToString(CultureInfo.InvariantCulture)); }
+        public static int GetInt(string key) { return GetInt(key, 0); }
+        public static int GetInt(string key, int defaultValue)
+        {
+            return Values.TryGetValue(key, out string v) && int.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : defaultValue;
+        }
+        public static void SetFloat(string key, float value) { Set(key, value.ToString(CultureInfo.InvariantCulture)); }
+        public static float GetFloat(string key) { return GetFloat(key, 0f); }
+        public static float GetFloat(string key, float defaultValue)
+        {
+            return Values.TryGetValue(key, out string v) && float.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : defaultValue;
+        }
+    }
+}

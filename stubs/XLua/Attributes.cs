@@ -1,0 +1,17 @@
+// Stand-in for xLua: the attributes the game's classes carry for the hot-fix code generator.
+using System;
+
+namespace XLua
+{
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface)]
+    public class HotfixAttribute : Attribute
+    {
+        public HotfixAttribute() { }
+    }
+
+    [AttributeUsage(AttributeTargets.Delegate)]
+    public class HotfixDelegateAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.All)]
+    public class LuaCallCSharpAttribute : Attribute { }
+}
