@@ -83,11 +83,12 @@ namespace UnityEngine
                 && (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null);
         }
 
-        static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
+        /// <summary>Copies the serialized fields of a script, and every field of an engine component (a collider, a renderer).</summary>
+        static void CopyFields(object from, object to, Dictionary<Object, Object> map)
         {
-            for (Type t = from.GetType(); t != null && t.Assembly != typeof(Component).Assembly; t = t.BaseType)
+            for (Type t = from.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(Flags))
-                    if (Serialized(f)) f.SetValue(to, Remap(f.GetValue(from), map));
+                    if (t.Assembly == typeof(Component).Assembly ? !f.IsStatic && !f.IsInitOnly : Serialized(f)) f.SetValue(to, Remap(f.GetValue(from), map));
         }
 
         static object Remap(object value, Dictionary<Object, Object> map)
@@ -103,6 +104,13 @@ namespace UnityEngine
             {
                 var copy = (IList)Activator.CreateInstance(value.GetType());
                 foreach (object x in list) copy.Add(Remap(x, map));
+                return copy;
+            }
+            if (value != null && !(value is string) && value.GetType().IsClass && value.GetType().IsSerializable && !value.GetType().FullName.StartsWith("System."))
+            {
+                // A serializable class (an EventDelegate) is copied, its object references remapped, as the engine does.
+                object copy = Activator.CreateInstance(value.GetType(), true);
+                CopyFields(value, copy, map);
                 return copy;
             }
             return value;
