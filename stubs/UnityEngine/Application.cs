@@ -19,6 +19,10 @@ namespace UnityEngine
         public static string version { get { return "1.0"; } }
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
+        /// <summary>Scenes are events here (see SceneManager), so any scene can be loaded.</summary>
+        public static bool CanStreamedLevelBeLoaded(string levelName) { return true; }
+        /// <summary>Nothing is drawn, so there is no screen to save.</summary>
+        public static void CaptureScreenshot(string filename) { }
 
         /// <summary>The built game's folder holds the data (Resources, StreamingAssets).</summary>
         public static string dataPath { get { return AppContext.BaseDirectory.TrimEnd('/', '\\'); } }

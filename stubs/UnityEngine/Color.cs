@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Color and Rect.
+// Stand-in for the Unity engine: Color, Color32 and Rect.
 namespace UnityEngine
 {
     public struct Color
@@ -28,6 +28,8 @@ namespace UnityEngine
         public override int GetHashCode() { return r.GetHashCode() ^ g.GetHashCode() ^ b.GetHashCode() ^ a.GetHashCode(); }
         public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
     }
+
+    public struct Color32 { }
 
     public struct Rect
     {

@@ -40,6 +40,7 @@ namespace UnityEngine
         {
             if (!IsNull(obj)) EngineLoop.ScheduleDestroy(obj, t);
         }
+        public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
         public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
         {

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Vector3 and Vector2.
+// Stand-in for the Unity engine: Vector3, Vector2 and Vector4.
 using System;
 
 namespace UnityEngine
@@ -75,4 +75,6 @@ namespace UnityEngine
         public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
         public static float Distance(Vector2 a, Vector2 b) { return (a - b).magnitude; }
     }
+
+    public struct Vector4 { }
 }
