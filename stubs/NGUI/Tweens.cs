@@ -10,6 +10,7 @@ public abstract class UITweener : MonoBehaviour
     public Style style = Style.Once;
     public float delay;
     public float duration = 1f;
+    public int tweenGroup;
     public bool ignoreTimeScale = true;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
@@ -56,6 +57,7 @@ public abstract class UITweener : MonoBehaviour
     protected abstract void OnUpdate(float factor, bool isFinished);
 
     public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
+    public void SetOnFinished(EventDelegate del) { onFinished.Clear(); onFinished.Add(del); }
     public void PlayForward() { Play(true); }
     public void PlayReverse() { Play(false); }
     public void Play(bool forward)

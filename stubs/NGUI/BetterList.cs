@@ -1,0 +1,23 @@
+// Stand-in for NGUI: BetterList, a growing array whose buffer and size are open to its users.
+public class BetterList<T>
+{
+    public T[] buffer = new T[8];
+    public int size;
+
+    public T this[int i] { get { return buffer[i]; } set { buffer[i] = value; } }
+
+    public void Add(T item)
+    {
+        if (size == buffer.Length) System.Array.Resize(ref buffer, size * 2);
+        buffer[size++] = item;
+    }
+
+    public bool Remove(T item)
+    {
+        int i = System.Array.IndexOf(buffer, item, 0, size);
+        if (i < 0) return false;
+        System.Array.Copy(buffer, i + 1, buffer, i, --size - i);
+        buffer[size] = default(T);
+        return true;
+    }
+}
