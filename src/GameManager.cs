@@ -13,5 +13,8 @@ public class GameManager : MonoBehaviour
         Instance = this;
         DontDestroyOnLoad(gameObject);
         gameObject.AddComponent<SystemManager>();
+        var ui = new GameObject("UI Root");
+        ui.transform.parent = transform;
+        ui.AddComponent<GUIManager>();
     }
 }
