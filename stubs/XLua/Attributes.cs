@@ -1,4 +1,4 @@
-// Stand-in for xLua: the attributes the game's classes carry for the hot-fix code generator.
+// Stand-in for xLua: the attributes the game's classes and generated wrappers carry for xLua's code generator.
 using System;
 
 namespace XLua
@@ -14,4 +14,10 @@ namespace XLua
 
     [AttributeUsage(AttributeTargets.All)]
     public class LuaCallCSharpAttribute : Attribute { }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public class MonoPInvokeCallbackAttribute : Attribute
+    {
+        public MonoPInvokeCallbackAttribute(Type type) { }
+    }
 }
