@@ -246,8 +246,8 @@ namespace NetSocket
                                 _vmis_append.goal = new goal();
                                 if((buff.read_bits_available() > 1) && buff.read_bool())
                                 {
-                                    _vmis_append.awd.id = buff.read_uint(2);
-                                    _vmis_append.awd.qual = buff.read_uint(3);
+                                    _vmis_append.goal.id = buff.read_uint(2);
+                                    _vmis_append.goal.qual = buff.read_uint(3);
                                 }
                                 mis_append.Add(_vmis_append);
                             }

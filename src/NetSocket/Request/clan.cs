@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 
-using NetSocket.Response;
 using Cross;
 
 namespace NetSocket.Request

@@ -140,7 +140,7 @@ namespace NetSocket.Request
 							if((buff.read_bits_available() >= 3))
 							{
 								obj1.stn = new List<StoneInfo>();
-								for(var _loop_size = 0; _loop_size < buff.read_uint(3); _loop_size++)
+								for(uint _loop_size = 0, _loop_cnt = buff.read_uint(3); _loop_size < _loop_cnt; _loop_size++)
 								{
 									StoneInfo obj2 = new StoneInfo();
 									obj2.id = (uint)buff.read_uint(32);
@@ -212,7 +212,7 @@ namespace NetSocket.Request
 							if((buff.read_bits_available() > 1) && buff.read_bool())
 							{
 								obj1.btatt = new List<Btatt>();
-								for(var _loop_size = 0; _loop_size < buff.read_uint(3); _loop_size++)
+								for(uint _loop_size = 0, _loop_cnt = buff.read_uint(3); _loop_size < _loop_cnt; _loop_size++)
 								{
 									Btatt obj2 = new Btatt();
 									// Bonus ids and levels are read with read_int, unlike the
@@ -225,7 +225,7 @@ namespace NetSocket.Request
 							if((buff.read_bits_available() > 1) && buff.read_bool())
 							{
 								obj1.tmpbtatt = new List<Btatt>();
-								for(var _loop_size = 0; _loop_size < buff.read_uint(3); _loop_size++)
+								for(uint _loop_size = 0, _loop_cnt = buff.read_uint(3); _loop_size < _loop_cnt; _loop_size++)
 								{
 									Btatt obj2 = new Btatt();
 									// Each tmpbtatt entry starts with a 3-bit idx that btatt
