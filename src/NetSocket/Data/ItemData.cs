@@ -1,5 +1,6 @@
 /*
- * Items and equipment as the item, bag, trade and merge messages carry them.
+ * Items and equipment as the item, bag, trade and merge messages carry them. An equipment entry
+ * is an item with more to it, and an item is a bag entry with more to it.
  */
 using System.Collections.Generic;
 using Cross;
@@ -15,25 +16,9 @@ public class BaseItemInfo
 
 public class ItemInfo : BaseItemInfo
 {
-    public int aw_sk;
-    public int aw_sk_lvl;
-    public int grdlvl;
-    public int fpe_lvl;
-    public int fpe_exp;
-    public int suit_lvl;
-    public int gs_lvl;
-    public int gs_exp;
-    public int gs_achive;
-    public int gs_lock;
-    public List<Btatt> btatt;
-    public List<Btatt> tmpbtatt;
-    public uint dura;
-    public Wh wh;
-    public uint bcnt;
-    public uint kcnt;
-    public bool brk;
     public uint flvl;
     public int flvl_exp;
+    public int fpe_exp;
     public uint fpt;
     public uint fp;
     public int exatt;
@@ -42,15 +27,31 @@ public class ItemInfo : BaseItemInfo
     public uint veriex_cnt;
     public AdditionAttInfo addition_att;
     public uint fh;
+    public uint dura;
+    public Wh wh;
+    public uint bcnt;
+    public uint kcnt;
+    public bool brk;
     public int aw;
+    public int aw_sk;
+    public int aw_sk_lvl;
+    public int grdlvl;
+    public int fpe_lvl;
+    public int suit_lvl;
+    public int gs_lvl;
+    public int gs_exp;
+    public int gs_achive;
+    public int gs_lock;
+    public List<Btatt> btatt;
+    public List<Btatt> tmpbtatt;
 }
 
 public class EquipInfo : ItemInfo
 {
-    public uint t_lvl;
-    public uint avatar_expire;
-    public uint avatar_id;
     public bool exatt_show;
+    public uint t_lvl;
+    public uint avatar_id;
+    public uint avatar_expire;
 }
 
 public class StoneInfo
