@@ -32,6 +32,7 @@ public class UILabel : UIWidget
     [SerializeField] string mText = "";
     public Color effectColor = Color.black;
     public int fontSize = 16;
+    public bool autoResizeBoxCollider;
 
     public string text { get { return mText; } set { mText = value ?? ""; } }
 }

@@ -19,6 +19,13 @@ namespace UnityEngine
         internal static readonly Stopwatch clock = Stopwatch.StartNew();
         internal static string pendingScene;
 
+        /// <summary>
+        /// Serialized values that the player's command line sets (--set Type.field=value, e.g.
+        /// UpdateManager.assetIp=127.0.0.1:8000): each component of that type takes them as it
+        /// joins the scene, before Awake, over what its view holds. A value is JSON, else a string.
+        /// </summary>
+        public static readonly Dictionary<string, string> settings = new Dictionary<string, string>();
+
         class InvokeEntry { public MonoBehaviour target; public string method; public float due; public float repeat; }
 
         internal static void AddRoot(GameObject go) { if (!roots.Contains(go)) roots.Add(go); }
@@ -33,6 +40,7 @@ namespace UnityEngine
         internal static void Register(MonoBehaviour mb)
         {
             behaviours.Add(mb);
+            Prefabs.ApplySettings(mb, settings);
             if (mb.gameObject.activeInHierarchy) Lifecycle.Activate(mb);
         }
 

@@ -90,6 +90,21 @@ namespace UnityEngine
                     if (Serialized(f)) f.SetValue(to, Remap(f.GetValue(from), map));
         }
 
+        internal static void ApplySettings(Component c, Dictionary<string, string> settings)
+        {
+            foreach (var kv in settings)
+            {
+                int dot = kv.Key.LastIndexOf('.');
+                if (kv.Key.Substring(0, dot) != c.GetType().Name) continue;
+                FieldInfo f = c.GetType().GetField(kv.Key.Substring(dot + 1), Flags & ~BindingFlags.DeclaredOnly)
+                    ?? throw new InvalidOperationException("No field for the setting " + kv.Key);
+                JsonElement value;
+                try { value = JsonDocument.Parse(kv.Value).RootElement.Clone(); }
+                catch (JsonException) { value = JsonSerializer.SerializeToElement(kv.Value); }
+                f.SetValue(c, Convert(value, f.FieldType, c.gameObject));
+            }
+        }
+
         static object Remap(object value, Dictionary<Object, Object> map)
         {
             if (value is Object o) return map.TryGetValue(o, out Object n) ? n : value;

@@ -13,6 +13,7 @@ namespace UnityEngine
         public TextAsset(byte[] data) { this.data = data; }
         public string text { get { return System.Text.Encoding.UTF8.GetString(data); } }
         public byte[] bytes { get { return data; } }
+        public override string ToString() { return text; }
     }
 
     public static class Resources
