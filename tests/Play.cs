@@ -7,10 +7,12 @@ using Xunit;
 /// <summary>Starts the game as stubs/Player does, on a fresh engine with its own data folder.</summary>
 static class Play
 {
-    public static GameObject Start()
+    /// <summary>The launcher asks the update server at updateServer (by default none answers).</summary>
+    public static GameObject Start(string updateServer = "127.0.0.1:1", string dataPath = null)
     {
         EngineLoop.Reset();
-        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Path.GetRandomFileName());
+        EngineLoop.settings["UpdateManager.assetIp"] = updateServer;
+        Application.persistentDataPath = dataPath ?? Path.Combine(Path.GetTempPath(), "game-tests", Path.GetRandomFileName());
         var root = new GameObject("GameManager");
         root.AddComponent<GameManager>();
         EngineLoop.Frame(0f);
