@@ -1,5 +1,5 @@
-// Stand-in for NGUI: UICamera, which sends touches to objects as messages. Nothing is touched here;
-// a click arrives as Notify(go, "OnClick", null), a press as Notify(go, "OnPress", true).
+// Stand-in for NGUI: UICamera, which sends input events to the object under the pointer; here
+// Notify sends them as the player's touch would (nothing is drawn, so nothing is hit-tested).
 using UnityEngine;
 
 public class UICamera : MonoBehaviour
