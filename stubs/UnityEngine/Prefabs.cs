@@ -121,10 +121,12 @@ namespace UnityEngine
                 foreach (object x in list) copy.Add(Remap(x, map));
                 return copy;
             }
-            if (value != null && !(value is string) && value.GetType().IsClass && value.GetType().IsSerializable && !value.GetType().FullName.StartsWith("System."))
+            Type type = value?.GetType();
+            if (type != null && type.IsClass && type.IsSerializable && !(value is Delegate) && !type.FullName.StartsWith("System."))
             {
                 // A serializable class (an EventDelegate) is copied, its object references remapped, as the engine does.
-                object copy = Activator.CreateInstance(value.GetType(), true);
+                object copy = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                    ? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
                 CopyFields(value, copy, map);
                 return copy;
             }
