@@ -8,16 +8,19 @@ using UnityEngine;
 public class GameManager : MonoBehaviour
 {
     public static GameManager Instance;
+    public static Audio.AudioManager audioManager;
 
     void Awake()
     {
         Instance = this;
         DontDestroyOnLoad(gameObject);
         gameObject.AddComponent<SystemManager>();
+        audioManager = gameObject.AddComponent<Audio.AudioManager>();
         new GameObject("PlatformSdkManager").AddComponent<PlatformSdkManager>();
         var ui = new GameObject("UI Root");
         ui.transform.parent = transform;
         ui.AddComponent<GUIManager>();
+        ui.AddComponent<UIToolTipManager>();
         Instantiate(Resources.Load<GameObject>("GUI/UpdateManager")).name = "UpdateManager";
     }
 

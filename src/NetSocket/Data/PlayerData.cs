@@ -130,6 +130,7 @@ public class msg_state_par
     public int start_tm;
     public int end_tm;
     public uint id;
+    public bool bless;
 }
 
 public class msg_showinfo
