@@ -205,7 +205,7 @@ public partial class MsgManager : MonoBehaviour
     {
         // When cib is set, it runs instead of the reconnect.
         if (cib != null) { cib(); return; }
-        NetworkManager.instance.RemaxConnect();
+        NetworkManager.ClientHandle.RemaxConnect();
     }
 
     /// <summary>
@@ -215,7 +215,7 @@ public partial class MsgManager : MonoBehaviour
     private static void cii()
     {
         if (cic != null) { cic(); return; }
-        NetworkManager.instance.RemaxConnect();
+        NetworkManager.ClientHandle.RemaxConnect();
     }
 
     /// <summary>

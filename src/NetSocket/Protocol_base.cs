@@ -34,6 +34,21 @@ namespace NetSocket.Request
             return (type << 14) | len;
         }
 
+        /// <summary>
+        /// A whole packet as it goes on the wire, in either direction: the header, the code byte
+        /// (the message id less 60000 for a request, less 50000 for a reply) and the bits.
+        /// </summary>
+        public static byte[] make_pkg(uint msg_type, BitsArray bits)
+        {
+            byte[] body = new byte[bits.get_byte_size() + 1];
+            body[0] = (byte)(msg_type % 10000);
+            System.Array.Copy(bits.byte_ary, 0, body, 1, body.Length - 1);
+            MsgStream pkg = new MsgStream();
+            pkg.WriteBytes((ushort)make_rpc_pkg_header((uint)body.Length + 2, (uint)ProtocolRequstCode.ECLIENT_REQST));
+            pkg.WriteBytes(body);
+            return pkg.OutByte();
+        }
+
         /// <summary>Starts an empty packet; the message's own override writes into ms after this.</summary>
         public virtual byte[] writebyte()
         {
