@@ -1,0 +1,105 @@
+/*
+ * Skills and items: forging and stones, skill learning and levels, the market's goods and item
+ * changes. A reply to a request has the request's id less 10000; the others take free codes.
+ * Fields are those the game's code reads; a reply it only listens for carries none here.
+ */
+namespace NetSocket.Request
+{
+    [MessagePortal(50072)]
+    public class s2c_eqp_forge_res : Protocol_base
+    {
+        public const ushort t_msg_type = 50072;
+        public s2c_eqp_forge_res() { msg_type_ = t_msg_type; }
+    }
+
+    [MessagePortal(50073)]
+    public class s2c_embed_stone_res : Protocol_base
+    {
+        public const ushort t_msg_type = 50073;
+        public s2c_embed_stone_res() { msg_type_ = t_msg_type; }
+    }
+
+    [MessagePortal(50074)]
+    public class s2c_remove_stone_res : Protocol_base
+    {
+        public const ushort t_msg_type = 50074;
+        public s2c_remove_stone_res() { msg_type_ = t_msg_type; }
+    }
+
+    [MessagePortal(50085)]
+    public class s2c_get_skill_info_res : Protocol_base
+    {
+        public const ushort t_msg_type = 50085;
+        public s2c_get_skill_info_res() { msg_type_ = t_msg_type; }
+    }
+
+    /// <summary>A skill book went up: its 12-bit bkid (as c2s_skexp_up) and 16-bit level.</summary>
+    [MessagePortal(50087)]
+    public class s2c_skillup_res : Protocol_base
+    {
+        public const ushort t_msg_type = 50087;
+        public uint bkid;
+        public uint bk_lvl;
+        public s2c_skillup_res() { msg_type_ = t_msg_type; }
+
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            bkid = buff.read_uint(12);
+            bk_lvl = buff.read_uint(16);
+            return this;
+        }
+    }
+
+    /// <summary>
+    /// A skill learned: its book as s2c_skillup_res, then the 16-bit skid and sklvl (as the skill
+    /// lists of s2c_query_ply_info_res), 16-bit spt and the 12-bit edu_id.
+    /// </summary>
+    [MessagePortal(50088)]
+    public class s2c_skill_learn : Protocol_base
+    {
+        public const ushort t_msg_type = 50088;
+        public uint bkid;
+        public uint bk_lvl;
+        public uint skid;
+        public uint sklvl;
+        public uint spt;
+        public uint edu_id;
+        public s2c_skill_learn() { msg_type_ = t_msg_type; }
+
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            bkid = buff.read_uint(12);
+            bk_lvl = buff.read_uint(16);
+            skid = buff.read_uint(16);
+            sklvl = buff.read_uint(16);
+            spt = buff.read_uint(16);
+            edu_id = buff.read_uint(12);
+            return this;
+        }
+    }
+
+    [MessagePortal(50090)]
+    public class s2c_skexp_up_res : Protocol_base
+    {
+        public const ushort t_msg_type = 50090;
+        public s2c_skexp_up_res() { msg_type_ = t_msg_type; }
+    }
+
+    /// <summary>
+    /// The market's goods (c2s_get_dbmkt_itm). pad_shop reads itms and ybmkt, lists of the shop's
+    /// own data (ShopItmsInfo, ybmktC); they come with the shop.
+    /// </summary>
+    [MessagePortal(50094)]
+    public class s2c_get_dbmkt_itm_res : Protocol_base
+    {
+        public const ushort t_msg_type = 50094;
+        public s2c_get_dbmkt_itm_res() { msg_type_ = t_msg_type; }
+    }
+
+    [MessagePortal(50097)]
+    public class s2c_item_change : Protocol_base
+    {
+        public const ushort t_msg_type = 50097;
+        public s2c_item_change() { msg_type_ = t_msg_type; }
+    }
+}
