@@ -1,0 +1,185 @@
+// Stand-in for the game server: it listens on 127.0.0.1 at the port given, reads the client's
+// frames (Protocol_base.make_pkg; ciphered by UnitySocket.Crypt when started with a security type
+// and key, as LoginPanel makes the client's) and answers the requests that let the client's login
+// and world entry run: login (c2s_login: an account's characters, one made on its first login),
+// server version (c2s_get_ver: its clocks), world count (c2s_get_world_count) and world entry
+// (c2s_join_world). Replies are written with BitsArray in the layout the client's readbyte reads.
+// Other requests get no answer. Usage: GameServer <port> [<security type> <security key>]
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Cross;
+using NetSocket;
+using NetSocket.Request;
+using UnitySocket;
+
+public class GameServer
+{
+    private readonly TcpListener _listener;
+    private readonly Crypt _crypt;
+    private readonly Dictionary<string, List<CharInfo>> _accounts = new Dictionary<string, List<CharInfo>>();
+    private readonly List<TcpClient> _clients = new List<TcpClient>();
+    private readonly Stopwatch _clock = Stopwatch.StartNew();
+    private uint _next_cid = 1;
+
+    public static void Main(string[] args)
+    {
+        GameServer server = new GameServer(int.Parse(args[0]), args.Length > 2 ? int.Parse(args[1]) : 0, args.Length > 2 ? args[2] : null);
+        server.Start();
+        Console.WriteLine("Game server on 127.0.0.1:" + server.Port + "; Enter stops it.");
+        Console.ReadLine();
+        server.Stop();
+    }
+
+    /// <summary>Port 0 takes a free port (see Port once started).</summary>
+    public GameServer(int port, int securityType = 0, string securityKey = null)
+    {
+        _listener = new TcpListener(IPAddress.Loopback, port);
+        MsgStream key = new MsgStream();
+        key.WriteBytesText(securityKey ?? string.Empty);
+        _crypt = new Crypt();
+        if (!_crypt.Init(securityType, key, key.OutByte()))
+            _crypt = null;
+    }
+
+    public int Port
+    {
+        get { return ((IPEndPoint)_listener.LocalEndpoint).Port; }
+    }
+
+    public void Start()
+    {
+        _listener.Start();
+        new Thread(Accept) { IsBackground = true }.Start();
+    }
+
+    public void Stop()
+    {
+        _listener.Stop();
+        lock (_clients)
+            _clients.ForEach(c => c.Close());
+    }
+
+    private void Accept()
+    {
+        try
+        {
+            while (true)
+            {
+                TcpClient client = _listener.AcceptTcpClient();
+                lock (_clients)
+                    _clients.Add(client);
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
+            }
+        }
+        catch (SocketException) { }
+        catch (ObjectDisposedException) { }
+    }
+
+    private void Serve(TcpClient client)
+    {
+        string account = null;
+        try
+        {
+            NetworkStream stream = client.GetStream();
+            byte[] head = new byte[2];
+            while (true)
+            {
+                stream.ReadExactly(head, 0, 2);
+                byte[] plain = (byte[])head.Clone();
+                if (_crypt != null)
+                    _crypt.Transform(plain, 0, 2);
+                byte[] frame = new byte[(plain[0] | plain[1] << 8) & 0x3FFF];
+                head.CopyTo(frame, 0);
+                stream.ReadExactly(frame, 2, frame.Length - 2);
+                if (_crypt != null)
+                    _crypt.Transform(frame, 0, frame.Length);
+                byte[] body = new byte[frame.Length - 3];
+                Array.Copy(frame, 3, body, 0, body.Length);
+                BitsArray reply = Answer(60000u + frame[2], new BitsArray(body), ref account);
+                if (reply == null)
+                    continue;
+                byte[] pkg = Protocol_base.make_pkg(Reply(frame[2]), reply);
+                if (_crypt != null)
+                    _crypt.Transform(pkg, 0, pkg.Length);
+                stream.Write(pkg, 0, pkg.Length);
+            }
+        }
+        catch (IOException) { }
+        catch (ObjectDisposedException) { }
+        client.Close();
+    }
+
+    /// <summary>The reply's id: its request's less 10000.</summary>
+    private static uint Reply(byte code)
+    {
+        return 50000u + code;
+    }
+
+    /// <summary>The reply's bits for a request, or null for a request it does not answer.</summary>
+    private BitsArray Answer(uint id, BitsArray req, ref string account)
+    {
+        BitsArray bits = new BitsArray();
+        switch (id)
+        {
+            case c2s_login.t_msg_type:
+                account = req.read_str();
+                List<CharInfo> chas;
+                lock (_accounts)
+                {
+                    if (!_accounts.TryGetValue(account, out chas))
+                        _accounts[account] = chas = new List<CharInfo> { new CharInfo { cid = _next_cid++ } };
+                    bits.write_bool(true);
+                    bits.write_uint((uint)chas.Count, 4);
+                    foreach (CharInfo c in chas)
+                    {
+                        bits.write_uint(c.cid, 24);
+                        bits.write_uint(c.last, 32);
+                    }
+                }
+                return bits;
+            case c2s_get_ver.t_msg_type:
+                bits.write_uint((uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), 32);
+                bits.write_uint((uint)_clock.ElapsedMilliseconds, 32);
+                return bits;
+            case c2s_get_world_count.t_msg_type:
+                return bits;
+            case c2s_join_world.t_msg_type:
+                return JoinWorld(req.read_uint(24), account);
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// s2c_join_world_res for one of the account's characters: its head (ids, name, level 1), the
+    /// rest of the fields zero, which reads as empty lists and absent options.
+    /// </summary>
+    private BitsArray JoinWorld(uint cid, string account)
+    {
+        CharInfo cha;
+        lock (_accounts)
+        {
+            if (account == null || (cha = _accounts[account].Find(c => c.cid == cid)) == null)
+                return null;
+            cha.last = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        }
+        BitsArray bits = new BitsArray();
+        // prestige, tcyb_lott, tcyb_lott_cost, room, map_id, iid; then cid, uid (the same number
+        // here) and the seven 32-bit purses.
+        foreach (int width in new[] { 24, 24, 24, 4, 12, 12 })
+            bits.write_uint(0, width);
+        bits.write_uint(cha.cid, 24);
+        bits.write_uint(cha.cid, 32);
+        for (int i = 0; i < 7; i++)
+            bits.write_uint(0, 32);
+        bits.write_str(account);
+        bits.write_uint(1, 10);
+        for (int i = 0; i < 256; i++)
+            bits.write_uint(0, 8);
+        return bits;
+    }
+}
