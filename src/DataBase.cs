@@ -8,6 +8,9 @@ using UnityEngine;
 public class DataBase
 {
     readonly Dictionary<string, Dictionary<string, string>> language = new Dictionary<string, Dictionary<string, string>>();
+    /// <summary>The chat's colour keys and the colour markup each stands for (section "chatcolor").</summary>
+    public Dictionary<string, string> chatColorDict = new Dictionary<string, string>();
+    readonly string[] shieldWords;
 
     public DataBase()
     {
@@ -21,6 +24,16 @@ public class DataBase
             else if (section != null && line.Contains("="))
                 section[line.Substring(0, line.IndexOf('=')).Trim()] = line.Substring(line.IndexOf('=') + 1).Trim().Replace("\\n", "\n");
         }
+        if (language.ContainsKey("chatcolor")) chatColorDict = language["chatcolor"];
+        shieldWords = Resources.Load<TextAsset>("Data/shield").text.Split(new[] { '\n', '\r' }, System.StringSplitOptions.RemoveEmptyEntries);
+    }
+
+    /// <summary>The text with each shielded word (Resources/Data/shield.txt, one a line) starred out.</summary>
+    public string ShieldString(string text)
+    {
+        foreach (string word in shieldWords)
+            text = text.Replace(word, new string('*', word.Length));
+        return text;
     }
 
     /// <summary>The text of key in section, or an empty string when the table has none.</summary>

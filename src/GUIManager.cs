@@ -29,6 +29,9 @@ public class GUIManager : MonoBehaviour
         return panel;
     }
 
+    public static ChatRoom chattingroomPanel { get { return Panel<ChatRoom>("ChatRoom"); } }
+    public static TeamScript Teampanel { get { return Panel<TeamScript>("TeamScript"); } }
+
     static T Panel<T>(string name) where T : Component
     {
         GameObject panel = Instance.GetPanelObj(name);

@@ -1,4 +1,8 @@
 /// <summary>The player's game data, one holder a subsystem (trade, mail, skills, ...).</summary>
 public class GameDataManager
 {
+    public static SystemData systemData = new SystemData();
+    public static TeamData teamData = new TeamData();
+    public static PlayerEnterData playerEnterData = new PlayerEnterData();
+    public static VipInfoData vipInfoData = new VipInfoData();
 }

@@ -1,4 +1,7 @@
 /// <summary>The config tables, one holder a table (svr*Config, clientGeneralConfig).</summary>
 public class LoadConfigManager
 {
+    public static ClientGeneralConfig clientGeneralConfig = new ClientGeneralConfig();
+    public static SvrSkillConfig svrSkillConfig = new SvrSkillConfig();
+    public static SvrLevelConfig svrLevelConfig = new SvrLevelConfig();
 }

@@ -7,4 +7,5 @@ public class RoleInfo
     public uint carr;
     public uint sex;
     public uint camp;
+    public uint carrlvl;
 }

@@ -1,6 +1,66 @@
+using System.Collections.Generic;
+using Cross;
+using NetSocket.Request;
+
 /// <summary>Helpers for the screens' text.</summary>
 public class UIUtility
 {
+    static readonly Dictionary<s2c_chat_msg, Variant> specChatData = new Dictionary<s2c_chat_msg, Variant>();
+
+    /// <summary>The icon texture of a chat channel (ChatType), or null for none.</summary>
+    public static string GetnamebyType(int tp)
+    {
+        switch ((ChatType)tp)
+        {
+            case ChatType.SYS: return "xitong";
+            case ChatType.NORMAL: return "shijie";
+            case ChatType.WHISPER: return "siliao";
+            case ChatType.CAMP: return "shili";
+            case ChatType.TEAM: return "duiwu";
+            case ChatType.GROUP: return "bangpai";
+            case ChatType.SPEC: return "jitong";
+            case ChatType.SCHOOL: return "menpai";
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// A special broadcast's line made from its template ("chat_spec" table, "spec_&lt;spec.tp&gt;",
+    /// the sender's and the target's names in place of %s), kept a message: {"msg": line}; null
+    /// when its kind has no template.
+    /// </summary>
+    public static Variant CacheSpecChatData(s2c_chat_msg msg)
+    {
+        Variant data;
+        if (specChatData.TryGetValue(msg, out data)) return data;
+        string template = SystemManager.database.GetLanguagePark("chat_spec", "spec_" + msg.spec.tp);
+        if (template != string.Empty)
+        {
+            data = new Variant();
+            data["msg"] = DebugTrace.Printf(template, msg.spec.name, msg.spec.tarnm);
+        }
+        specChatData[msg] = data;
+        return data;
+    }
+
+    /// <summary>A special broadcast's line as the server wrote it.</summary>
+    public static string CacheSpecChatText(s2c_chat_msg msg)
+    {
+        return msg.msg;
+    }
+
+    public static string GetHtmlText(string section, string key)
+    {
+        return SystemManager.database.GetLanguagePark(section, key);
+    }
+
+    /// <summary>A bless state's text ("bless" table, by its "desc") with its par in place of %s.</summary>
+    public static string GetBlessDesc(msg_state_par state)
+    {
+        Variant bless = LoadConfigManager.svrSkillConfig.get_bless_data((int)state.id);
+        return DebugTrace.Printf(SystemManager.database.GetLanguagePark("bless", bless["desc"]._str), state.par.ToString());
+    }
+
     public static string Format(string format, params object[] args)
     {
         return string.Format(format, args);

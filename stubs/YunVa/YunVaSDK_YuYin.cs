@@ -9,6 +9,9 @@ public class YunVaSDK_YuYin : MonoBehaviour
     Action onPlayEnd;
     int playFrame;
 
+    /// <summary>The clip playing (its file or url), or null.</summary>
+    public string Playing { get; private set; }
+
     public static YunVaSDK_YuYin Instance
     {
         get
@@ -27,12 +30,14 @@ public class YunVaSDK_YuYin : MonoBehaviour
     public void RecordStartPlayRequest(string filePath, string url, Action onPlayEnd)
     {
         this.onPlayEnd = onPlayEnd;
+        Playing = filePath ?? url;
         playFrame = Time.frameCount;
     }
 
     public void RecordStopPlayRequest()
     {
         onPlayEnd = null;
+        Playing = null;
     }
 
     void Update()
@@ -40,6 +45,7 @@ public class YunVaSDK_YuYin : MonoBehaviour
         if (onPlayEnd == null || Time.frameCount == playFrame) return;
         Action end = onPlayEnd;
         onPlayEnd = null;
+        Playing = null;
         end();
     }
 }

@@ -89,11 +89,37 @@ namespace NetSocket.Request
         public s2c_change_team_leader() { msg_type_ = t_msg_type; }
     }
 
+    /// <summary>
+    /// The published teams: an 8-bit count, then each team's 12-bit tid and ltpid, 8-bit ldiff, the
+    /// leader's 4-bit carr, 2-bit sex and camp and 10-bit level, the 3-bit member count and the
+    /// leader's name.
+    /// </summary>
     [MessagePortal(50131)]
     public class s2c_get_pubed_team_res : Protocol_base
     {
         public const ushort t_msg_type = 50131;
+        public System.Collections.Generic.List<team_info> teams = new System.Collections.Generic.List<team_info>();
         public s2c_get_pubed_team_res() { msg_type_ = t_msg_type; }
+
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            uint count = buff.read_uint(8);
+            for (uint i = 0; i < count; i++)
+            {
+                var team = new team_info();
+                team.tid = buff.read_uint(12);
+                team.ltpid = buff.read_uint(12);
+                team.ldiff = buff.read_uint(8);
+                team.lcarr = buff.read_uint(4);
+                team.lsex = buff.read_uint(2);
+                team.camp = buff.read_uint(2);
+                team.llevel = buff.read_uint(10);
+                team.curcnt = buff.read_uint(3);
+                team.lname = buff.read_str();
+                teams.Add(team);
+            }
+            return this;
+        }
     }
 
     [MessagePortal(50133)]

@@ -1,0 +1,30 @@
+using NetSocket.Request;
+
+/// <summary>
+/// The chat room panel (GUIManager.chattingroomPanel): one ShowChatPrebab line a message (made
+/// from the line's view), and the whisper tab's first-show red mark.
+/// </summary>
+public class ChatRoom : PadBase
+{
+    public UIGrid grid;
+    public ShowChatPrebab line;
+    public bool firstShowWisRed;
+
+    /// <summary>Adds a message's line; the player's own message takes the self layout.</summary>
+    public ShowChatPrebab AddChatMsg(s2c_chat_msg msg)
+    {
+        if (msg.cid == PlayerManager.characterInfo.cid)
+            msg.selfflag = 1;
+        ShowChatPrebab added = Instantiate(line, grid.transform);
+        added.SetDate(msg);
+        grid.repositionNow = true;
+        return added;
+    }
+
+    /// <summary>Stops the voice clip of every line.</summary>
+    public void StopPlaySound()
+    {
+        foreach (ShowChatPrebab chat in grid.GetComponentsInChildren<ShowChatPrebab>(true))
+            chat.StopSound();
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// The tips over the screens: messages, questions, the buff tip and the team finder. A tip is a
+/// view under the UI root (Resources/GUI), made the first time it shows.
+/// </summary>
+public class UIToolTipManager : MonoBehaviour
+{
+    public static UIToolTipManager Instance;
+
+    void Awake()
+    {
+        Instance = this;
+    }
+
+    public void ShowPopTipMessage(string msg, PopTipMsgType type, int delay = 0, bool html = false)
+    {
+        GameObject tip = GUIManager.Instance.GetPanelObj("PopTipMessage");
+        tip.GetComponent<UILabel>().text = msg;
+        tip.SetActive(true);
+    }
+
+    /// <summary>A question: Yes and No close it and run their action (No shows only with showNo).</summary>
+    public void ShowDialogTip(string msg, Action yes, Action no, bool showNo, string yesText, string noText)
+    {
+        GameObject tip = GUIManager.Instance.GetPanelObj("DialogTip");
+        tip.transform.Find("Text").GetComponent<UILabel>().text = msg;
+        SetDialogButton(tip, "Yes", yesText, yes);
+        SetDialogButton(tip, "No", noText, no).SetActive(showNo);
+        tip.SetActive(true);
+    }
+
+    GameObject SetDialogButton(GameObject tip, string name, string text, Action action)
+    {
+        GameObject button = tip.transform.Find(name).gameObject;
+        button.GetComponentInChildren<UILabel>().text = text;
+        UIEventListener.Get(button).onClick = go =>
+        {
+            tip.SetActive(false);
+            if (action != null) action();
+        };
+        return button;
+    }
+
+    public void ShowBuffPad(bool isShow, msg_state_par data, Transform target)
+    {
+        UIToolBuffTip tip = GUIManager.Instance.GetPanelObj("UIToolBuffTip").GetComponent<UIToolBuffTip>();
+        if (isShow)
+            tip.ShowTip(data, target);
+        tip.gameObject.SetActive(isShow);
+    }
+
+    /// <summary>The team finder: the team panel's page of published teams.</summary>
+    public void ShowTeamPanelTip()
+    {
+        GUIManager.Teampanel.ShowPad(true, 2);
+    }
+}
