@@ -34,7 +34,7 @@ public class UIToolTipManager : MonoBehaviour
     GameObject SetDialogButton(GameObject tip, string name, string text, Action action)
     {
         GameObject button = tip.transform.Find(name).gameObject;
-        button.GetComponentInChildren<UILabel>().text = text;
+        button.GetComponentInChildren<UILabel>(true).text = text;
         UIEventListener.Get(button).onClick = go =>
         {
             tip.SetActive(false);
