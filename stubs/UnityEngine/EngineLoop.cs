@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: the player loop. It keeps the scene's objects, runs the
 // MonoBehaviour lifecycle in Unity's order, Invoke timers, coroutines, end-of-frame destruction
-// and scene loads. stubs/Player and the tests drive it frame by frame.
+// and scene loads, with an OnGUI pass each frame. stubs/Player and the tests drive it frame by frame.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -128,6 +128,9 @@ namespace UnityEngine
                 foreach (Coroutine co in mb.coroutines.ToList()) if (!co.atEndOfFrame) co.Resume();
             foreach (MonoBehaviour mb in behaviours.ToList())
                 if (mb.started && mb.isActiveAndEnabled && !mb.destroyed) Lifecycle.Call(mb, "LateUpdate", null);
+            foreach (MonoBehaviour mb in behaviours.ToList())
+                if (mb.started && mb.isActiveAndEnabled && !mb.destroyed) Lifecycle.Call(mb, "OnGUI", null);
+            GUI.EndPass();
             foreach (MonoBehaviour mb in behaviours.ToList())
                 foreach (Coroutine co in mb.coroutines.ToList()) if (co.atEndOfFrame) co.Resume();
             foreach (var kv in pendingDestroy.ToList())
