@@ -8,12 +8,17 @@ using UnityEngine;
 public class GameManager : MonoBehaviour
 {
     public static GameManager Instance;
+    public static ObjectCacheManager objectCacheMgr;
+    public static ParticleManager particle;
 
     void Awake()
     {
         Instance = this;
         DontDestroyOnLoad(gameObject);
         gameObject.AddComponent<SystemManager>();
+        objectCacheMgr = new ObjectCacheManager();
+        particle = new ParticleManager();
+        gameObject.AddComponent<ShaderEfectManagerN>();
         new GameObject("PlatformSdkManager").AddComponent<PlatformSdkManager>();
         var ui = new GameObject("UI Root");
         ui.transform.parent = transform;
