@@ -9,6 +9,8 @@ public class GameManager : MonoBehaviour
 {
     public static GameManager Instance;
     public static Audio.AudioManager audioManager;
+    public static ObjectCacheManager objectCacheMgr;
+    public static ParticleManager particle;
 
     void Awake()
     {
@@ -16,6 +18,9 @@ public class GameManager : MonoBehaviour
         DontDestroyOnLoad(gameObject);
         gameObject.AddComponent<SystemManager>();
         audioManager = gameObject.AddComponent<Audio.AudioManager>();
+        objectCacheMgr = new ObjectCacheManager();
+        particle = new ParticleManager();
+        gameObject.AddComponent<ShaderEfectManagerN>();
         new GameObject("PlatformSdkManager").AddComponent<PlatformSdkManager>();
         var ui = new GameObject("UI Root");
         ui.transform.parent = transform;
