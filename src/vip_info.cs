@@ -1,6 +1,5 @@
-/// <summary>A player's VIP level and when it ends (seconds).</summary>
+/// <summary>A player's VIP state: when it ends (seconds).</summary>
 public class vip_info
 {
-    public uint level;
     public uint expire;
 }
