@@ -89,6 +89,8 @@ namespace UnityEngine
             if (o.destroyed) return;
             if (o is GameObject go)
             {
+                // As in Unity, the whole tree is disabled (parent first) before any part of it goes.
+                if (!go.isAsset && go.activeInHierarchy) go.SetActive(false);
                 foreach (Transform child in go.transform.children.ToList()) DestroyNow(child.gameObject);
                 foreach (Component c in go.components.ToList()) DestroyComponent(c, go);
                 go.transform.Detach();
