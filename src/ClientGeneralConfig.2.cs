@@ -3,8 +3,10 @@ using Cross;
 
 /// <summary>
 /// The client's general table (Resources/Config/client_general.json): "common" settings by key,
-/// the single-dungeon groups ("single_lvl", by group type) and the level caps of the dungeons
-/// ("auto_to_level", by dungeon id).
+/// the single-dungeon groups ("single_lvl", by group type), the level caps of the dungeons
+/// ("auto_to_level", by dungeon id), and the skill books: the book ids of a skill page
+/// ("bookList", by "type_carr_camp"), a book's quality and skill slots ("bookSkill", by book id)
+/// and the book level a player level grants ("lvlupBook", by "carr_camp_lvl").
 /// </summary>
 public partial class ClientGeneralConfig
 {
@@ -40,5 +42,30 @@ public partial class ClientGeneralConfig
     public Variant GetAutoToLevel(uint ltpid)
     {
         return table["auto_to_level"][ltpid.ToString()];
+    }
+
+    /// <summary>The ids of the books of one page (1 attack, 2 support) for a career and camp, or null.</summary>
+    public string[] getBookListCampId(int type, int carr, int camp)
+    {
+        Variant ids = table["bookList"][type + "_" + carr + "_" + camp];
+        return ids == null ? null : ids._str.split(",");
+    }
+
+    /// <summary>A book's skill slot at idx ({skid, idx}), or with idx -1 the list of all its slots.</summary>
+    public Variant GetBookSkillForIndex(int bkid, int idx)
+    {
+        Variant slots = table["bookSkill"][bkid.ToString()]["skills"];
+        return idx == -1 ? slots : slots._arr.Find(s => s["idx"]._int == idx);
+    }
+
+    public int getBookQual(int bkid)
+    {
+        return table["bookSkill"][bkid.ToString()]["qual"]._int;
+    }
+
+    /// <summary>The book and level ({bkid, bk_lvl}) that reaching a player level grants, or null.</summary>
+    public Variant GetLvlupBookdata(uint carr, uint camp, uint lvl)
+    {
+        return table["lvlupBook"][carr + "_" + camp + "_" + lvl];
     }
 }

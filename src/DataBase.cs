@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.Json;
 using UnityEngine;
 
 /// <summary>
@@ -11,6 +12,10 @@ public class DataBase
     /// <summary>The chat's colour keys and the colour markup each stands for (section "chatcolor").</summary>
     public Dictionary<string, string> chatColorDict = new Dictionary<string, string>();
     readonly string[] shieldWords;
+    readonly List<OpenSystemPageData> openSystemPages = Table<List<OpenSystemPageData>>("OpenSystemPageData");
+    readonly Dictionary<int, SkillTemplate> skills = Table<Dictionary<int, SkillTemplate>>("SkillTemplate");
+    readonly List<ShakeParamConfig> shakes = Table<List<ShakeParamConfig>>("ShakeParamConfig");
+    readonly List<CameraViewParamConfig> cameraViews = Table<List<CameraViewParamConfig>>("CameraViewParamConfig");
 
     public DataBase()
     {
@@ -42,5 +47,34 @@ public class DataBase
         Dictionary<string, string> texts;
         string text;
         return language.TryGetValue(section, out texts) && texts.TryGetValue(key, out text) ? text : string.Empty;
+    }
+
+    /// <summary>A table of Resources/Data/&lt;name&gt;.json, its objects' fields by name.</summary>
+    static T Table<T>(string name)
+    {
+        return JsonSerializer.Deserialize<T>(Resources.Load<TextAsset>("Data/" + name).text, new JsonSerializerOptions { IncludeFields = true });
+    }
+
+    public OpenSystemPageData getOpenSystemPageDataById(int group, int key)
+    {
+        return openSystemPages.Find(p => p.group == group && p.key == key);
+    }
+
+    /// <summary>The skill's camera effects, or null for a skill without any.</summary>
+    public SkillTemplate GetSkill(int skillid)
+    {
+        SkillTemplate skill;
+        return skills.TryGetValue(skillid, out skill) ? skill : null;
+    }
+
+    /// <summary>The camera shake the game plays (the same object each time), or null.</summary>
+    public ShakeParamConfig GetShakeParam(int id)
+    {
+        return shakes.Find(s => s.ShakeLevel == id);
+    }
+
+    public CameraViewParamConfig GetCameraViewParam(int id)
+    {
+        return cameraViews.Find(c => c.CameraMoveID == id);
     }
 }

@@ -1,5 +1,4 @@
-/// <summary>A piece of equipment in a bag.</summary>
-public class EquipmentItem
+/// <summary>A piece of equipment in a bag: an item that is worn.</summary>
+public class EquipmentItem : BagItem
 {
-    public ItemInfo info;
 }

@@ -10,6 +10,8 @@ public class GUIManager : MonoBehaviour
 {
     public static GUIManager Instance;
     readonly Dictionary<string, GameObject> panels = new Dictionary<string, GameObject>();
+    /// <summary>The atlases loaded at the start, by name (none ship with this client).</summary>
+    public List<PreDownloadAtlas> preloadAtlas = new List<PreDownloadAtlas>();
 
     void Awake()
     {
@@ -31,6 +33,24 @@ public class GUIManager : MonoBehaviour
 
     public static ChatRoom chattingroomPanel { get { return Panel<ChatRoom>("ChatRoom"); } }
     public static TeamScript Teampanel { get { return Panel<TeamScript>("TeamScript"); } }
+    public static PlayerSkills SkillPanel { get { return Panel<PlayerSkills>("PlayerSkills"); } }
+    public static Pad_MainGUI MainGUIPanel { get { return Panel<Pad_MainGUI>("Pad_MainGUI"); } }
+    public static Pad_Cloak PadCloak { get { return Panel<Pad_Cloak>("Pad_Cloak"); } }
+    public static Pad_GetTreasure GetTreasure { get { return Panel<Pad_GetTreasure>("Pad_GetTreasure"); } }
+    public static Pad_NewServerActive NewServerActive { get { return Panel<Pad_NewServerActive>("Pad_NewServerActive"); } }
+    public static OnlineShop PadShop { get { return Panel<OnlineShop>("OnlineShop"); } }
+
+    /// <summary>Shows the named icon on the sprite.</summary>
+    public void _LoadTexture(string name, UISprite sprite)
+    {
+        sprite.spriteName = name;
+    }
+
+    public UIAtlas GetPreloadedAtlas(string name)
+    {
+        PreDownloadAtlas found = preloadAtlas.Find(a => a.Name == name);
+        return found == null ? null : found.atlas;
+    }
 
     static T Panel<T>(string name) where T : Component
     {

@@ -5,4 +5,6 @@ public class GameDataManager
     public static TeamData teamData = new TeamData();
     public static PlayerEnterData playerEnterData = new PlayerEnterData();
     public static VipInfoData vipInfoData = new VipInfoData();
+    public static SkillsData skillData = new SkillsData();
+    public static CardData cardData = new CardData();
 }

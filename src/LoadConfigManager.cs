@@ -4,4 +4,7 @@ public class LoadConfigManager
     public static ClientGeneralConfig clientGeneralConfig = new ClientGeneralConfig();
     public static SvrSkillConfig svrSkillConfig = new SvrSkillConfig();
     public static SvrLevelConfig svrLevelConfig = new SvrLevelConfig();
+    public static SvrItemConfig svrItemConfig = new SvrItemConfig();
+    public static SvrGeneralConfig svrGeneralConfig = new SvrGeneralConfig();
+    public static SvrMarketConfig svrMarketConfig = new SvrMarketConfig();
 }

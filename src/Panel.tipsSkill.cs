@@ -45,6 +45,8 @@ public class tipsSkill : UnityEngine.MonoBehaviour
                 this.uispriteIcon.spriteName = LoadConfigManager.svrSkillConfig.GetSkillIconName((int)o.skid);
                 this.uilabelTitle.text = languagePark2;
                 this.uiexplain.text = SystemManager.database.GetLanguagePark("newpanel", "curSkill") + UIUtility.GetContentSkill(o, (int)o.sklvl, null, true);
+                this.lab_url.text = string.Empty;
+                this.uiget.text = string.Empty;
             }
             else
             {

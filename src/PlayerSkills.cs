@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Cross;
-using GameData;
 using UnityEngine;
 using NetSocket.Request;
 
@@ -1441,6 +1440,7 @@ public class PlayerSkills : PadBase
 			if (PlayerManager.characterInfo.tfexp < objSkillUpRequire.tfexp)
 			{
 				tmpFailedmsg = DebugTrace.Printf (tmpFailedmsg, new string[]{ SystemManager.database.GetLanguagePark ("skillPanel", "playerQexp") });
+				tmpFailedmsgArr.Add (tmpFailedmsg);
 				result = false;
 			}
 		} else {
@@ -2393,7 +2393,7 @@ public class PlayerSkills : PadBase
             
 		}
 		result.curskilllevel = data.sklvl + SystemManager.database.GetLanguagePark("newpanel", "level");
-		if (skillConf["lv"].Count >= data.sklvl + 1) {
+		if (skillConf["lv"].Count > data.sklvl + 1) {
 			result.nextskilllevel = (data.sklvl+1) + SystemManager.database.GetLanguagePark("newpanel", "level");
 		}
 		result.curskilldcr = tipsData.curSkillTips;

@@ -4,8 +4,12 @@ public class RoleInfo
     public uint cid;
     public string name;
     public uint level;
-    public uint carr;
+    public int carr;
     public uint sex;
     public uint camp;
     public uint carrlvl;
+    public int qexp;
+    public int tfexp;
+    public uint skexp;
+    public uint gold;
 }

@@ -135,7 +135,7 @@ public class PlayerSkillsIntro : SkillPage
             curSkills[i].SetSelectFrame(false);
             // Every frame is cleared first, so at most one book stays highlighted even if bkids
             // repeat; with duplicates the last match becomes CurrBook.
-            if (curSkills[i].curbooks.bkid == books.bkid)
+            if (curSkills[i].GuiSkillBook.bkid == books.bkid)
             {
                 curTogTitleID = i;
                 CurrBook = books;
@@ -556,7 +556,7 @@ public class PlayerSkillsIntro : SkillPage
         closeOpenWindow();
         // The reward page needs level 45; below that a server error tip is shown and no callback
         // is set.
-        if (PlayerManager.characterInfo.level_ >= 45)
+        if (PlayerManager.characterInfo.level >= 45)
         {
             PadBase.needCallBack = true;
             PadBase.callback = delegate
@@ -573,7 +573,7 @@ public class PlayerSkillsIntro : SkillPage
     }
     public void OnClickBuySkillAtk()
     {
-        if (PlayerManager.characterInfo.level_ >= 45)
+        if (PlayerManager.characterInfo.level >= 45)
         {
             PadBase.needCallBack = true;
             PadBase.callback = delegate

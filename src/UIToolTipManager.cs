@@ -2,8 +2,9 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The tips over the screens: messages, questions, the buff tip and the team finder. A tip is a
-/// view under the UI root (Resources/GUI), made the first time it shows.
+/// The tips over the screens: messages, questions, the buff tip, the team finder, a page's help,
+/// an item's sources and the shop's buy pad. A tip is a view under the UI root (Resources/GUI),
+/// made the first time it shows.
 /// </summary>
 public class UIToolTipManager : MonoBehaviour
 {
@@ -49,6 +50,43 @@ public class UIToolTipManager : MonoBehaviour
         if (isShow)
             tip.ShowTip(data, target);
         tip.gameObject.SetActive(isShow);
+    }
+
+    public void ShowHelpTip(string txt)
+    {
+        ShowText("HelpTip", txt);
+    }
+
+    /// <summary>Where an item comes from: the item's sources tip, named after it.</summary>
+    public void ShowItemOrigian(bool isShow, BagItem item, object caller)
+    {
+        if (isShow)
+            ShowText("ItemOrigin", SystemManager.database.GetLanguagePark("itemname", item.info.tpid.ToString()));
+        else
+            GUIManager.Instance.GetPanelObj("ItemOrigin").SetActive(false);
+    }
+
+    /// <summary>The shop's buy pad for an item, named after it.</summary>
+    public void ShowShopSecondPad(bool isShow, TempShop item)
+    {
+        if (isShow)
+            ShowText("ShopSecondPad", SystemManager.database.GetLanguagePark("itemname", item.tpid.ToString()));
+        else
+            GUIManager.Instance.GetPanelObj("ShopSecondPad").SetActive(false);
+    }
+
+    /// <summary>Hides the help and item tips.</summary>
+    public void SetToolTipsHide()
+    {
+        GUIManager.Instance.GetPanelObj("HelpTip").SetActive(false);
+        GUIManager.Instance.GetPanelObj("ItemOrigin").SetActive(false);
+    }
+
+    void ShowText(string tipName, string text)
+    {
+        GameObject tip = GUIManager.Instance.GetPanelObj(tipName);
+        tip.GetComponent<UILabel>().text = text;
+        tip.SetActive(true);
     }
 
     /// <summary>The team finder: the team panel's page of published teams.</summary>

@@ -65,4 +65,30 @@ public class UIUtility
     {
         return string.Format(format, args);
     }
+
+    static readonly string[] qualColors = { "[ffffff]", "[ffffff]", "[2c7400]", "[00a0e9]", "[b400ff]", "[ff9000]" };
+
+    /// <summary>A text of the language table, line breaks made.</summary>
+    public static string tansformTxt(string section, string key)
+    {
+        return SystemManager.database.GetLanguagePark(section, key);
+    }
+
+    /// <summary>The colour mark of an item quality (1 white to 5 orange); the same on either background.</summary>
+    public static string GetItemColorbyQual(int qual, bool isBg)
+    {
+        return qualColors[qual < 0 || qual >= qualColors.Length ? 0 : qual];
+    }
+
+    /// <summary>
+    /// What a skill does at a level: the "desc" of that level in the skill's config (skillConf, or
+    /// the skill table when null); a level the skill does not have reads as the "none" text. Tips
+    /// and panels show the same text.
+    /// </summary>
+    public static string GetContentSkill(skillsInfo skill, int lvl, Variant skillConf, bool isTips)
+    {
+        Variant conf = skillConf ?? LoadConfigManager.svrSkillConfig.get_skill_conf((int)skill.skid);
+        Variant level = conf == null || !conf.ContainsKey("lv") ? null : conf["lv"][lvl.ToString()];
+        return level == null ? SystemManager.database.GetLanguagePark("newpanel", "null") : level["desc"]._str;
+    }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Cross;
 using UnityEngine;
 
 /// <summary>
@@ -328,11 +329,10 @@ public class skillprefab : MonoBehaviour
 					t = Time.time;
 					skillprefab skillprefab = this;
 					int num;
-					// Post-increment: the old index is compared, so requests go out for index 1
-					// through uplvlcnt+1 before stopping. With lvl 5 and uplvlcnt 2, requests
-					// carry 5, 6 and 7.
+					// Post-increment: the old index is compared, so one request goes out for each
+					// of the uplvlcnt levels. With lvl 5 and uplvlcnt 2, requests carry 5 and 6.
 					skillprefab.index = (num = skillprefab.index) + 1;
-					if (num <= this.uplvlcnt)
+					if (num < this.uplvlcnt)
 					{
 						this.OnClickMlus2((uint)(this.index - 1 + (long)((ulong)lvl)));
 					}

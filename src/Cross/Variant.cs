@@ -59,6 +59,7 @@ namespace Cross
         public int Length { get { return Count; } }
 
         public bool ContainsKey(string key) { return keys != null && keys.Contains(key); }
+        public bool ContainsKey(int key) { return ContainsKey(key.ToString(CultureInfo.InvariantCulture)); }
 
         public Variant this[string key]
         {
