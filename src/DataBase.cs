@@ -8,6 +8,8 @@ using UnityEngine;
 public class DataBase
 {
     readonly Dictionary<string, Dictionary<string, string>> language = new Dictionary<string, Dictionary<string, string>>();
+    /// <summary>The recharge packages (Resources/Data/recharge.json, a JSON array).</summary>
+    public Rechargeinfo[] Recharges = System.Text.Json.JsonSerializer.Deserialize<Rechargeinfo[]>(Resources.Load<TextAsset>("Data/recharge").text, new System.Text.Json.JsonSerializerOptions { IncludeFields = true });
 
     public DataBase()
     {

@@ -34,4 +34,8 @@ public class GUIManager : MonoBehaviour
         GameObject panel = Instance.GetPanelObj(name);
         return panel == null ? null : panel.GetComponent<T>();
     }
+
+    public static OnlineShop PadShop { get { return Panel<OnlineShop>("OnlineShop"); } }
+    public static Pad_ChargeBack ChargeBackPanel { get { return Panel<Pad_ChargeBack>("Pad_ChargeBack"); } }
+    public static PlayCrapsPanel PadPlayCraps { get { return Panel<PlayCrapsPanel>("PlayCrapsPanel"); } }
 }

@@ -1,4 +1,7 @@
 /// <summary>The config tables, one holder a table (svr*Config, clientGeneralConfig).</summary>
 public class LoadConfigManager
 {
+    public static ClientGeneralConfig clientGeneralConfig = new ClientGeneralConfig();
+    public static SvrItemConfig svrItemConfig = new SvrItemConfig();
+    public static SvrMarketConfig svrMarketConfig = new SvrMarketConfig();
 }

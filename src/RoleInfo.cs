@@ -7,4 +7,8 @@ public class RoleInfo
     public uint carr;
     public uint sex;
     public uint camp;
+    public uint yb;
+    public uint bndyb;
+    public uint vip;
+    public uint resetlvl;
 }

@@ -1,6 +1,4 @@
 using System;
-using Framework;
-using LuaInterface;
 using NetSocket;
 using NetSocket.Request;
 using UnityEngine;

@@ -16,6 +16,8 @@ public class BaseItemInfo
 
 public class ItemInfo : BaseItemInfo
 {
+    /// <summary>The item's quality, from its config (BagItem.Init).</summary>
+    public uint qual;
     public uint flvl;
     public int flvl_exp;
     public int fpe_exp;

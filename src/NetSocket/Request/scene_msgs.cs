@@ -4,6 +4,8 @@
  * request's id less 10000; the others take free codes.
  * Fields are those the game's code reads; a reply it only listens for carries none here.
  */
+using System.Collections.Generic;
+
 namespace NetSocket.Request
 {
     [MessagePortal(50006)]
@@ -224,10 +226,79 @@ namespace NetSocket.Request
         public s2c_bs_battlelvl_res() { msg_type_ = t_msg_type; }
     }
 
+    /// <summary>
+    /// The answer to c2s_ply_msg: an 8-bit tp, then its body. tp 89, the daily recharge rebate: a
+    /// 4-bit subtp; 1 the tiers, 3 the player's claim records and then the continuity claim
+    /// records, 2 and 4 a tier's claim (12-bit id, 2-bit flag, begin, end), 5 a continuity claim
+    /// (id, flag). Lists have an 8-bit count.
+    /// </summary>
     [MessagePortal(50255)]
     public class s2c_ply_msg : Protocol_base
     {
         public const ushort t_msg_type = 50255;
+        public uint tp;
+        public uint subtp;
+        public uint id;
+        public uint flag;
+        public uint begin;
+        public uint end;
+        public List<msg_recharge_info> recharge_info;
+        public List<msg_recharge_continuity> recharge_continuity;
         public s2c_ply_msg() { msg_type_ = t_msg_type; }
+
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            tp = buff.read_uint(8);
+            if (tp != 89)
+                return this;
+            subtp = buff.read_uint(4);
+            if (subtp == 1 || subtp == 3)
+            {
+                recharge_info = new List<msg_recharge_info>();
+                for (uint n = buff.read_uint(8); n > 0; n--)
+                    recharge_info.Add(subtp == 1 ? ReadTier(buff) : ReadRecord(buff));
+            }
+            if (subtp == 3)
+            {
+                recharge_continuity = new List<msg_recharge_continuity>();
+                for (uint n = buff.read_uint(8); n > 0; n--)
+                    recharge_continuity.Add(new msg_recharge_continuity { id = buff.read_uint(12), flag = buff.read_uint(2) });
+            }
+            if (subtp == 2 || subtp == 4 || subtp == 5)
+            {
+                id = buff.read_uint(12);
+                flag = buff.read_uint(2);
+            }
+            if (subtp == 2 || subtp == 4)
+            {
+                begin = buff.read_uint(32);
+                end = buff.read_uint(32);
+            }
+            return this;
+        }
+
+        /// <summary>
+        /// id, 2-bit type, begin, end, tpval, 1-bit agam, the award (gold, bndyb, a 4-bit count of
+        /// items: tpid, 8-bit flvl, 16-bit cnt; a 4-bit count of equipment tpids), and a flagged
+        /// extra condition (3-bit type, min, max).
+        /// </summary>
+        static msg_recharge_info ReadTier(BitsArray buff)
+        {
+            msg_recharge_info t = new msg_recharge_info { id = buff.read_uint(12), type = buff.read_uint(2), begin = buff.read_uint(32), end = buff.read_uint(32), tpval = buff.read_uint(32), agam = buff.read_uint(1) };
+            t.awd = new msg_recharge_info_awd { gold = buff.read_uint(32), bndyb = buff.read_uint(32), item = new List<ItemInfo>(), eqp = new List<EquipInfo>() };
+            for (uint n = buff.read_uint(4); n > 0; n--)
+                t.awd.item.Add(new ItemInfo { tpid = buff.read_uint(32), flvl = buff.read_uint(8), cnt = buff.read_uint(16) });
+            for (uint n = buff.read_uint(4); n > 0; n--)
+                t.awd.eqp.Add(new EquipInfo { tpid = buff.read_uint(32) });
+            if (buff.read_bool())
+                t.attchk = new msg_recharge_info_attack { type = buff.read_uint(3), min = buff.read_uint(32), max = buff.read_uint(32) };
+            return t;
+        }
+
+        /// <summary>A claim record: id (0 for a top-up not yet claimed), begin, end, flag, yb.</summary>
+        static msg_recharge_info ReadRecord(BitsArray buff)
+        {
+            return new msg_recharge_info { id = buff.read_uint(12), begin = buff.read_uint(32), end = buff.read_uint(32), flag = buff.read_uint(2), yb = buff.read_uint(32) };
+        }
     }
 }

@@ -3,6 +3,8 @@
  * changes. A reply to a request has the request's id less 10000; the others take free codes.
  * Fields are those the game's code reads; a reply it only listens for carries none here.
  */
+using System.Collections.Generic;
+
 namespace NetSocket.Request
 {
     [MessagePortal(50072)]
@@ -86,14 +88,27 @@ namespace NetSocket.Request
     }
 
     /// <summary>
-    /// The market's goods (c2s_get_dbmkt_itm). pad_shop reads itms and ybmkt, lists of the shop's
-    /// own data (ShopItmsInfo, ybmktC); they come with the shop.
+    /// The market's goods (c2s_get_dbmkt_itm): an 8-bit count of items (tpid, item_id, yb, sale
+    /// start sl_stm and length sl_estm in seconds, each 32 bits), then a flagged ybmkt (16-bit
+    /// discnt).
     /// </summary>
     [MessagePortal(50094)]
     public class s2c_get_dbmkt_itm_res : Protocol_base
     {
         public const ushort t_msg_type = 50094;
+        public List<ShopItmsInfo> itms;
+        public ybmktC ybmkt;
         public s2c_get_dbmkt_itm_res() { msg_type_ = t_msg_type; }
+
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            itms = new List<ShopItmsInfo>();
+            for (uint n = buff.read_uint(8); n > 0; n--)
+                itms.Add(new ShopItmsInfo { tpid = buff.read_uint(32), item_id = buff.read_uint(32), yb = buff.read_uint(32), sl_stm = buff.read_uint(32), sl_estm = buff.read_uint(32) });
+            if (buff.read_bits_available() > 1 && buff.read_bool())
+                ybmkt = new ybmktC { discnt = buff.read_uint(16) };
+            return this;
+        }
     }
 
     [MessagePortal(50097)]

@@ -1,0 +1,28 @@
+using Cross;
+
+/// <summary>
+/// An item as the bag and its slots show it: its data (info), its entry in the item config
+/// (baseItemTemp: "tp" and "conf") and its name.
+/// </summary>
+public class BagItem
+{
+    public ItemInfo info;
+    public Variant baseItemTemp;
+    public string itemName;
+
+    public static BagItem Create(BagItemType type)
+    {
+        return type == BagItemType.Equement ? new EquipmentItem() : new BagItem();
+    }
+
+    /// <summary>The item of template tpid, as its config describes it.</summary>
+    public void Init(uint tpid)
+    {
+        info = this is EquipmentItem ? new EquipInfo() : new ItemInfo();
+        info.tpid = tpid;
+        baseItemTemp = LoadConfigManager.svrItemConfig.get_item_conf(tpid);
+        if (baseItemTemp != null && baseItemTemp["conf"] != null && baseItemTemp["conf"]["qual"] != null)
+            info.qual = baseItemTemp["conf"]["qual"]._uint;
+        itemName = SystemManager.database.GetLanguagePark("itemname", tpid.ToString());
+    }
+}

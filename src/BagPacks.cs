@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+
+/// <summary>The player's bag (items by id) and the equipment worn (by item id).</summary>
+public class BagPacks
+{
+    public Dictionary<uint, BagItem> BagItemPackIndexs = new Dictionary<uint, BagItem>();
+    public Dictionary<uint, EquipmentItem> EquipmentPackIndexs = new Dictionary<uint, EquipmentItem>();
+
+    /// <summary>How many of template tpid the bag holds, over all its stacks.</summary>
+    public int GetItemCount(int tpid)
+    {
+        int count = 0;
+        foreach (BagItem item in BagItemPackIndexs.Values)
+        {
+            if (item.info.tpid == tpid) count += (int)item.info.cnt;
+        }
+        return count;
+    }
+
+    /// <summary>Whether a piece worn has a template id from min to max.</summary>
+    public bool GetEquipItemById(uint min, uint max)
+    {
+        foreach (EquipmentItem item in EquipmentPackIndexs.Values)
+        {
+            if (item.info.tpid >= min && item.info.tpid <= max) return true;
+        }
+        return false;
+    }
+
+    /// <summary>The number of pieces worn.</summary>
+    public int GetEquipItemByFbCnt()
+    {
+        return EquipmentPackIndexs.Count;
+    }
+
+    /// <summary>The highest forge level (flvl) of the pieces worn, 0 with none.</summary>
+    public int GetEquipFlvl()
+    {
+        int flvl = 0;
+        foreach (EquipmentItem item in EquipmentPackIndexs.Values)
+        {
+            if (item.info.flvl > flvl) flvl = (int)item.info.flvl;
+        }
+        return flvl;
+    }
+
+    /// <summary>The add level of the piece worn at config position pos, 0 with none.</summary>
+    public int GetWeaponAddLvl(int pos)
+    {
+        foreach (EquipmentItem item in EquipmentPackIndexs.Values)
+        {
+            Cross.Variant conf = item.baseItemTemp == null ? null : item.baseItemTemp["conf"];
+            if (conf != null && conf["pos"] != null && conf["pos"]._int == pos)
+                return item.info.addition_att == null ? 0 : (int)item.info.addition_att.att_lvl;
+        }
+        return 0;
+    }
+}

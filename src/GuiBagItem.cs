@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>An item slot: the item it shows (bagItem), its icon and a number.</summary>
+public class GuiBagItem : MonoBehaviour
+{
+    public UISprite icon;
+    public UILabel num;
+    public BagItem bagItem;
+
+    /// <summary>Makes the slot's icon and number when its view has none.</summary>
+    public void Maincreat()
+    {
+        if (icon == null) icon = new GameObject("icon").AddComponent<UISprite>();
+        if (num == null) num = new GameObject("num").AddComponent<UILabel>();
+        icon.transform.parent = transform;
+        num.transform.parent = transform;
+    }
+
+    /// <summary>Shows the item of template tpid.</summary>
+    public void SetValue(int tpid)
+    {
+        bagItem = BagItem.Create(BagItemType.Generic);
+        bagItem.Init((uint)tpid);
+        SetIcon(tpid.ToString());
+        ShowSpecialNum(string.Empty);
+    }
+
+    public void SetIcon(string spriteName)
+    {
+        icon.spriteName = spriteName;
+    }
+
+    public void ShowSpecialNum(string text)
+    {
+        num.text = text;
+    }
+
+    /// <summary>Shows the count, as "count/need" when a need above 0 is given.</summary>
+    public void SetItemNum(int count, int need)
+    {
+        ShowSpecialNum(need > 0 ? count + "/" + need : count.ToString());
+    }
+}
