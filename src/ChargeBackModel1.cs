@@ -114,11 +114,11 @@ public class ChargeBackModel1 : MonoBehaviour
         string propId = (string)LoadConfigManager.clientGeneralConfig.GetCommonConf("jybb");
         ExpPetId = new int[2] { Convert.ToInt32(propId.split(",")[0]), Convert.ToInt32(propId.split(",")[1]) };
         string propId2 = (string)LoadConfigManager.clientGeneralConfig.GetCommonConf("ejzq");
-        Level2RideId = new int[2] { Convert.ToInt32(propId2.split(",")[0]), Convert.ToInt32(propId2.split(",")[0]) };
+        Level2RideId = new int[2] { Convert.ToInt32(propId2.split(",")[0]), Convert.ToInt32(propId2.split(",")[1]) };
         string propId3 = (string)LoadConfigManager.clientGeneralConfig.GetCommonConf("sjzq");
-        Level3RideId = new int[2] { Convert.ToInt32(propId3.split(",")[0]), Convert.ToInt32(propId3.split(",")[0]) };
+        Level3RideId = new int[2] { Convert.ToInt32(propId3.split(",")[0]), Convert.ToInt32(propId3.split(",")[1]) };
         string propId7 = (string)LoadConfigManager.clientGeneralConfig.GetCommonConf("qjyp");
-        Level7HideWeaponId = new int[2] { Convert.ToInt32(propId7.split(",")[0]), Convert.ToInt32(propId7.split(",")[0]) };
+        Level7HideWeaponId = new int[2] { Convert.ToInt32(propId7.split(",")[0]), Convert.ToInt32(propId7.split(",")[1]) };
     }
 
     msg_recharge_continuity getSelfContinutyDataByID(uint id)
