@@ -118,7 +118,7 @@ public class RechargePanel : PadBase {
         }
     }
 
-    public void SetRechargeYB(int mprice)
+    public void SetRechargeYB(string mprice)
     {
         PriceOfYB.text = mprice.ToString();
     }
@@ -200,7 +200,7 @@ public class RechargePanel : PadBase {
     /// <summary>
     /// Sends nothing when no package has been chosen yet; the click sound plays either way.
     /// </summary>
-    public void Recharging(){
+    public void Recharging(Rechargeinfo info){
         if(currInfo!=null){
             Dictionary<string, string> dic=new Dictionary<string, string>();
             dic.Add("roleID", PlayerManager.characterInfo.cid.ToString());

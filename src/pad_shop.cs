@@ -158,39 +158,39 @@ public class pad_shop
 			}
 			if (bndObj.ContainsKey("cntleft"))
 			{
-				shopItmsInfo.tpid = bndObj["cntleft"]._uint;
+				shopItmsInfo.cntleft = bndObj["cntleft"]._uint;
 			}
 			if (bndObj.ContainsKey("stm"))
 			{
-				shopItmsInfo.tpid = bndObj["stm"]._uint;
+				shopItmsInfo.stm = bndObj["stm"]._uint;
 			}
 			if (bndObj.ContainsKey("estm"))
 			{
-				shopItmsInfo.tpid = bndObj["estm"]._uint;
+				shopItmsInfo.estm = bndObj["estm"]._uint;
 			}
 			if (bndObj.ContainsKey("dstm"))
 			{
-				shopItmsInfo.tpid = bndObj["dstm"]._uint;
+				shopItmsInfo.dstm = bndObj["dstm"]._uint;
 			}
 			if (bndObj.ContainsKey("destm"))
 			{
-				shopItmsInfo.tpid = bndObj["destm"]._uint;
+				shopItmsInfo.destm = bndObj["destm"]._uint;
 			}
 			if (bndObj.ContainsKey("sl_stm"))
 			{
-				shopItmsInfo.tpid = bndObj["sl_stm"]._uint;
+				shopItmsInfo.sl_stm = bndObj["sl_stm"]._uint;
 			}
 			if (bndObj.ContainsKey("yb"))
 			{
-				shopItmsInfo.tpid = bndObj["yb"]._uint;
+				shopItmsInfo.yb = bndObj["yb"]._uint;
 			}
 			if (bndObj.ContainsKey("pcnt"))
 			{
-				shopItmsInfo.tpid = bndObj["pcnt"]._uint;
+				shopItmsInfo.pcnt = bndObj["pcnt"]._uint;
 			}
 			if (bndObj.ContainsKey("item_id"))
 			{
-				shopItmsInfo.tpid = bndObj["item_id"]._uint;
+				shopItmsInfo.item_id = bndObj["item_id"]._uint;
 			}
 			this._hot_sell.Add(shopItmsInfo);
 		}
@@ -241,39 +241,39 @@ public class pad_shop
 			}
 			if (bndObj.ContainsKey("cntleft"))
 			{
-				shopItmsInfo.tpid = bndObj["cntleft"]._uint;
+				shopItmsInfo.cntleft = bndObj["cntleft"]._uint;
 			}
 			if (bndObj.ContainsKey("stm"))
 			{
-				shopItmsInfo.tpid = bndObj["stm"]._uint;
+				shopItmsInfo.stm = bndObj["stm"]._uint;
 			}
 			if (bndObj.ContainsKey("estm"))
 			{
-				shopItmsInfo.tpid = bndObj["estm"]._uint;
+				shopItmsInfo.estm = bndObj["estm"]._uint;
 			}
 			if (bndObj.ContainsKey("dstm"))
 			{
-				shopItmsInfo.tpid = bndObj["dstm"]._uint;
+				shopItmsInfo.dstm = bndObj["dstm"]._uint;
 			}
 			if (bndObj.ContainsKey("destm"))
 			{
-				shopItmsInfo.tpid = bndObj["destm"]._uint;
+				shopItmsInfo.destm = bndObj["destm"]._uint;
 			}
 			if (bndObj.ContainsKey("sl_stm"))
 			{
-				shopItmsInfo.tpid = bndObj["sl_stm"]._uint;
+				shopItmsInfo.sl_stm = bndObj["sl_stm"]._uint;
 			}
 			if (bndObj.ContainsKey("yb"))
 			{
-				shopItmsInfo.tpid = bndObj["yb"]._uint;
+				shopItmsInfo.yb = bndObj["yb"]._uint;
 			}
 			if (bndObj.ContainsKey("pcnt"))
 			{
-				shopItmsInfo.tpid = bndObj["pcnt"]._uint;
+				shopItmsInfo.pcnt = bndObj["pcnt"]._uint;
 			}
 			if (bndObj.ContainsKey("item_id"))
 			{
-				shopItmsInfo.tpid = bndObj["item_id"]._uint;
+				shopItmsInfo.item_id = bndObj["item_id"]._uint;
 			}
 			this._sell_bdyb.Add(shopItmsInfo);
 		}
@@ -599,11 +599,11 @@ public class pad_shop
 		{
 			return 0;
 		}
-		if (obj1.yb > 0u)
+		if (obj1.yb <= 0u)
 		{
 			return 1;
 		}
-		if (obj2.yb > 0u)
+		if (obj2.yb <= 0u)
 		{
 			return -1;
 		}
