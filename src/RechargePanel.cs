@@ -105,6 +105,8 @@ public class RechargePanel : PadBase {
         Ybprefabs = new List<Ybprefab>();
         for (int i = 0; i < number;i++ ){
             GameObject go = UnityEngine.Object.Instantiate(YBPrefab) as GameObject;
+            // A tile reads its place (1 up) from its name: its caption and icon tier follow it.
+            go.name = (i + 1).ToString();
             go.transform.parent = PrefabList;
             go.transform.localPosition = UnityEngine.Vector3.zero;
             go.transform.localScale = UnityEngine.Vector3.one;
