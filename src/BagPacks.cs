@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>The player's bag (items by id) and the equipment worn (by item id).</summary>
+/// <summary>The player's bags: the items held (by item id) and the equipment worn, by slot.</summary>
 public class BagPacks
 {
     public Dictionary<uint, BagItem> BagItemPackIndexs = new Dictionary<uint, BagItem>();
@@ -44,15 +44,12 @@ public class BagPacks
         return flvl;
     }
 
-    /// <summary>The add level of the piece worn at config position pos, 0 with none.</summary>
+    /// <summary>The add level of the piece worn in slot pos, 0 with none.</summary>
     public int GetWeaponAddLvl(int pos)
     {
-        foreach (EquipmentItem item in EquipmentPackIndexs.Values)
-        {
-            Cross.Variant conf = item.baseItemTemp == null ? null : item.baseItemTemp["conf"];
-            if (conf != null && conf["pos"] != null && conf["pos"]._int == pos)
-                return item.info.addition_att == null ? 0 : (int)item.info.addition_att.att_lvl;
-        }
+        EquipmentItem item;
+        if (EquipmentPackIndexs.TryGetValue((uint)pos, out item) && item.info.addition_att != null)
+            return (int)item.info.addition_att.att_lvl;
         return 0;
     }
 }

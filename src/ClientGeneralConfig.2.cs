@@ -2,39 +2,50 @@ using System.Collections.Generic;
 using Cross;
 
 /// <summary>
-/// The client's general config (Resources/Config/client_general.json): "common" holds named
-/// values (GetCommonConf), "resetlvl" the lists of item ids hidden at each reset level.
+/// The client's general table (Resources/Config/client_general.json): "common" settings by key,
+/// the single-dungeon groups ("single_lvl", by group type), the level caps of the dungeons
+/// ("auto_to_level", by dungeon id) and the lists of item ids hidden at each reset level
+/// ("resetlvl").
 /// </summary>
 public partial class ClientGeneralConfig
 {
-    Variant _npcHelpData;
-    Variant _npcMarketData;
-    Variant _npcRanShopData;
-    Variant _npcGiftData;
-    Variant _npcTransferData;
-    Variant _npcMarryData;
-    Variant _npcPkKingData;
-    Variant _npcLevelData;
-    Variant _crossCollisionData;
-    Variant _npcSingleLevel;
-    Variant _npcLentry;
+    private Variant _npcHelpData;
+    private Variant _npcMarketData;
+    private Variant _npcRanShopData;
+    private Variant _npcGiftData;
+    private Variant _npcTransferData;
+    private Variant _npcMarryData;
+    private Variant _npcPkKingData;
+    private Variant _npcLevelData;
+    private Variant _crossCollisionData;
+    private Variant _npcSingleLevel;
+    private Variant _npcLentry;
     public Dictionary<uint, object> ShowStnIndexs;
     public Dictionary<int, Dictionary<int, List<int>>> SkillData;
     public List<string> CacheClockArr;
     public List<int> Models;
 
-    readonly Variant conf = LoadConfig("client_general");
+    private readonly Variant table = LoadConfig("client_general");
 
-    /// <summary>The named value, or null when the config has none.</summary>
     public Variant GetCommonConf(string key)
     {
-        return conf["common"] == null ? null : conf["common"][key];
+        return table["common"][key];
+    }
+
+    /// <summary>The groups of single dungeons of a type; each holds its dungeon ids, comma-separated, under "ltpid".</summary>
+    public Variant GetSinglelvlInfos(int tp)
+    {
+        return table["single_lvl"][tp.ToString()];
+    }
+
+    public Variant GetAutoToLevel(uint ltpid)
+    {
+        return table["auto_to_level"][ltpid.ToString()];
     }
 
     /// <summary>The lists of item ids for the reset level (an empty value when it has none).</summary>
     public Variant GetItemsByResetlvl(int resetlvl)
     {
-        Variant lists = conf["resetlvl"] == null ? null : conf["resetlvl"][resetlvl.ToString()];
-        return lists ?? new Variant();
+        return table["resetlvl"][resetlvl.ToString()] ?? new Variant();
     }
 }

@@ -5,4 +5,8 @@ public class GameDataManager
     public static NewActivityData newActivityData = new NewActivityData();
     public static LguiNewKfActivityData lguiNewKfActivityData = new LguiNewKfActivityData();
     public static ActivityData activityData = new ActivityData();
+    public static SystemData systemData = new SystemData();
+    public static TeamData teamData = new TeamData();
+    public static PlayerEnterData playerEnterData = new PlayerEnterData();
+    public static VipInfoData vipInfoData = new VipInfoData();
 }

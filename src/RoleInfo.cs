@@ -11,4 +11,5 @@ public class RoleInfo
     public uint bndyb;
     public uint vip;
     public uint resetlvl;
+    public uint carrlvl;
 }

@@ -2,57 +2,58 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The tips over the panels (view Resources/GUI/UIToolTipManager): a pop-up message and a dialog
-/// that asks to confirm.
+/// The tips over the screens: messages, questions, the buff tip and the team finder. A tip is a
+/// view under the UI root (Resources/GUI), made the first time it shows.
 /// </summary>
 public class UIToolTipManager : MonoBehaviour
 {
-    public UILabel popTip;
-    public GameObject dialog;
-    public UILabel dialogText;
-    public UILabel okText;
-    public UILabel cancelText;
-    public GameObject cancelBtn;
-    Action onOk;
-    Action onCancel;
+    public static UIToolTipManager Instance;
 
-    public static UIToolTipManager Instance
+    void Awake()
     {
-        get { return GUIManager.Instance.GetPanelObj("UIToolTipManager").GetComponent<UIToolTipManager>(); }
+        Instance = this;
     }
 
-    public void ShowPopTipMessage(string msg, PopTipMsgType type)
+    public void ShowPopTipMessage(string msg, PopTipMsgType type, int delay = 0, bool html = false)
     {
-        popTip.text = msg;
-        popTip.gameObject.SetActive(true);
+        GameObject tip = GUIManager.Instance.GetPanelObj("PopTipMessage");
+        tip.GetComponent<UILabel>().text = msg;
+        tip.SetActive(true);
     }
 
-    /// <summary>Asks to confirm msg: ok runs on the ok button, cancel (may be null) on the other.</summary>
-    public void ShowDialogTip(string msg, Action ok, Action cancel, bool showCancel, string okLabel, string cancelLabel)
+    /// <summary>A question: Yes and No close it and run their action (No shows only with showNo).</summary>
+    public void ShowDialogTip(string msg, Action yes, Action no, bool showNo, string yesText, string noText)
     {
-        dialogText.text = msg;
-        okText.text = okLabel;
-        cancelText.text = cancelLabel;
-        cancelBtn.SetActive(showCancel);
-        onOk = ok;
-        onCancel = cancel;
-        dialog.SetActive(true);
+        GameObject tip = GUIManager.Instance.GetPanelObj("DialogTip");
+        tip.transform.Find("Text").GetComponent<UILabel>().text = msg;
+        SetDialogButton(tip, "Yes", yesText, yes);
+        SetDialogButton(tip, "No", noText, no).SetActive(showNo);
+        tip.SetActive(true);
     }
 
-    public void OnClickOk()
+    GameObject SetDialogButton(GameObject tip, string name, string text, Action action)
     {
-        CloseDialog(onOk);
+        GameObject button = tip.transform.Find(name).gameObject;
+        button.GetComponentInChildren<UILabel>(true).text = text;
+        UIEventListener.Get(button).onClick = go =>
+        {
+            tip.SetActive(false);
+            if (action != null) action();
+        };
+        return button;
     }
 
-    public void OnClickCancel()
+    public void ShowBuffPad(bool isShow, msg_state_par data, Transform target)
     {
-        CloseDialog(onCancel);
+        UIToolBuffTip tip = GUIManager.Instance.GetPanelObj("UIToolBuffTip").GetComponent<UIToolBuffTip>();
+        if (isShow)
+            tip.ShowTip(data, target);
+        tip.gameObject.SetActive(isShow);
     }
 
-    void CloseDialog(Action then)
+    /// <summary>The team finder: the team panel's page of published teams.</summary>
+    public void ShowTeamPanelTip()
     {
-        dialog.SetActive(false);
-        onOk = onCancel = null;
-        if (then != null) then();
+        GUIManager.Teampanel.ShowPad(true, 2);
     }
 }

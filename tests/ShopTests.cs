@@ -199,7 +199,7 @@ public class ShopTests
         Buy("{\"isbnd\": true, \"need\": 10, \"max\": 5}");
         Click(d.Find("Max").gameObject);
         Click(d.Find("Buy").gameObject);
-        Assert.Equal("绑元不足", UIToolTipManager.Instance.popTip.text);
+        Assert.Equal("绑元不足", GUIManager.Instance.GetPanelObj("PopTipMessage").GetComponent<UILabel>().text);
         Assert.True(server.Idle());
 
         // Short of yb: the dialog offers the shop's recharge page.
@@ -207,9 +207,9 @@ public class ShopTests
         Click(d.Find("Max").gameObject);
         Click(d.Find("Buy").gameObject);
         Assert.True(server.Idle());
-        UIToolTipManager tips = UIToolTipManager.Instance;
-        Assert.Equal("元宝不足，是否前往充值？", tips.dialogText.text);
-        Click(tips.transform.Find("Dialog/Ok").gameObject);
+        GameObject ask = GUIManager.Instance.GetPanelObj("DialogTip");
+        Assert.Equal("元宝不足，是否前往充值？", Text(ask.transform, "Text"));
+        Click(ask.transform.Find("Yes").gameObject);
         Assert.True(GUIManager.PadShop.IsShow());
         Assert.Equal(2, GUIManager.PadShop.currentToggle);
     }
@@ -245,6 +245,6 @@ public class ShopTests
         Assert.Equal(("5       ", "已售罄", "绑元"), (second.ItemPriceLab.text, second.LimitLeftCnt.text, second.MoneyTypeSpr.spriteName));
         Click(second.gameObject);
         Assert.Single(asked);
-        Assert.Equal("已达到购买上限", UIToolTipManager.Instance.popTip.text);
+        Assert.Equal("已达到购买上限", GUIManager.Instance.GetPanelObj("PopTipMessage").GetComponent<UILabel>().text);
     }
 }
