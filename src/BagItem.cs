@@ -1,24 +1,32 @@
 using Cross;
 
-/// <summary>An item as the bag holds it: the server's values (info) and its config (baseItemTemp).</summary>
+/// <summary>
+/// An item as the bag and its slots show it: its data (info), its entry in the item config
+/// (baseItemTemp: "tp" and "conf") and its name.
+/// </summary>
 public class BagItem
 {
-    public ItemInfo info = new ItemInfo();
+    public ItemInfo info;
     public Variant baseItemTemp;
+    public string itemName;
 
     public static BagItem Create(BagItemType type)
     {
         return type == BagItemType.Equement ? new EquipmentItem() : new BagItem();
     }
 
-    /// <summary>Makes this an item of the given kind, its config read from the item table.</summary>
+    /// <summary>The item of template tpid, as its config describes it.</summary>
     public void Init(uint tpid)
     {
+        info = this is EquipmentItem ? new EquipInfo() : new ItemInfo();
         info.tpid = tpid;
         baseItemTemp = LoadConfigManager.svrItemConfig.get_item_conf(tpid);
+        if (baseItemTemp != null && baseItemTemp["conf"] != null && baseItemTemp["conf"]["qual"] != null)
+            info.qual = baseItemTemp["conf"]["qual"]._uint;
+        itemName = SystemManager.database.GetLanguagePark("itemname", tpid.ToString());
     }
 
-    /// <summary>A value of the item's config, or null.</summary>
+    /// <summary>A value of the item's config entry, or null.</summary>
     public Variant GetBaseItemTempValue(string key)
     {
         return baseItemTemp == null ? null : baseItemTemp[key];

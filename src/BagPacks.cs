@@ -1,28 +1,66 @@
 using System.Collections.Generic;
 using NetSocket.Request;
 
-/// <summary>The player's bags: the equipment worn, by slot, and the items in the bag, by id.</summary>
+/// <summary>The player's bags: the items held (by item id) and the equipment worn, by slot.</summary>
 public class BagPacks
 {
-    public Dictionary<uint, EquipmentItem> EquipmentPackIndexs = new Dictionary<uint, EquipmentItem>();
     public Dictionary<uint, BagItem> BagItemPackIndexs = new Dictionary<uint, BagItem>();
+    public Dictionary<uint, EquipmentItem> EquipmentPackIndexs = new Dictionary<uint, EquipmentItem>();
 
-    /// <summary>How many of an item the bag holds, all stacks together.</summary>
+    /// <summary>How many of template tpid the bag holds, over all its stacks.</summary>
     public int GetItemCount(int tpid)
     {
         int count = 0;
         foreach (BagItem item in BagItemPackIndexs.Values)
-            if (item.info.tpid == tpid)
-                count += (int)item.info.cnt;
+        {
+            if (item.info.tpid == tpid) count += (int)item.info.cnt;
+        }
         return count;
     }
 
-    /// <summary>The first stack of an item in the bag, or null.</summary>
+    /// <summary>Whether a piece worn has a template id from min to max.</summary>
+    public bool GetEquipItemById(uint min, uint max)
+    {
+        foreach (EquipmentItem item in EquipmentPackIndexs.Values)
+        {
+            if (item.info.tpid >= min && item.info.tpid <= max) return true;
+        }
+        return false;
+    }
+
+    /// <summary>The number of pieces worn.</summary>
+    public int GetEquipItemByFbCnt()
+    {
+        return EquipmentPackIndexs.Count;
+    }
+
+    /// <summary>The highest forge level (flvl) of the pieces worn, 0 with none.</summary>
+    public int GetEquipFlvl()
+    {
+        int flvl = 0;
+        foreach (EquipmentItem item in EquipmentPackIndexs.Values)
+        {
+            if (item.info.flvl > flvl) flvl = (int)item.info.flvl;
+        }
+        return flvl;
+    }
+
+    /// <summary>The add level of the piece worn in slot pos, 0 with none.</summary>
+    public int GetWeaponAddLvl(int pos)
+    {
+        EquipmentItem item;
+        if (EquipmentPackIndexs.TryGetValue((uint)pos, out item) && item.info.addition_att != null)
+            return (int)item.info.addition_att.att_lvl;
+        return 0;
+    }
+
+    /// <summary>The first stack of template tpid in the bag, or null.</summary>
     public BagItem GetItemDataBytpid(uint tpid)
     {
         foreach (BagItem item in BagItemPackIndexs.Values)
-            if (item.info.tpid == tpid)
-                return item;
+        {
+            if (item.info.tpid == tpid) return item;
+        }
         return null;
     }
 

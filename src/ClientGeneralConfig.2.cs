@@ -4,9 +4,10 @@ using Cross;
 /// <summary>
 /// The client's general table (Resources/Config/client_general.json): "common" settings by key,
 /// the single-dungeon groups ("single_lvl", by group type), the level caps of the dungeons
-/// ("auto_to_level", by dungeon id), and the skill books: the book ids of a skill page
-/// ("bookList", by "type_carr_camp"), a book's quality and skill slots ("bookSkill", by book id)
-/// and the book level a player level grants ("lvlupBook", by "carr_camp_lvl").
+/// ("auto_to_level", by dungeon id), the lists of item ids hidden at each reset level
+/// ("resetlvl"), and the skill books: the book ids of a skill page ("bookList", by
+/// "type_carr_camp"), a book's quality and skill slots ("bookSkill", by book id) and the book
+/// level a player level grants ("lvlupBook", by "carr_camp_lvl").
 /// </summary>
 public partial class ClientGeneralConfig
 {
@@ -42,6 +43,12 @@ public partial class ClientGeneralConfig
     public Variant GetAutoToLevel(uint ltpid)
     {
         return table["auto_to_level"][ltpid.ToString()];
+    }
+
+    /// <summary>The lists of item ids for the reset level (an empty value when it has none).</summary>
+    public Variant GetItemsByResetlvl(int resetlvl)
+    {
+        return table["resetlvl"][resetlvl.ToString()] ?? new Variant();
     }
 
     /// <summary>The ids of the books of one page (1 attack, 2 support) for a career and camp, or null.</summary>

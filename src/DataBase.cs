@@ -9,6 +9,8 @@ using UnityEngine;
 public class DataBase
 {
     readonly Dictionary<string, Dictionary<string, string>> language = new Dictionary<string, Dictionary<string, string>>();
+    /// <summary>The recharge packages (Resources/Data/recharge.json, a JSON array).</summary>
+    public Rechargeinfo[] Recharges = System.Text.Json.JsonSerializer.Deserialize<Rechargeinfo[]>(Resources.Load<TextAsset>("Data/recharge").text, new System.Text.Json.JsonSerializerOptions { IncludeFields = true });
     /// <summary>The chat's colour keys and the colour markup each stands for (section "chatcolor").</summary>
     public Dictionary<string, string> chatColorDict = new Dictionary<string, string>();
     readonly string[] shieldWords;

@@ -38,7 +38,6 @@ public class GUIManager : MonoBehaviour
     public static Pad_Cloak PadCloak { get { return Panel<Pad_Cloak>("Pad_Cloak"); } }
     public static Pad_GetTreasure GetTreasure { get { return Panel<Pad_GetTreasure>("Pad_GetTreasure"); } }
     public static Pad_NewServerActive NewServerActive { get { return Panel<Pad_NewServerActive>("Pad_NewServerActive"); } }
-    public static OnlineShop PadShop { get { return Panel<OnlineShop>("OnlineShop"); } }
 
     /// <summary>Shows the named icon on the sprite.</summary>
     public void _LoadTexture(string name, UISprite sprite)
@@ -57,4 +56,8 @@ public class GUIManager : MonoBehaviour
         GameObject panel = Instance.GetPanelObj(name);
         return panel == null ? null : panel.GetComponent<T>();
     }
+
+    public static OnlineShop PadShop { get { return Panel<OnlineShop>("OnlineShop"); } }
+    public static Pad_ChargeBack ChargeBackPanel { get { return Panel<Pad_ChargeBack>("Pad_ChargeBack"); } }
+    public static PlayCrapsPanel PadPlayCraps { get { return Panel<PlayCrapsPanel>("PlayCrapsPanel"); } }
 }

@@ -1,28 +1,57 @@
 using UnityEngine;
 
-/// <summary>An item cell: the item's icon on its background; an empty cell shows no icon.</summary>
+/// <summary>An item slot: the item it shows (bagItem), its icon and a number.</summary>
 public class GuiBagItem : MonoBehaviour
 {
-    public BagItem bagItem;
     public UISprite icon;
+    public UILabel num;
+    public BagItem bagItem;
     public GameObject bg;
 
-    public void SetValue(int tpid)
+    /// <summary>Makes the slot's icon and number when its view has none.</summary>
+    public void Maincreat()
     {
-        BagItem item = BagItem.Create(BagItemType.Generic);
-        item.Init((uint)tpid);
-        SetValue(item);
+        if (icon == null) icon = new GameObject("icon").AddComponent<UISprite>();
+        if (num == null) num = new GameObject("num").AddComponent<UILabel>();
+        icon.transform.parent = transform;
+        num.transform.parent = transform;
     }
 
+    /// <summary>Shows the item of template tpid.</summary>
+    public void SetValue(int tpid)
+    {
+        bagItem = BagItem.Create(BagItemType.Generic);
+        bagItem.Init((uint)tpid);
+        SetIcon(tpid.ToString());
+        ShowSpecialNum(string.Empty);
+    }
+
+    /// <summary>Shows the item, or an empty slot for null.</summary>
     public void SetValue(BagItem item)
     {
         bagItem = item;
-        Cross.Variant iconName = item == null ? null : item.GetBaseItemTempValue("icon");
-        icon.spriteName = iconName == null ? string.Empty : iconName._str;
+        SetIcon(item == null ? string.Empty : item.info.tpid.ToString());
+        ShowSpecialNum(string.Empty);
     }
 
     public void SetBgActive(bool isShow)
     {
         bg.SetActive(isShow);
+    }
+
+    public void SetIcon(string spriteName)
+    {
+        icon.spriteName = spriteName;
+    }
+
+    public void ShowSpecialNum(string text)
+    {
+        num.text = text;
+    }
+
+    /// <summary>Shows the count, as "count/need" when a need above 0 is given.</summary>
+    public void SetItemNum(int count, int need)
+    {
+        ShowSpecialNum(need > 0 ? count + "/" + need : count.ToString());
     }
 }

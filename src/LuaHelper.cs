@@ -1,15 +1,26 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
-/// <summary>Loads and unloads the game's art by name. The art is not shipped here, so a texture loads as a blank placeholder.</summary>
+/// <summary>Loading for the game's Lua screens: textures by name, kept until unloaded.</summary>
 public static class LuaHelper
 {
-    public static void LoadTexture(string name, Action<Texture2D> onLoaded)
+    static readonly Dictionary<string, Texture2D> textures = new Dictionary<string, Texture2D>();
+
+    /// <summary>Hands the texture (from Resources; null where there is none) to done.</summary>
+    public static void LoadTexture(string name, Action<Texture2D> done)
     {
-        onLoaded(new Texture2D(1, 1) { name = name });
+        Texture2D tex;
+        if (!textures.TryGetValue(name, out tex))
+        {
+            tex = Resources.Load(name, typeof(Texture2D)) as Texture2D;
+            if (tex != null) textures[name] = tex;
+        }
+        done(tex);
     }
 
     public static void UnloadObject(string name)
     {
+        textures.Remove(name);
     }
 }

@@ -1,11 +1,14 @@
-/// <summary>The shop panel: it opens on a tab (SetCurrentToggle) and tells whether the market sells an item.</summary>
+/// <summary>
+/// The shop pad (GUIManager.PadShop). A caller picks the page it opens on (2, recharge, for a
+/// player short of yb) and then shows it.
+/// </summary>
 public class OnlineShop : PadBase
 {
-    public int curToggle;
+    public int currentToggle;
 
     public void SetCurrentToggle(int toggle)
     {
-        curToggle = toggle;
+        currentToggle = toggle;
     }
 
     public override void ShowPad(bool isShow, int toggle)
@@ -14,6 +17,7 @@ public class OnlineShop : PadBase
         ShowPad(isShow);
     }
 
+    /// <summary>Whether the market sells the item.</summary>
     public bool CheckSkillItemIsSell(int tpid)
     {
         return LoadConfigManager.svrMarketConfig.get_market_sellitem_by_tpid(tpid) != null;

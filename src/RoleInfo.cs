@@ -7,6 +7,10 @@ public class RoleInfo
     public int carr;
     public uint sex;
     public uint camp;
+    public uint yb;
+    public uint bndyb;
+    public uint vip;
+    public uint resetlvl;
     public uint carrlvl;
     public int qexp;
     public int tfexp;

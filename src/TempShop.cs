@@ -1,14 +1,18 @@
 using System;
+using Cross;
 
-/// <summary>An item to buy through the shop's buy pad: what, where from, how many, and what to do after.</summary>
+/// <summary>
+/// A purchase for the shop's buy dialog: what to buy (tpid, cnt), where (npcid, market mktp, gift
+/// receiver gift_cid, -1 for none) and what to run once bought.
+/// </summary>
 public class TempShop
 {
     public string buyType;
     public uint tpid;
     public uint npcid;
-    public int mktp;
-    public object buydata;
-    public int gift_cid;
-    public int cnt;
+    public uint mktp;
+    public uint cnt;
+    public int gift_cid = -1;
+    public Variant buydata;
     public Action buyCallback;
 }

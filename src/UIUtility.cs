@@ -66,18 +66,18 @@ public class UIUtility
         return string.Format(format, args);
     }
 
-    static readonly string[] qualColors = { "[ffffff]", "[ffffff]", "[2c7400]", "[00a0e9]", "[b400ff]", "[ff9000]" };
+    static readonly string[] qualColors = { "[ffffff]", "[ffffff]", "[3cff3c]", "[3ca0ff]", "[c83cff]", "[ff9600]", "[ff3c3c]" };
+
+    /// <summary>The NGUI colour prefix of an item quality (1 white to 6 red; others white), the same on either background.</summary>
+    public static string GetItemColorbyQual(int qual, bool isBg = false)
+    {
+        return qual > 0 && qual < qualColors.Length ? qualColors[qual] : qualColors[0];
+    }
 
     /// <summary>A text of the language table, line breaks made.</summary>
     public static string tansformTxt(string section, string key)
     {
         return SystemManager.database.GetLanguagePark(section, key);
-    }
-
-    /// <summary>The colour mark of an item quality (1 white to 5 orange); the same on either background.</summary>
-    public static string GetItemColorbyQual(int qual, bool isBg)
-    {
-        return qualColors[qual < 0 || qual >= qualColors.Length ? 0 : qual];
     }
 
     /// <summary>
@@ -90,5 +90,17 @@ public class UIUtility
         Variant conf = skillConf ?? LoadConfigManager.svrSkillConfig.get_skill_conf((int)skill.skid);
         Variant level = conf == null || !conf.ContainsKey("lv") ? null : conf["lv"][lvl.ToString()];
         return level == null ? SystemManager.database.GetLanguagePark("newpanel", "null") : level["desc"]._str;
+    }
+
+    /// <summary>A span of seconds as hours:minutes:seconds, e.g. 3725 as 01:02:05.</summary>
+    public static string get_time(uint seconds)
+    {
+        return string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds / 60 % 60, seconds % 60);
+    }
+
+    /// <summary>The values as one JSON object of strings.</summary>
+    public static string ConvertToJSON(System.Collections.Generic.Dictionary<string, string> values)
+    {
+        return System.Text.Json.JsonSerializer.Serialize(values);
     }
 }
