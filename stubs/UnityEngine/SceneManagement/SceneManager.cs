@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: scenes. Scenes are not written: loading one unloads the objects
-// not kept with DontDestroyOnLoad at the end of the frame and raises sceneLoaded, and the game's
-// own code builds what the scene shows.
+// not kept with DontDestroyOnLoad at the end of the frame (an additive load keeps them and the
+// active scene) and raises sceneLoaded, and the game's own code builds what the scene shows.
 using UnityEngine.Events;
 
 namespace UnityEngine.SceneManagement
@@ -17,15 +17,18 @@ namespace UnityEngine.SceneManagement
     {
         static Scene active;
         static AsyncOperation pendingOperation;
+        static LoadSceneMode pendingMode;
 
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
         public static Scene GetActiveScene() { return active; }
 
         public static void LoadScene(string sceneName) { LoadSceneAsync(sceneName); }
-        public static AsyncOperation LoadSceneAsync(string sceneName)
+        public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
+        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
         {
             EngineLoop.pendingScene = sceneName;
+            pendingMode = mode;
             pendingOperation = new AsyncOperation();
             return pendingOperation;
         }
@@ -34,10 +37,13 @@ namespace UnityEngine.SceneManagement
         {
             string sceneName = EngineLoop.pendingScene;
             EngineLoop.pendingScene = null;
-            EngineLoop.UnloadScene();
-            active = new Scene { name = sceneName };
+            if (pendingMode == LoadSceneMode.Single)
+            {
+                EngineLoop.UnloadScene();
+                active = new Scene { name = sceneName };
+            }
             pendingOperation.isDone = true;
-            sceneLoaded?.Invoke(active, LoadSceneMode.Single);
+            sceneLoaded?.Invoke(new Scene { name = sceneName }, pendingMode);
         }
 
         internal static void Reset() { active = default(Scene); sceneLoaded = null; }
