@@ -29,6 +29,9 @@ public class GUIManager : MonoBehaviour
         return panel;
     }
 
+    /// <summary>The shop (issue 11 brings RechargePanel and its view in).</summary>
+    public static RechargePanel PadShop { get { return Panel<RechargePanel>("RechargePanel"); } }
+
     static T Panel<T>(string name) where T : Component
     {
         GameObject panel = Instance.GetPanelObj(name);

@@ -1,3 +1,4 @@
+using AssetBundles;
 using UnityEngine;
 
 /// <summary>
@@ -8,12 +9,22 @@ using UnityEngine;
 public class GameManager : MonoBehaviour
 {
     public static GameManager Instance;
+    public static Audio.AudioManager audioManager;
+    public static AssetBundleManagerNew assetBundleNew;
+    public static bool AssetbundleNewInitialized;
+    public static TerrainWorldManager terrainWorldManager;
+    public static MovieUgui MovieUgui;
 
     void Awake()
     {
         Instance = this;
         DontDestroyOnLoad(gameObject);
         gameObject.AddComponent<SystemManager>();
+        audioManager = gameObject.AddComponent<Audio.AudioManager>();
+        assetBundleNew = new AssetBundleManagerNew();
+        AssetbundleNewInitialized = true;
+        MovieUgui = gameObject.AddComponent<MovieUgui>();
+        gameObject.AddComponent<MsgManager>();
         new GameObject("PlatformSdkManager").AddComponent<PlatformSdkManager>();
         var ui = new GameObject("UI Root");
         ui.transform.parent = transform;
@@ -29,6 +40,13 @@ public class GameManager : MonoBehaviour
     /// <summary>The resources downloaded ahead in the background; this part of the client has none.</summary>
     public void SetCurPreDownLoadInfo()
     {
+    }
+
+    /// <summary>Frees memory when the device runs short: the current map's bundles and unused assets.</summary>
+    public void ReleaseMapCacheMemory()
+    {
+        AssetBundleManagerNew.ReleaseMapRelevantBundle();
+        Resources.UnloadUnusedAssets();
     }
 
     /// <summary>What the launcher adds to the server's version when it writes the local one: the level resources downloaded (none here).</summary>

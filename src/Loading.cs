@@ -9,4 +9,13 @@ public class Loading : MonoBehaviour
     {
         Instance = this;
     }
+
+    /// <summary>How far the load is, 0 to 1.</summary>
+    public float progress;
+
+    /// <summary>Shows the load at step of total steps.</summary>
+    public void UpadteStep(int step, int total)
+    {
+        progress = (float)step / total;
+    }
 }

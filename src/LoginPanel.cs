@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using NetSocket.Request;
 using SimpleJSON;
 using System.Linq;
-using MissionData;
 using NetworkManager;
 using UnitySocket;
 using Crypt = UnitySocket.Crypt;
@@ -581,7 +580,7 @@ public class LoginPanel : MonoBehaviour
 		{
 			UnityEngine.Object.DestroyObject(btnParent.transform.GetChild(i).gameObject);
 		}
-		for (i = SystemManager.serverData.Count - 1 -page * 10; i >= 0 ; i--)
+		for (i = SystemManager.serverData.Count - 1 -page * 10; i >= 0 && i >= SystemManager.serverData.Count - (page + 1) * 10; i--)
 		{
 			GameObject tmp = UnityEngine.Object.Instantiate(btn_tmp.gameObject) as GameObject;
 			tmp.transform.parent = btnParent.transform;
@@ -1057,6 +1056,6 @@ public class LoginPanel : MonoBehaviour
 	public void ShowWaitPanel(bool isShow)
 	{
 		tips.SetActive(isShow);
-		tips.GetComponentInChildren<UILabel>().text = SystemManager.database.GetLanguagePark("systemprompt", "7");;
+		tips.GetComponentInChildren<UILabel>(true).text = SystemManager.database.GetLanguagePark("systemprompt", "7");;
 	}
 }

@@ -7,4 +7,6 @@ public class RoleInfo
     public uint carr;
     public uint sex;
     public uint camp;
+    public string user_name;
+    public uint yb;
 }

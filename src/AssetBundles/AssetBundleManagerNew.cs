@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 namespace AssetBundles
 {
@@ -17,6 +18,16 @@ namespace AssetBundles
         {
             foreach (AssetBundle bundle in mapRelevantBundles) bundle.Unload(false);
             mapRelevantBundles.Clear();
+        }
+
+        /// <summary>
+        /// Loads the scene from its bundle, over the scenes loaded (additive) or in their place. The
+        /// other options (load async, keep the bundle, make it active) change nothing here: scenes are
+        /// events, each loaded at the end of the frame.
+        /// </summary>
+        public ABLoadInfo CreatScene(string sceneName, bool additive, bool async, bool keepBundle, bool setActive)
+        {
+            return new ABLoadInfo(SceneManager.LoadSceneAsync(sceneName, additive ? LoadSceneMode.Additive : LoadSceneMode.Single));
         }
     }
 }
