@@ -4,14 +4,22 @@
 // and world entry run: login (c2s_login: an account's characters, one made on its first login),
 // server version (c2s_get_ver: its clocks), world count (c2s_get_world_count) and world entry
 // (c2s_join_world). Replies are written with BitsArray in the layout the client's readbyte reads.
-// Other requests get no answer. Usage: GameServer <port> [<security type> <security key>]
+// Other requests get no answer. Over HTTP, on the next port (a free one when the port is 0), it is
+// also the login's servers: GET /serverlist lists Servers, each at this stand-in's address; POST
+// /reg (username, password) makes an account unless the name is taken, and POST /login takes a
+// made account's password; both answer {"res": "1"} or {"res": "0"}.
+// Usage: GameServer <port> [<security type> <security key>]
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Text.Json;
 using System.Threading;
+using System.Web;
 using Cross;
 using NetSocket;
 using NetSocket.Request;
@@ -25,12 +33,19 @@ public class GameServer
     private readonly List<TcpClient> _clients = new List<TcpClient>();
     private readonly Stopwatch _clock = Stopwatch.StartNew();
     private uint _next_cid = 1;
+    private readonly HttpListener _http = new HttpListener();
+
+    /// <summary>The accounts made: name, password.</summary>
+    public readonly Dictionary<string, string> Accounts = new Dictionary<string, string>();
+    /// <summary>The servers the list names, in its order.</summary>
+    public readonly List<(int sid, string name, string status)> Servers = new List<(int, string, string)> { (1, "Server 1", "3") };
+    public int HttpPort { get; private set; }
 
     public static void Main(string[] args)
     {
         GameServer server = new GameServer(int.Parse(args[0]), args.Length > 2 ? int.Parse(args[1]) : 0, args.Length > 2 ? args[2] : null);
         server.Start();
-        Console.WriteLine("Game server on 127.0.0.1:" + server.Port + "; Enter stops it.");
+        Console.WriteLine("Game server on 127.0.0.1:" + server.Port + ", its HTTP side on 127.0.0.1:" + server.HttpPort + "; Enter stops it.");
         Console.ReadLine();
         server.Stop();
     }
@@ -39,6 +54,7 @@ public class GameServer
     public GameServer(int port, int securityType = 0, string securityKey = null)
     {
         _listener = new TcpListener(IPAddress.Loopback, port);
+        HttpPort = port == 0 ? 0 : port + 1;
         MsgStream key = new MsgStream();
         key.WriteBytesText(securityKey ?? string.Empty);
         _crypt = new Crypt();
@@ -55,11 +71,22 @@ public class GameServer
     {
         _listener.Start();
         new Thread(Accept) { IsBackground = true }.Start();
+        if (HttpPort == 0)
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            HttpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+        }
+        _http.Prefixes.Add("http://127.0.0.1:" + HttpPort + "/");
+        _http.Start();
+        new Thread(ServeHttp) { IsBackground = true }.Start();
     }
 
     public void Stop()
     {
         _listener.Stop();
+        _http.Close();
         lock (_clients)
             _clients.ForEach(c => c.Close());
     }
@@ -103,6 +130,7 @@ public class GameServer
                 BitsArray reply = Answer(60000u + frame[2], new BitsArray(body), ref account);
                 if (reply == null)
                     continue;
+                Console.WriteLine("game server: answered " + (60000 + frame[2]) + " for " + account);
                 byte[] pkg = Protocol_base.make_pkg(Reply(frame[2]), reply);
                 if (_crypt != null)
                     _crypt.Transform(pkg, 0, pkg.Length);
@@ -112,6 +140,53 @@ public class GameServer
         catch (IOException) { }
         catch (ObjectDisposedException) { }
         client.Close();
+    }
+
+    private void ServeHttp()
+    {
+        try
+        {
+            while (true)
+            {
+                HttpListenerContext context = _http.GetContext();
+                string answer;
+                using (StreamReader body = new StreamReader(context.Request.InputStream))
+                    answer = AnswerHttp(context.Request.Url.AbsolutePath, HttpUtility.ParseQueryString(body.ReadToEnd()));
+                byte[] bytes = Encoding.UTF8.GetBytes(answer ?? "");
+                context.Response.StatusCode = answer == null ? 404 : 200;
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.Close();
+            }
+        }
+        catch (HttpListenerException) { }
+        catch (ObjectDisposedException) { }
+    }
+
+    /// <summary>The answer's body for a path, or null for a path it does not know.</summary>
+    private string AnswerHttp(string path, System.Collections.Specialized.NameValueCollection form)
+    {
+        string name = form["username"] ?? "", password = form["password"] ?? "";
+        bool ok;
+        lock (Accounts)
+        {
+            switch (path)
+            {
+                case "/serverlist":
+                    return JsonSerializer.Serialize(Servers.Select(s => new { s.sid, srv_name = s.name, srv_status = s.status, url = "127.0.0.1:" + Port }));
+                case "/reg":
+                    ok = !Accounts.ContainsKey(name);
+                    if (ok)
+                        Accounts[name] = password;
+                    break;
+                case "/login":
+                    string known;
+                    ok = Accounts.TryGetValue(name, out known) && known == password;
+                    break;
+                default:
+                    return null;
+            }
+        }
+        return "{\"res\": \"" + (ok ? 1 : 0) + "\"}";
     }
 
     /// <summary>The reply's id: its request's less 10000.</summary>
