@@ -2,13 +2,26 @@ using NetSocket.Request;
 
 /// <summary>
 /// The chat room panel (GUIManager.chattingroomPanel): one ShowChatPrebab line a message (made
-/// from the line's view), and the whisper tab's first-show red mark.
+/// from the line's view), the whisper tab's first-show red mark, and its voice input.
 /// </summary>
 public class ChatRoom : PadBase
 {
+    public static ChatRoom Instance;
+    public bool audioOpen;
     public UIGrid grid;
     public ShowChatPrebab line;
     public bool firstShowWisRed;
+
+    protected override void Awake()
+    {
+        Instance = this;
+    }
+
+    /// <summary>Voice input opens once the platform grants the microphone.</summary>
+    public void OpenAudio()
+    {
+        audioOpen = true;
+    }
 
     /// <summary>Adds a message's line; the player's own message takes the self layout.</summary>
     public ShowChatPrebab AddChatMsg(s2c_chat_msg msg)

@@ -16,4 +16,5 @@ public class RoleInfo
     public int tfexp;
     public uint skexp;
     public uint gold;
+    public string user_name;
 }

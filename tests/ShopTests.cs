@@ -80,6 +80,35 @@ public class ShopTests
 
     static string Text(Component root, string path) => root.transform.Find(path).GetComponent<UILabel>().text;
 
+    class SdkAnswers : MonoBehaviour
+    {
+        public readonly List<string> got = new List<string>();
+        void OnBuyFailed(string pay) { got.Add("unpaid " + pay); }
+        void OnBuySuccess(string pay) { got.Add("paid " + pay); }
+    }
+
+    [Fact]
+    public void RechargeTilesShowAndAChoiceBuildsThePaymentThatTheSdkAnswersUnpaid()
+    {
+        Play.Start();
+        SystemManager.serverData = SimpleJSON.JSONNode.Parse("[{\"sid\": 3, \"srv_name\": \"S3\"}]");
+        PlayerManager.characterInfo.yb = 7;
+        SdkAnswers answers = PlatformSdkManager.Instance.gameObject.AddComponent<SdkAnswers>();
+        OnlineShop shop = GUIManager.PadShop;
+        shop.ShowPad(true);
+        Assert.Equal(2, shop.PrefabList.childCount);
+        Assert.Equal(new[] { "$0.99", "$4.99" }, shop.PrefabList.GetComponentsInChildren<Ybprefab>().Select(t => t.RMB.text));
+        Assert.Equal("元宝等级02", shop.PrefabList.GetChild(1).GetComponent<Ybprefab>().YbName.spriteName);
+
+        Click(shop.PrefabList.GetChild(1).gameObject);
+        Assert.Equal("4.99", shop.PriceOfYB.text);
+        Assert.True(shop.Items[1].gameObject.activeSelf && !shop.Items[2].gameObject.activeSelf);
+        Assert.Single(answers.got);
+        Assert.StartsWith("unpaid ", answers.got[0]);
+        Assert.Equal("yb_300", Variant.FromJson(answers.got[0].Substring(7))["productId"]._str);
+        Assert.Equal(7u, PlayerManager.characterInfo.yb);
+    }
+
     [Fact]
     public void DailyRebateShowsTiersClaimsOneAndTheRedDotFollows()
     {

@@ -16,5 +16,15 @@ namespace Audio
         {
             persistSounds[group] = soundName;
         }
+
+        public void StopPersistAudio(string group)
+        {
+            persistSounds.Remove(group);
+        }
+
+        public void ClearAllPersistSound()
+        {
+            persistSounds.Clear();
+        }
     }
 }
