@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json;
 using UnityEngine;
 
 /// <summary>
@@ -29,5 +31,35 @@ public class DataBase
         Dictionary<string, string> texts;
         string text;
         return language.TryGetValue(section, out texts) && texts.TryGetValue(key, out text) ? text : string.Empty;
+    }
+
+    /// <summary>The NPCs by id (Resources/Data/npc.json).</summary>
+    public Dictionary<int, NpcData> npcIndexs = ReadRows<NpcData>("npc").ToDictionary(n => n.id);
+    /// <summary>The tutorial guides' steps (Resources/Data/guild.json).</summary>
+    readonly List<GuildData> guilds = ReadRows<GuildData>("guild");
+
+    /// <summary>Step `index` of guide `id`, or null when the guide has no such step.</summary>
+    public GuildData GetGuildDataByID(int id, int index)
+    {
+        return guilds.Find(g => g.GuildID == id && g.GuildIndex == index);
+    }
+
+    public NpcData GetNpcDataById(int id)
+    {
+        NpcData npc;
+        npcIndexs.TryGetValue(id, out npc);
+        return npc;
+    }
+
+    /// <summary>An NPC's type is its id in the table.</summary>
+    public NpcData GetNpcDataByType(int type)
+    {
+        return GetNpcDataById(type);
+    }
+
+    /// <summary>A table of rows: a JSON array of objects whose names are the row class's fields.</summary>
+    static List<T> ReadRows<T>(string name)
+    {
+        return JsonSerializer.Deserialize<List<T>>(Resources.Load<TextAsset>("Data/" + name).text, new JsonSerializerOptions { IncludeFields = true });
     }
 }

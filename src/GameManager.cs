@@ -8,12 +8,16 @@ using UnityEngine;
 public class GameManager : MonoBehaviour
 {
     public static GameManager Instance;
+    public static Audio.AudioManager audioManager;
+    public static AssetBundles.AssetBundleManagerNew assetBundleNew = new AssetBundles.AssetBundleManagerNew();
 
     void Awake()
     {
         Instance = this;
         DontDestroyOnLoad(gameObject);
         gameObject.AddComponent<SystemManager>();
+        audioManager = gameObject.AddComponent<Audio.AudioManager>();
+        gameObject.AddComponent<APP>();
         new GameObject("PlatformSdkManager").AddComponent<PlatformSdkManager>();
         var ui = new GameObject("UI Root");
         ui.transform.parent = transform;

@@ -1,4 +1,10 @@
 /// <summary>The config tables, one holder a table (svr*Config, clientGeneralConfig).</summary>
 public class LoadConfigManager
 {
+    public static SvrMissionConfig svrMissionConfig = new SvrMissionConfig();
+    public static SvrNpcConfig svrNpcConfig = new SvrNpcConfig();
+    public static SvrLevelConfig svrLevelConfig = new SvrLevelConfig();
+    public static SvrMapConfig svrMapConfig = new SvrMapConfig();
+    public static SvrGeneralConfig svrGeneralConfig = new SvrGeneralConfig();
+    public static ClientGeneralConfig clientGeneralConfig = new ClientGeneralConfig();
 }

@@ -4,7 +4,11 @@ public class RoleInfo
     public uint cid;
     public string name;
     public uint level;
-    public uint carr;
+    public int carr;
     public uint sex;
     public uint camp;
+    /// <summary>The main-line mission the character is on (0: none).</summary>
+    public uint cur_mission_id;
+    /// <summary>The character's pet (0: none).</summary>
+    public int BaoBao_id;
 }

@@ -5,6 +5,8 @@ public class SystemManager : MonoBehaviour
 {
     public static SystemManager instance;
     public static DataBase database;
+    /// <summary>The id of the server the player logged in to.</summary>
+    public static int sid;
 
     void Awake()
     {

@@ -1,0 +1,32 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+/// <summary>The game's clock in milliseconds and its delayed calls (APP.Instance.timer).</summary>
+public class GameTimer
+{
+    readonly MonoBehaviour runner;
+
+    public GameTimer(MonoBehaviour runner)
+    {
+        this.runner = runner;
+    }
+
+    /// <summary>Milliseconds of game time since the start.</summary>
+    public int getTimer()
+    {
+        return (int)(Time.time * 1000);
+    }
+
+    /// <summary>Runs action once, ms milliseconds from now. The last argument is not used here.</summary>
+    public void doOnce(int ms, Action action, bool flag)
+    {
+        runner.StartCoroutine(After(ms, action));
+    }
+
+    IEnumerator After(int ms, Action action)
+    {
+        yield return new WaitForSeconds(ms / 1000f);
+        action();
+    }
+}
