@@ -29,6 +29,19 @@ public class GUIManager : MonoBehaviour
         return panel;
     }
 
+    public static Pad_MainGUI MainGUIPanel { get { return Panel<Pad_MainGUI>("Pad_MainUI"); } }
+    public static TaskPanel TaskPanel { get { return Panel<TaskPanel>("TaskPanel"); } }
+    public static Pad_ChoseCamp ChoseCampPanel { get { return Panel<Pad_ChoseCamp>("Pad_ChoseCamp"); } }
+    public static ForgePanel ForgePanel { get { return Panel<ForgePanel>("Pad_Forge"); } }
+    public static HeadsDisplay headsDisplay { get { return Panel<HeadsDisplay>("HeadsDisplay"); } }
+    public static GUIScriptEnter ScriptEnter { get { return Panel<GUIScriptEnter>("Pad_ScriptEnter"); } }
+    public static Pad_BossInfo Bossinfo { get { return Panel<Pad_BossInfo>("Pad_BossInfo"); } }
+    public static Pad_GiftBag PadGiftBad { get { return Panel<Pad_GiftBag>("Pad_GiftBag"); } }
+    public static Pad_Cloak PadCloak { get { return Panel<Pad_Cloak>("Pad_Cloak"); } }
+    public static UIExperienceTip ExperiencePanel { get { return Panel<UIExperienceTip>("UIExperienceTip"); } }
+    public static CopyEndPanel CopyEndPanel { get { return Panel<CopyEndPanel>("CopyEndPanel"); } }
+    public static Pad_cutscene CutscenePad { get { return Panel<Pad_cutscene>("Pad_cutscene"); } }
+
     static T Panel<T>(string name) where T : Component
     {
         GameObject panel = Instance.GetPanelObj(name);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -17,6 +18,29 @@ namespace AssetBundles
         {
             foreach (AssetBundle bundle in mapRelevantBundles) bundle.Unload(false);
             mapRelevantBundles.Clear();
+        }
+
+        /// <summary>Loads done with the map, released when the map changes.</summary>
+        public static List<ABLoadInfo> mapRelDyUnloadAbInfos = new List<ABLoadInfo>();
+
+        /// <summary>
+        /// Makes model modelId under parent at the given scale, for a panel, and calls done. The
+        /// models' art is not in this build: the model is a blank object named after its id.
+        /// </summary>
+        public ABLoadInfo CreateUIModelAB(int modelId, Transform parent, bool async, bool isUI, int scale, Action done)
+        {
+            GameObject model = new GameObject("model_" + modelId);
+            model.transform.parent = parent;
+            model.transform.localPosition = Vector3.zero;
+            model.transform.localScale = Vector3.one * scale;
+            if (done != null) done();
+            return new ABLoadInfo { IsDone = true, obj = model };
+        }
+
+        /// <summary>Keeps a finished load to release with the map (the flag is not used here).</summary>
+        public static void AddToMapRelDyUnloadAbInfos(ABLoadInfo info, bool flag)
+        {
+            mapRelDyUnloadAbInfos.Add(info);
         }
     }
 }

@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+/// <summary>The holder of a 3D model shown in a panel (an NPC or the player), and its action.</summary>
+public class GuiModelBag : MonoBehaviour
+{
+    public GameObject model;
+    public int action;
+
+    /// <summary>Makes model modelId under parent at scale, turned rotY degrees, then calls onLoaded.</summary>
+    public void SpawnNuiModel(Transform parent, int modelId, float scale, float rotY, Action onLoaded)
+    {
+        model = GameManager.assetBundleNew.CreateUIModelAB(modelId, parent, false, true, (int)scale, null).obj;
+        model.transform.localEulerAngles = new Vector3(0, rotY, 0);
+        if (onLoaded != null) onLoaded();
+    }
+
+    /// <summary>Plays the model's action (an animation id).</summary>
+    public void SetAction(int id)
+    {
+        action = id;
+    }
+}
