@@ -13,6 +13,10 @@ public class BaseController : MonoBehaviour
     public bool isJoyStick;
     public AnimState AnimState = new AnimState();
     public EntityComponents components;
+    /// <summary>Its model's parts, gathered when the model is made; null while it has none.</summary>
+    public CacheModelInfo cacheModelInfo;
+    /// <summary>The shader effect last started on its model (ShaderEfectManagerN).</summary>
+    public eShaderEffectType lastShaderEffType;
     Transform cacheTrans;
 
     protected virtual void Awake()

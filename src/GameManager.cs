@@ -10,6 +10,8 @@ public class GameManager : MonoBehaviour
     public static GameManager Instance;
     public static Audio.AudioManager audioManager;
     public static AssetBundles.AssetBundleManagerNew assetBundleNew = new AssetBundles.AssetBundleManagerNew();
+    public static ObjectCacheManager objectCacheMgr;
+    public static ParticleManager particle;
 
     void Awake()
     {
@@ -18,6 +20,9 @@ public class GameManager : MonoBehaviour
         gameObject.AddComponent<SystemManager>();
         audioManager = gameObject.AddComponent<Audio.AudioManager>();
         gameObject.AddComponent<APP>();
+        objectCacheMgr = new ObjectCacheManager();
+        particle = new ParticleManager();
+        gameObject.AddComponent<ShaderEfectManagerN>();
         new GameObject("PlatformSdkManager").AddComponent<PlatformSdkManager>();
         var ui = new GameObject("UI Root");
         ui.transform.parent = transform;
