@@ -11,56 +11,51 @@ using Cross;
 /// </summary>
 public partial class ClientGeneralConfig : DataConfigBase
 {
-    Variant conf;
+    private readonly Variant table = LoadConfig("client_general");
 
-    Variant Conf
+    public Variant GetCommonConf(string key)
     {
-        get { return conf ?? (conf = LoadConfig("client_general")); }
-    }
-
-    public Variant GetCommonConf(string name)
-    {
-        return Conf["common"][name];
+        return table["common"][key];
     }
 
     public Variant GetAutoMis()
     {
-        return Conf["automis"];
+        return table["automis"];
     }
 
     public Variant get_npcLentry(int npcid)
     {
-        return Conf["npclentry"][npcid.ToString()];
+        return table["npclentry"][npcid.ToString()];
     }
 
     public Variant GetLvlGrp(int id)
     {
-        return Conf["lvlgrp"][id.ToString()];
+        return table["lvlgrp"][id.ToString()];
     }
 
     public Variant GetNpcFunData(uint npcid)
     {
-        return Conf["npcfun"][npcid.ToString()];
+        return table["npcfun"][npcid.ToString()];
     }
 
     public Variant GetMultiLvlConf(int ltpid, int camp)
     {
-        return Conf["multilvl"][ltpid.ToString()];
+        return table["multilvl"][ltpid.ToString()];
     }
 
     public bool isShowInMisPanel(uint tpid)
     {
-        return !Conf["mispanel_hide"]._arr.Exists(t => t._uint == tpid);
+        return !table["mispanel_hide"]._arr.Exists(t => t._uint == tpid);
     }
 
     /// <summary>Whether crossing point id is kept for some missions.</summary>
     public bool IsMisUseCross(int id)
     {
-        return Conf["crossmis"].ContainsKey(id.ToString());
+        return table["crossmis"].ContainsKey(id.ToString());
     }
 
     public bool CanUseCross(uint misid, int id)
     {
-        return Conf["crossmis"][id.ToString()]._arr.Exists(m => m._uint == misid);
+        return table["crossmis"][id.ToString()]._arr.Exists(m => m._uint == misid);
     }
 }

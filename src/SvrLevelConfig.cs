@@ -1,12 +1,12 @@
 using Cross;
 
-/// <summary>The levels (dungeons) by id (Resources/Config/level.json).</summary>
+/// <summary>The levels (dungeons) by id (Resources/Config/svr_level.json).</summary>
 public class SvrLevelConfig : DataConfigBase
 {
-    readonly Variant conf = LoadConfig("level");
+    private readonly Variant table = LoadConfig("svr_level");
 
     public Variant get_level_data(uint ltpid)
     {
-        return conf[ltpid.ToString()];
+        return table[ltpid.ToString()];
     }
 }

@@ -27,4 +27,14 @@ public class UIUtility
         }
         return items;
     }
+
+    /// <summary>
+    /// Whether a level is closed now: its open times (tmchk) are spans of the server's day,
+    /// {"tb": from, "te": to} in seconds after midnight, and none holds the server's time.
+    /// </summary>
+    public static bool IsLvlClosed(System.Collections.Generic.List<Cross.Variant> tmchk)
+    {
+        long now = NetSocket.Connection.cur_server_tm / 1000 % 86400;
+        return !tmchk.Exists(t => t["tb"]._long <= now && now < t["te"]._long);
+    }
 }

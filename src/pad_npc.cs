@@ -299,8 +299,8 @@ public class pad_npc : PadBase
         }
         else if (this._btn_state == 4)
         {
-            // _funData is built in EnterLevel. "par" holds the last level id that the loop
-            // visited, which is not necessarily the last one that passed the checks.
+            // _funData is built in EnterLevel. "par" holds the last level id that passed the
+            // checks, the one the text shows.
             GUIManager.ScriptEnter.EnterScript((uint)this._funData["par"], (uint)this._funData["npcid"]);
         }
         else
@@ -835,6 +835,7 @@ public class pad_npc : PadBase
             list = npc_conf["lentry"]._arr;
         }
         uint num = 0u;
+        uint par = 0u;
         for (int j = 0; j < list.Count; j++)
         {
             num = (uint)list[j];
@@ -884,6 +885,7 @@ public class pad_npc : PadBase
             {
                 continue;
             }
+            par = num;
             msg_lvls lvl_llid = GameDataManager.levelData.get_lvl_llid(num);
             // text is reassigned rather than appended, so only the last level that passes the
             // checks is shown.
@@ -942,7 +944,7 @@ public class pad_npc : PadBase
             "npcid",
             npcid,
             "par",
-            num
+            par
         });
         this._desc.text = text;
         this._desc2.text = text;
