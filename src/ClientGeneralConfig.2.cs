@@ -2,20 +2,48 @@ using System.Collections.Generic;
 using Cross;
 
 /// <summary>
-/// The client's general settings (Resources/Config/client_general.json): "common" values by name,
-/// the mission the player does by himself (automis), the NPCs' level entries (npclentry: entergrp)
-/// and functions (npcfun: fun [{tp, par}]), level groups (lvlgrp: lvls "1,2"), the levels with
-/// several difficulties (multilvl: diff [{npcid}], or camp [{id, diff}]), the award items the
-/// mission panel hides (mispanel_hide) and the crossing points kept for missions (crossmis: id to
-/// the missions that may use it).
+/// The client's general table (Resources/Config/client_general.json): "common" settings by key,
+/// the single-dungeon groups ("single_lvl", by group type), the level caps of the dungeons
+/// ("auto_to_level", by dungeon id), the mission the player does by himself (automis), the NPCs'
+/// level entries (npclentry: entergrp) and functions (npcfun: fun [{tp, par}]), level groups
+/// (lvlgrp: lvls "1,2"), the levels with several difficulties (multilvl: diff [{npcid}], or camp
+/// [{id, diff}]), the award items the mission panel hides (mispanel_hide) and the crossing points
+/// kept for missions (crossmis: id to the missions that may use it).
 /// </summary>
-public partial class ClientGeneralConfig : DataConfigBase
+public partial class ClientGeneralConfig
 {
+    private Variant _npcHelpData;
+    private Variant _npcMarketData;
+    private Variant _npcRanShopData;
+    private Variant _npcGiftData;
+    private Variant _npcTransferData;
+    private Variant _npcMarryData;
+    private Variant _npcPkKingData;
+    private Variant _npcLevelData;
+    private Variant _crossCollisionData;
+    private Variant _npcSingleLevel;
+    private Variant _npcLentry;
+    public Dictionary<uint, object> ShowStnIndexs;
+    public Dictionary<int, Dictionary<int, List<int>>> SkillData;
+    public List<string> CacheClockArr;
+    public List<int> Models;
+
     private readonly Variant table = LoadConfig("client_general");
 
     public Variant GetCommonConf(string key)
     {
         return table["common"][key];
+    }
+
+    /// <summary>The groups of single dungeons of a type; each holds its dungeon ids, comma-separated, under "ltpid".</summary>
+    public Variant GetSinglelvlInfos(int tp)
+    {
+        return table["single_lvl"][tp.ToString()];
+    }
+
+    public Variant GetAutoToLevel(uint ltpid)
+    {
+        return table["auto_to_level"][ltpid.ToString()];
     }
 
     public Variant GetAutoMis()

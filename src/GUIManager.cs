@@ -41,6 +41,8 @@ public class GUIManager : MonoBehaviour
     public static UIExperienceTip ExperiencePanel { get { return Panel<UIExperienceTip>("UIExperienceTip"); } }
     public static CopyEndPanel CopyEndPanel { get { return Panel<CopyEndPanel>("CopyEndPanel"); } }
     public static Pad_cutscene CutscenePad { get { return Panel<Pad_cutscene>("Pad_cutscene"); } }
+    public static ChatRoom chattingroomPanel { get { return Panel<ChatRoom>("ChatRoom"); } }
+    public static TeamScript Teampanel { get { return Panel<TeamScript>("TeamScript"); } }
 
     static T Panel<T>(string name) where T : Component
     {

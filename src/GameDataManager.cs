@@ -6,4 +6,7 @@ public class GameDataManager
     public static LevelData levelData = new LevelData();
     public static VipInfoData vipInfoData = new VipInfoData();
     public static ItemData itemData = new ItemData();
+    public static SystemData systemData = new SystemData();
+    public static TeamData teamData = new TeamData();
+    public static PlayerEnterData playerEnterData = new PlayerEnterData();
 }

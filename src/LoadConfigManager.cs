@@ -7,4 +7,5 @@ public class LoadConfigManager
     public static SvrMapConfig svrMapConfig = new SvrMapConfig();
     public static SvrGeneralConfig svrGeneralConfig = new SvrGeneralConfig();
     public static ClientGeneralConfig clientGeneralConfig = new ClientGeneralConfig();
+    public static SvrSkillConfig svrSkillConfig = new SvrSkillConfig();
 }

@@ -11,4 +11,5 @@ public class RoleInfo
     public uint cur_mission_id;
     /// <summary>The character's pet (0: none).</summary>
     public int BaoBao_id;
+    public uint carrlvl;
 }

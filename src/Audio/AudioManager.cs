@@ -4,16 +4,17 @@ using UnityEngine;
 namespace Audio
 {
     /// <summary>
-    /// The game's sounds by group (music, NPC talk, UI clicks): a group plays one sound at a time.
-    /// Nothing is heard in this build; the manager keeps the sound each group plays.
+    /// The game's sounds: a persistent sound plays in its group (one at a time a group), and
+    /// BlMusicStop holds the background music while a voice clip plays.
     /// </summary>
     public class AudioManager : MonoBehaviour
     {
-        public readonly Dictionary<string, string> playing = new Dictionary<string, string>();
+        public bool BlMusicStop;
+        readonly Dictionary<string, string> persistSounds = new Dictionary<string, string>();
 
-        public void PlayPeristSoundWithName(string group, string name, bool loop = false, bool flag = false)
+        public void PlayPeristSoundWithName(string group, string soundName, bool loop = false, bool isEffect = true)
         {
-            playing[group] = name;
+            persistSounds[group] = soundName;
         }
     }
 }
