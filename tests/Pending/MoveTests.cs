@@ -76,7 +76,7 @@ public class MoveTests
             player.components.aiMgr._curStop = new Point(20, 20);
             player.components.locomotor.MoveTo(new Vector3(20, 0, 20));
             EngineLoop.Run(1.5f);
-            Assert.Equal("需要等级10才能进入", UIToolTipManager.Instance.popTips[^1]);
+            Assert.Equal("需要等级10才能进入", GUIManager.Instance.GetPanelObj("PopTipMessage").GetComponent<UILabel>().text);
             Thread.Sleep(100);
             Assert.Equal(0, peer.Available);
 
