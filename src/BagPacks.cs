@@ -1,7 +1,55 @@
 using System.Collections.Generic;
 
-/// <summary>The player's bags: the equipment worn, by slot.</summary>
+/// <summary>The player's bags: the items held (by item id) and the equipment worn, by slot.</summary>
 public class BagPacks
 {
+    public Dictionary<uint, BagItem> BagItemPackIndexs = new Dictionary<uint, BagItem>();
     public Dictionary<uint, EquipmentItem> EquipmentPackIndexs = new Dictionary<uint, EquipmentItem>();
+
+    /// <summary>How many of template tpid the bag holds, over all its stacks.</summary>
+    public int GetItemCount(int tpid)
+    {
+        int count = 0;
+        foreach (BagItem item in BagItemPackIndexs.Values)
+        {
+            if (item.info.tpid == tpid) count += (int)item.info.cnt;
+        }
+        return count;
+    }
+
+    /// <summary>Whether a piece worn has a template id from min to max.</summary>
+    public bool GetEquipItemById(uint min, uint max)
+    {
+        foreach (EquipmentItem item in EquipmentPackIndexs.Values)
+        {
+            if (item.info.tpid >= min && item.info.tpid <= max) return true;
+        }
+        return false;
+    }
+
+    /// <summary>The number of pieces worn.</summary>
+    public int GetEquipItemByFbCnt()
+    {
+        return EquipmentPackIndexs.Count;
+    }
+
+    /// <summary>The highest forge level (flvl) of the pieces worn, 0 with none.</summary>
+    public int GetEquipFlvl()
+    {
+        int flvl = 0;
+        foreach (EquipmentItem item in EquipmentPackIndexs.Values)
+        {
+            if (item.info.flvl > flvl) flvl = (int)item.info.flvl;
+        }
+        return flvl;
+    }
+
+    /// <summary>The add level of the piece worn in slot pos, 0 with none.</summary>
+    public int GetWeaponAddLvl(int pos)
+    {
+        EquipmentItem item;
+        if (EquipmentPackIndexs.TryGetValue((uint)pos, out item) && item.info.addition_att != null)
+            return (int)item.info.addition_att.att_lvl;
+        return 0;
+    }
 }

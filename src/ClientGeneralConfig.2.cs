@@ -4,11 +4,12 @@ using Cross;
 /// <summary>
 /// The client's general table (Resources/Config/client_general.json): "common" settings by key,
 /// the single-dungeon groups ("single_lvl", by group type), the level caps of the dungeons
-/// ("auto_to_level", by dungeon id), the mission the player does by himself (automis), the NPCs'
-/// level entries (npclentry: entergrp) and functions (npcfun: fun [{tp, par}]), level groups
-/// (lvlgrp: lvls "1,2"), the levels with several difficulties (multilvl: diff [{npcid}], or camp
-/// [{id, diff}]), the award items the mission panel hides (mispanel_hide) and the crossing points
-/// kept for missions (crossmis: id to the missions that may use it).
+/// ("auto_to_level", by dungeon id), the lists of item ids hidden at each reset level
+/// ("resetlvl"), the mission the player does by himself (automis), the NPCs' level entries
+/// (npclentry: entergrp) and functions (npcfun: fun [{tp, par}]), level groups (lvlgrp: lvls
+/// "1,2"), the levels with several difficulties (multilvl: diff [{npcid}], or camp [{id, diff}]),
+/// the award items the mission panel hides (mispanel_hide) and the crossing points kept for
+/// missions (crossmis: id to the missions that may use it).
 /// </summary>
 public partial class ClientGeneralConfig
 {
@@ -44,6 +45,12 @@ public partial class ClientGeneralConfig
     public Variant GetAutoToLevel(uint ltpid)
     {
         return table["auto_to_level"][ltpid.ToString()];
+    }
+
+    /// <summary>The lists of item ids for the reset level (an empty value when it has none).</summary>
+    public Variant GetItemsByResetlvl(int resetlvl)
+    {
+        return table["resetlvl"][resetlvl.ToString()] ?? new Variant();
     }
 
     public Variant GetAutoMis()

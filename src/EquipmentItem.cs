@@ -1,5 +1,4 @@
-/// <summary>A piece of equipment in a bag.</summary>
-public class EquipmentItem
+/// <summary>A piece of equipment in a bag: a bag item whose info is an EquipInfo.</summary>
+public class EquipmentItem : BagItem
 {
-    public ItemInfo info;
 }

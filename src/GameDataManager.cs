@@ -6,6 +6,10 @@ public class GameDataManager
     public static LevelData levelData = new LevelData();
     public static VipInfoData vipInfoData = new VipInfoData();
     public static ItemData itemData = new ItemData();
+    public static PlayerFunData playerFunData = new PlayerFunData();
+    public static NewActivityData newActivityData = new NewActivityData();
+    public static LguiNewKfActivityData lguiNewKfActivityData = new LguiNewKfActivityData();
+    public static ActivityData activityData = new ActivityData();
     public static SystemData systemData = new SystemData();
     public static TeamData teamData = new TeamData();
     public static PlayerEnterData playerEnterData = new PlayerEnterData();

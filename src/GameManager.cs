@@ -19,7 +19,6 @@ public class GameManager : MonoBehaviour
         DontDestroyOnLoad(gameObject);
         gameObject.AddComponent<SystemManager>();
         audioManager = gameObject.AddComponent<Audio.AudioManager>();
-        gameObject.AddComponent<APP>();
         objectCacheMgr = new ObjectCacheManager();
         particle = new ParticleManager();
         gameObject.AddComponent<ShaderEfectManagerN>();

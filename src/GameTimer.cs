@@ -2,16 +2,9 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-/// <summary>The game's clock in milliseconds and its delayed calls (APP.Instance.timer).</summary>
+/// <summary>The game's clock in milliseconds and its delayed calls (APP.Instance.timer), run on GameManager.</summary>
 public class GameTimer
 {
-    readonly MonoBehaviour runner;
-
-    public GameTimer(MonoBehaviour runner)
-    {
-        this.runner = runner;
-    }
-
     /// <summary>Milliseconds of game time since the start.</summary>
     public int getTimer()
     {
@@ -21,7 +14,7 @@ public class GameTimer
     /// <summary>Runs action once, ms milliseconds from now. The last argument is not used here.</summary>
     public void doOnce(int ms, Action action, bool flag)
     {
-        runner.StartCoroutine(After(ms, action));
+        GameManager.Instance.StartCoroutine(After(ms, action));
     }
 
     IEnumerator After(int ms, Action action)

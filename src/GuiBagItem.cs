@@ -1,25 +1,47 @@
 using Cross;
 using UnityEngine;
 
-/// <summary>A slot showing one thing (an item or an award): its icon and its count.</summary>
+/// <summary>An item slot: the item it shows (bagItem), its icon and a number.</summary>
 public class GuiBagItem : MonoBehaviour
 {
     public UISprite icon;
-    public UILabel count;
+    public UILabel num;
+    public BagItem bagItem;
     /// <summary>The award shown: {"tpid", "cnt"} for an item, {"exp": n} and the like otherwise.</summary>
     public Variant awd;
 
-    /// <summary>Makes the slot empty.</summary>
+    /// <summary>Makes the slot's icon and number when its view has none.</summary>
     public void Maincreat()
     {
-        awd = null;
-        SetIcon(string.Empty);
-        count.text = string.Empty;
+        if (icon == null) icon = new GameObject("icon").AddComponent<UISprite>();
+        if (num == null) num = new GameObject("num").AddComponent<UILabel>();
+        icon.transform.parent = transform;
+        num.transform.parent = transform;
     }
 
-    public void SetIcon(string name)
+    /// <summary>Shows the item of template tpid.</summary>
+    public void SetValue(int tpid)
     {
-        icon.spriteName = name;
+        bagItem = BagItem.Create(BagItemType.Generic);
+        bagItem.Init((uint)tpid);
+        SetIcon(tpid.ToString());
+        ShowSpecialNum(string.Empty);
+    }
+
+    public void SetIcon(string spriteName)
+    {
+        icon.spriteName = spriteName;
+    }
+
+    public void ShowSpecialNum(string text)
+    {
+        num.text = text;
+    }
+
+    /// <summary>Shows the count, as "count/need" when a need above 0 is given.</summary>
+    public void SetItemNum(int count, int need)
+    {
+        ShowSpecialNum(need > 0 ? count + "/" + need : count.ToString());
     }
 
     public void SetActive(bool isShow)
@@ -33,6 +55,6 @@ public class GuiBagItem : MonoBehaviour
         awd = award;
         bool isItem = award.ContainsKey("tpid");
         SetIcon(isItem ? award["tpid"]._str : award.StrKeys[0]);
-        count.text = isItem ? award["cnt"]._str : award[0]._str;
+        ShowSpecialNum(isItem ? award["cnt"]._str : award[0]._str);
     }
 }

@@ -7,5 +7,7 @@ public class LoadConfigManager
     public static SvrMapConfig svrMapConfig = new SvrMapConfig();
     public static SvrGeneralConfig svrGeneralConfig = new SvrGeneralConfig();
     public static ClientGeneralConfig clientGeneralConfig = new ClientGeneralConfig();
+    public static SvrItemConfig svrItemConfig = new SvrItemConfig();
+    public static SvrMarketConfig svrMarketConfig = new SvrMarketConfig();
     public static SvrSkillConfig svrSkillConfig = new SvrSkillConfig();
 }

@@ -105,6 +105,8 @@ public class RechargePanel : PadBase {
         Ybprefabs = new List<Ybprefab>();
         for (int i = 0; i < number;i++ ){
             GameObject go = UnityEngine.Object.Instantiate(YBPrefab) as GameObject;
+            // A tile reads its place (1 up) from its name: its caption and icon tier follow it.
+            go.name = (i + 1).ToString();
             go.transform.parent = PrefabList;
             go.transform.localPosition = UnityEngine.Vector3.zero;
             go.transform.localScale = UnityEngine.Vector3.one;
@@ -118,7 +120,7 @@ public class RechargePanel : PadBase {
         }
     }
 
-    public void SetRechargeYB(int mprice)
+    public void SetRechargeYB(string mprice)
     {
         PriceOfYB.text = mprice.ToString();
     }
@@ -200,7 +202,7 @@ public class RechargePanel : PadBase {
     /// <summary>
     /// Sends nothing when no package has been chosen yet; the click sound plays either way.
     /// </summary>
-    public void Recharging(){
+    public void Recharging(Rechargeinfo info){
         if(currInfo!=null){
             Dictionary<string, string> dic=new Dictionary<string, string>();
             dic.Add("roleID", PlayerManager.characterInfo.cid.ToString());

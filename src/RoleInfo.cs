@@ -11,5 +11,9 @@ public class RoleInfo
     public uint cur_mission_id;
     /// <summary>The character's pet (0: none).</summary>
     public int BaoBao_id;
+    public uint yb;
+    public uint bndyb;
+    public uint vip;
+    public uint resetlvl;
     public uint carrlvl;
 }

@@ -66,6 +66,26 @@ public class UIUtility
         return string.Format(format, args);
     }
 
+    static readonly string[] qualColors = { "[ffffff]", "[ffffff]", "[3cff3c]", "[3ca0ff]", "[c83cff]", "[ff9600]", "[ff3c3c]" };
+
+    /// <summary>The NGUI colour prefix of an item quality (1 white to 6 red; others white).</summary>
+    public static string GetItemColorbyQual(int qual)
+    {
+        return qual > 0 && qual < qualColors.Length ? qualColors[qual] : qualColors[0];
+    }
+
+    /// <summary>A span of seconds as hours:minutes:seconds, e.g. 3725 as 01:02:05.</summary>
+    public static string get_time(uint seconds)
+    {
+        return string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds / 60 % 60, seconds % 60);
+    }
+
+    /// <summary>The values as one JSON object of strings.</summary>
+    public static string ConvertToJSON(System.Collections.Generic.Dictionary<string, string> values)
+    {
+        return System.Text.Json.JsonSerializer.Serialize(values);
+    }
+
     /// <summary>
     /// An award ({"exp": 100, "gold": 50, "itm": [{"tpid", "cnt"}]}) as the list of things it
     /// gives, one a slot: {"exp": 100}, {"gold": 50}, {"tpid", "cnt"}.
@@ -82,13 +102,12 @@ public class UIUtility
         return items;
     }
 
-    /// <summary>
-    /// Whether a level is closed now: its open times (tmchk) are spans of the server's day,
-    /// {"tb": from, "te": to} in seconds after midnight, and none holds the server's time.
-    /// </summary>
+    /// <summary>Whether a level is closed now: the time is in none of its open windows (tmchk).</summary>
     public static bool IsLvlClosed(System.Collections.Generic.List<Cross.Variant> tmchk)
     {
-        long now = NetSocket.Connection.cur_server_tm / 1000 % 86400;
-        return !tmchk.Exists(t => t["tb"]._long <= now && now < t["te"]._long);
+        Cross.Variant windows = new Cross.Variant();
+        foreach (Cross.Variant w in tmchk) windows.pushBack(w);
+        return !ConfigUtility.check_tm(NetSocket.Connection.cur_server_tm, APP.Instance.TransTmchks(windows),
+            GameDataManager.activityData.firstracttmt, GameDataManager.activityData.combracttm);
     }
 }

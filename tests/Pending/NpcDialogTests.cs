@@ -46,7 +46,7 @@ public class NpcDialogTests
             pad.OpenNPCFun(1001);
             Assert.True(pad.Type2.activeSelf);
             Assert.Equal(("村长", "去见村长，听听他有什么吩咐。", "接受任务"), (pad._npcName2.text, pad._desc2.text, pad._btn_ok_text2.text));
-            Assert.Equal(("2001", "2"), (pad.awardItems2[0].icon.spriteName, pad.awardItems2[0].count.text));
+            Assert.Equal(("2001", "2"), (pad.awardItems2[0].icon.spriteName, pad.awardItems2[0].num.text));
             UICamera.Notify(pad.Type2.transform.Find("BtnOk").gameObject, "OnClick", null);
             Assert.Equal(1u, Request(peer.GetStream(), 110).read_uint(15));
             GameDataManager.missionData.on_accept_mis(Reply<s2c_accept_mis_res>(1));
