@@ -25,4 +25,10 @@ public class BagItem
             info.qual = baseItemTemp["conf"]["qual"]._uint;
         itemName = SystemManager.database.GetLanguagePark("itemname", tpid.ToString());
     }
+
+    /// <summary>A value of the item's config entry, or null.</summary>
+    public Variant GetBaseItemTempValue(string key)
+    {
+        return baseItemTemp == null ? null : baseItemTemp[key];
+    }
 }

@@ -5,7 +5,10 @@ using Cross;
 /// The client's general table (Resources/Config/client_general.json): "common" settings by key,
 /// the single-dungeon groups ("single_lvl", by group type), the level caps of the dungeons
 /// ("auto_to_level", by dungeon id), the lists of item ids hidden at each reset level
-/// ("resetlvl"), the mission the player does by himself (automis), the NPCs' level entries
+/// ("resetlvl"), the skill books: the book ids of a skill page ("bookList", by
+/// "type_carr_camp"), a book's quality and skill slots ("bookSkill", by book id) and the book
+/// level a player level grants ("lvlupBook", by "carr_camp_lvl"),
+/// the mission the player does by himself (automis), the NPCs' level entries
 /// (npclentry: entergrp) and functions (npcfun: fun [{tp, par}]), level groups (lvlgrp: lvls
 /// "1,2"), the levels with several difficulties (multilvl: diff [{npcid}], or camp [{id, diff}]),
 /// the award items the mission panel hides (mispanel_hide) and the crossing points kept for
@@ -51,6 +54,31 @@ public partial class ClientGeneralConfig
     public Variant GetItemsByResetlvl(int resetlvl)
     {
         return table["resetlvl"][resetlvl.ToString()] ?? new Variant();
+    }
+
+    /// <summary>The ids of the books of one page (1 attack, 2 support) for a career and camp, or null.</summary>
+    public string[] getBookListCampId(int type, int carr, int camp)
+    {
+        Variant ids = table["bookList"][type + "_" + carr + "_" + camp];
+        return ids == null ? null : ids._str.split(",");
+    }
+
+    /// <summary>A book's skill slot at idx ({skid, idx}), or with idx -1 the list of all its slots.</summary>
+    public Variant GetBookSkillForIndex(int bkid, int idx)
+    {
+        Variant slots = table["bookSkill"][bkid.ToString()]["skills"];
+        return idx == -1 ? slots : slots._arr.Find(s => s["idx"]._int == idx);
+    }
+
+    public int getBookQual(int bkid)
+    {
+        return table["bookSkill"][bkid.ToString()]["qual"]._int;
+    }
+
+    /// <summary>The book and level ({bkid, bk_lvl}) that reaching a player level grants, or null.</summary>
+    public Variant GetLvlupBookdata(uint carr, uint camp, uint lvl)
+    {
+        return table["lvlupBook"][carr + "_" + camp + "_" + lvl];
     }
 
     public Variant GetAutoMis()

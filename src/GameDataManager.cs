@@ -4,7 +4,6 @@ public class GameDataManager
     public static MissionData missionData = new MissionData();
     public static RmissionData rmissionData = new RmissionData();
     public static LevelData levelData = new LevelData();
-    public static VipInfoData vipInfoData = new VipInfoData();
     public static ItemData itemData = new ItemData();
     public static PlayerFunData playerFunData = new PlayerFunData();
     public static NewActivityData newActivityData = new NewActivityData();
@@ -13,4 +12,7 @@ public class GameDataManager
     public static SystemData systemData = new SystemData();
     public static TeamData teamData = new TeamData();
     public static PlayerEnterData playerEnterData = new PlayerEnterData();
+    public static VipInfoData vipInfoData = new VipInfoData();
+    public static SkillsData skillData = new SkillsData();
+    public static CardData cardData = new CardData();
 }

@@ -7,6 +7,7 @@ public class GuiBagItem : MonoBehaviour
     public UISprite icon;
     public UILabel num;
     public BagItem bagItem;
+    public GameObject bg;
     /// <summary>The award shown: {"tpid", "cnt"} for an item, {"exp": n} and the like otherwise.</summary>
     public Variant awd;
 
@@ -26,6 +27,19 @@ public class GuiBagItem : MonoBehaviour
         bagItem.Init((uint)tpid);
         SetIcon(tpid.ToString());
         ShowSpecialNum(string.Empty);
+    }
+
+    /// <summary>Shows the item, or an empty slot for null.</summary>
+    public void SetValue(BagItem item)
+    {
+        bagItem = item;
+        SetIcon(item == null ? string.Empty : item.info.tpid.ToString());
+        ShowSpecialNum(string.Empty);
+    }
+
+    public void SetBgActive(bool isShow)
+    {
+        bg.SetActive(isShow);
     }
 
     public void SetIcon(string spriteName)

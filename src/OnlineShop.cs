@@ -10,4 +10,16 @@ public class OnlineShop : PadBase
     {
         currentToggle = toggle;
     }
+
+    public override void ShowPad(bool isShow, int toggle)
+    {
+        SetCurrentToggle(toggle);
+        ShowPad(isShow);
+    }
+
+    /// <summary>Whether the market sells the item.</summary>
+    public bool CheckSkillItemIsSell(int tpid)
+    {
+        return LoadConfigManager.svrMarketConfig.get_market_sellitem_by_tpid(tpid) != null;
+    }
 }

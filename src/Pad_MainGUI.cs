@@ -1,11 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// The main screen (GUIManager.MainGUIPanel, view Pad_MainUI): the mission track, the guide arrow
-/// and the path-finding effect. Only the members the rest of the client calls are here.
+/// The main screen (GUIManager.MainGUIPanel, view Pad_MainUI): the skill bar (playerskilluse), the
+/// mission track, the guide arrow and the path-finding effect. Only the members the rest of the
+/// client calls are here.
 /// </summary>
 public class Pad_MainGUI : PadBase
 {
+    public PlayerSkillUse playerskilluse;
     public GameObject _taskTrack;
     public GameObject arrow;
     public GameObject findEff;

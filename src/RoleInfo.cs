@@ -16,4 +16,8 @@ public class RoleInfo
     public uint vip;
     public uint resetlvl;
     public uint carrlvl;
+    public int qexp;
+    public int tfexp;
+    public uint skexp;
+    public uint gold;
 }

@@ -42,7 +42,7 @@ public class MoveTests
         Play.Start();
         MapManager.Instance.EnterMap(1);
         NPCController npc = Entity<NPCController>(2, 2);
-        Connection.SetServerTime(0, 100000);
+        Connection.SetServerTime((uint)(Connection.cur_server_tm / 1000), 100000);
         var bits = new BitsArray();
         foreach (var (v, w) in new[] { (1, 12), (98000, 32), (200, 15), (200, 15), (1200, 15), (200, 15) })
             bits.write_uint((uint)v, w);
