@@ -32,4 +32,18 @@ public class TutorialTests
         EngineLoop.Run(0.3f);
         Assert.False(pad.IsShow());
     }
+
+    [Fact]
+    public void ALevelGuideStartsOnlyOnTheLevelUpToItsLevel()
+    {
+        Play.Start();
+        SystemManager.sid = 3;
+        PlayerManager.characterInfo.cid = 8;
+        PlayerManager.characterInfo.level = 10;
+        PlayerManager.characterInfo.cur_mission_id = 0;
+        GUIManager.TutorialPad.CheckTutorial(false);
+        Assert.Equal("", PlayerPrefs.GetString("3_8_3"));
+        GUIManager.TutorialPad.CheckTutorial(true);
+        Assert.Equal("done", PlayerPrefs.GetString("3_8_3"));
+    }
 }
