@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.Json;
 using UnityEngine;
 
@@ -78,5 +79,29 @@ public class DataBase
     public CameraViewParamConfig GetCameraViewParam(int id)
     {
         return cameraViews.Find(c => c.CameraMoveID == id);
+    }
+
+    /// <summary>The NPCs by id (Resources/Data/npc.json).</summary>
+    public Dictionary<int, NpcData> npcIndexs = Table<List<NpcData>>("npc").ToDictionary(n => n.id);
+    /// <summary>The tutorial guides' steps (Resources/Data/guild.json).</summary>
+    readonly List<GuildData> guilds = Table<List<GuildData>>("guild");
+
+    /// <summary>Step `index` of guide `id`, or null when the guide has no such step.</summary>
+    public GuildData GetGuildDataByID(int id, int index)
+    {
+        return guilds.Find(g => g.GuildID == id && g.GuildIndex == index);
+    }
+
+    public NpcData GetNpcDataById(int id)
+    {
+        NpcData npc;
+        npcIndexs.TryGetValue(id, out npc);
+        return npc;
+    }
+
+    /// <summary>An NPC's type is its id in the table.</summary>
+    public NpcData GetNpcDataByType(int type)
+    {
+        return GetNpcDataById(type);
     }
 }

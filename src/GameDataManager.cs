@@ -1,6 +1,10 @@
 /// <summary>The player's game data, one holder a subsystem (trade, mail, skills, ...).</summary>
 public class GameDataManager
 {
+    public static MissionData missionData = new MissionData();
+    public static RmissionData rmissionData = new RmissionData();
+    public static LevelData levelData = new LevelData();
+    public static ItemData itemData = new ItemData();
     public static PlayerFunData playerFunData = new PlayerFunData();
     public static NewActivityData newActivityData = new NewActivityData();
     public static LguiNewKfActivityData lguiNewKfActivityData = new LguiNewKfActivityData();

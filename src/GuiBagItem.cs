@@ -1,3 +1,4 @@
+using Cross;
 using UnityEngine;
 
 /// <summary>An item slot: the item it shows (bagItem), its icon and a number.</summary>
@@ -7,6 +8,8 @@ public class GuiBagItem : MonoBehaviour
     public UILabel num;
     public BagItem bagItem;
     public GameObject bg;
+    /// <summary>The award shown: {"tpid", "cnt"} for an item, {"exp": n} and the like otherwise.</summary>
+    public Variant awd;
 
     /// <summary>Makes the slot's icon and number when its view has none.</summary>
     public void Maincreat()
@@ -53,5 +56,19 @@ public class GuiBagItem : MonoBehaviour
     public void SetItemNum(int count, int need)
     {
         ShowSpecialNum(need > 0 ? count + "/" + need : count.ToString());
+    }
+
+    public void SetActive(bool isShow)
+    {
+        gameObject.SetActive(isShow);
+    }
+
+    /// <summary>Shows an award: the item's id or the award's kind as its icon, and how many.</summary>
+    public void ShowAwdInfo(Variant award, bool showTip)
+    {
+        awd = award;
+        bool isItem = award.ContainsKey("tpid");
+        SetIcon(isItem ? award["tpid"]._str : award.StrKeys[0]);
+        ShowSpecialNum(isItem ? award["cnt"]._str : award[0]._str);
     }
 }

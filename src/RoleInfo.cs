@@ -7,6 +7,10 @@ public class RoleInfo
     public int carr;
     public uint sex;
     public uint camp;
+    /// <summary>The main-line mission the character is on (0: none).</summary>
+    public uint cur_mission_id;
+    /// <summary>The character's pet (0: none).</summary>
+    public int BaoBao_id;
     public uint yb;
     public uint bndyb;
     public uint vip;

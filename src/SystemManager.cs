@@ -19,7 +19,7 @@ public class SystemManager : MonoBehaviour
 {
     public static SystemManager instance;
     public static DataBase database;
-
+    /// <summary>The id of the server the player logged in to.</summary>
     public static int sid;
     public static string server_name;
     public static JSONNode serverData;

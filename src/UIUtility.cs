@@ -103,4 +103,29 @@ public class UIUtility
     {
         return System.Text.Json.JsonSerializer.Serialize(values);
     }
+
+    /// <summary>
+    /// An award ({"exp": 100, "gold": 50, "itm": [{"tpid", "cnt"}]}) as the list of things it
+    /// gives, one a slot: {"exp": 100}, {"gold": 50}, {"tpid", "cnt"}.
+    /// </summary>
+    public static Cross.Variant GetAwardItems(Cross.Variant award)
+    {
+        Cross.Variant items = Cross.Variant.FromJson("[]");
+        if (award == null) return items;
+        foreach (string key in award.StrKeys)
+        {
+            if (key == "itm") foreach (Cross.Variant itm in award[key]._arr) items.pushBack(itm);
+            else items.pushBack(APP.createGroup(key, award[key]));
+        }
+        return items;
+    }
+
+    /// <summary>Whether a level is closed now: the time is in none of its open windows (tmchk).</summary>
+    public static bool IsLvlClosed(System.Collections.Generic.List<Cross.Variant> tmchk)
+    {
+        Cross.Variant windows = new Cross.Variant();
+        foreach (Cross.Variant w in tmchk) windows.pushBack(w);
+        return !ConfigUtility.check_tm(NetSocket.Connection.cur_server_tm, APP.Instance.TransTmchks(windows),
+            GameDataManager.activityData.firstracttmt, GameDataManager.activityData.combracttm);
+    }
 }
