@@ -49,6 +49,7 @@ public class GUIManager : MonoBehaviour
     public static PlayerSkills SkillPanel { get { return Panel<PlayerSkills>("PlayerSkills"); } }
     public static Pad_GetTreasure GetTreasure { get { return Panel<Pad_GetTreasure>("Pad_GetTreasure"); } }
     public static Pad_NewServerActive NewServerActive { get { return Panel<Pad_NewServerActive>("Pad_NewServerActive"); } }
+    public static pad_npc NpcPanel { get { return Panel<pad_npc>("Pad_Npc"); } }
 
     /// <summary>Shows the named icon on the sprite.</summary>
     public void _LoadTexture(string name, UISprite sprite)

@@ -4,6 +4,9 @@ using UnityEngine;
 /// <summary>The texts over the entities' heads: what each one says.</summary>
 public class HeadsDisplay : MonoBehaviour
 {
+    /// <summary>Named only by a hot-fix delegate.</summary>
+    public enum eNumType { }
+
     public readonly Dictionary<BaseController, string> speaking = new Dictionary<BaseController, string>();
 
     /// <summary>Entity bc says the line of talk (the name of the voice line it plays).</summary>

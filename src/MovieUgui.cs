@@ -7,6 +7,9 @@ using UnityEngine;
 /// </summary>
 public class MovieUgui : MonoBehaviour
 {
+    /// <summary>Named only by a hot-fix delegate.</summary>
+    public enum eMovieImgState { }
+
     public bool cgEnd = true;
     public MediaPlayerCtrl scrMedia;
 

@@ -1,6 +1,9 @@
 /// <summary>The new-server events panel; SetCurrentType picks the event page it opens on.</summary>
 public class Pad_NewServerActive : PadBase
 {
+    /// <summary>Named only by a hot-fix delegate.</summary>
+    public class InvestMent { }
+
     public int curType;
     public int curPage;
     public int curIndex;

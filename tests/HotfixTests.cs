@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Text;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using XLua;
 using Xunit;
 
@@ -66,5 +67,48 @@ public class HotfixTests
             var e = Assert.Throws<LuaException>(() => Launch(server, 5));
             Assert.Contains("patch failed: nil", e.Message);
         }
+    }
+
+    static void Lua(string chunk) { HotfixManager.Instance.luaEnv.DoString(chunk); }
+
+    [Fact]
+    public void TheLaunchersScriptPatchesMethodsAndAConstructorUntilTheHooksAreCleared()
+    {
+        using (var server = new UpdateServer(0))
+        {
+            server.Put("Channels/patch/1.lua", @"
+xlua.hotfix(CS.Pad_Taming, 'Start', function(self) self.gameObject.name = 'tamed' end)
+xlua.hotfix(CS.Pad_Taming, 'Update', function(self) self:ShowPad(false) end)
+xlua.hotfix(CS.pad_shop, 'GetDiscnt', function(self) return 42 end)
+xlua.hotfix(CS.lotterylogsC, 'ctor', function(self) self.name = 'lua' end)");
+            Play.Start(server.Ip);
+            Assert.True(EngineLoop.RunUntil(() => SceneManager.GetActiveScene().name == "LoginStep", 10f));
+            var taming = GUIManager.Instance.GetPanelObj("Pad_Taming").GetComponent<Pad_Taming>();
+            taming.ShowPad(true);
+            EngineLoop.Frame(0.1f);
+            Assert.Equal("tamed", taming.name);
+            Assert.False(taming.IsShow());
+            Assert.Equal(42, new pad_shop().GetDiscnt());
+            Assert.Equal("lua", new lotterylogsC().name);
+
+            Lua("for _, m in ipairs({'Start', 'Update'}) do xlua.hotfix(CS.Pad_Taming, m, nil) end\n" +
+                "xlua.hotfix(CS.pad_shop, 'GetDiscnt', nil) xlua.hotfix(CS.lotterylogsC, 'ctor', nil)");
+            taming.ShowPad(true);
+            EngineLoop.Frame(0.1f);
+            Assert.True(taming.IsShow());
+            Assert.Equal(1, new pad_shop().GetDiscnt());
+            Assert.Null(new lotterylogsC().name);
+        }
+    }
+
+    [Fact]
+    public void ALuaErrorInAPatchedMethodSurfacesAsAnExceptionWithItsMessage()
+    {
+        Lua("xlua.hotfix(CS.pad_shop, 'GetDiscnt', function(self) error('no discount for ' .. tostring(self.noShowArr)) end)");
+        try
+        {
+            Assert.Contains("no discount for nil", Assert.Throws<LuaException>(() => new pad_shop().GetDiscnt()).Message);
+        }
+        finally { Lua("xlua.hotfix(CS.pad_shop, 'GetDiscnt', nil)"); }
     }
 }

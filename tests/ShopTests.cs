@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Cross;
 using NetSocket;
@@ -275,5 +276,33 @@ public class ShopTests
         Click(second.gameObject);
         Assert.Single(asked);
         Assert.Equal("已达到购买上限", GUIManager.Instance.GetPanelObj("PopTipMessage").GetComponent<UILabel>().text);
+    }
+
+    static (uint, uint, uint)[] Items(pad_shop shop, string list) =>
+        ((List<ShopItmsInfo>)typeof(pad_shop).GetField(list, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shop)).Select(i => (i.tpid, i.yb, i.cntleft)).ToArray();
+
+    [Fact]
+    public void TheMarketListIsFilteredByItsTimeWindowSortedDiscountedAndSplitIntoHotAndBoundLists()
+    {
+        Play.Start();
+        // 3002's sale window is open, 3003's is over; 3004 needs level 50, 3010 has no config;
+        // 3007 and 3008 are on the bought-out lists (bfdbmktbuy, hfdbmktbuy).
+        uint now = (uint)(Connection.cur_server_tm / 1000);
+        var f = new List<object> { 8, 8 };
+        foreach (var (id, yb, stm) in new[] { (3001u, 100u, 0u), (3002u, 120u, now - 60), (3003u, 150u, now - 700), (3005u, 20u, 0u),
+            (3007u, 90u, 0u), (3008u, 90u, 0u), (3004u, 90u, 0u), (3010u, 90u, 0u) })
+            f.AddRange(new object[] { id, 32, id, 32, yb, 32, stm, 32, 600, 32 });
+        f.AddRange(new object[] { true, 800, 16 });
+        var shop = new pad_shop();
+        shop.set_dbmkt_items(Reply<s2c_get_dbmkt_itm_res>(f.ToArray()));
+        Assert.Equal(8, shop.GetDiscnt());
+        Assert.Equal(new[] { (3002u, 120u, 0u), (3001u, 100u, 0u), (3005u, 20u, 0u) }, Items(shop, "_curShowDbmktItems"));
+
+        // The hot list takes 3002 as the market sells it; a reset-level-1 character is not sold 3006.
+        PlayerManager.characterInfo.resetlvl = 1;
+        shop.initHome();
+        typeof(pad_shop).GetMethod("initBndSell", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(shop, null);
+        Assert.Equal(new[] { (3001u, 100u, 0u), (3002u, 80u, 5u) }, Items(shop, "_hot_sell"));
+        Assert.Equal(new[] { (3005u, 20u, 0u) }, Items(shop, "_sell_bdyb"));
     }
 }

@@ -29,7 +29,7 @@ using UnitySocket;
 
 namespace NetworkManager
 {
-    public static class ClientHandle
+    public class ClientHandle
     {
         public static Crypt encrypt;
         public static Crypt decrypt;

@@ -1,4 +1,3 @@
-using LuaFramework;
 using XLua;
 using System.Collections.Generic;
 using System;

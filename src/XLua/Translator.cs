@@ -4,7 +4,6 @@
  */
 using System;
 using Cross;
-using LuaInterface;
 
 namespace XLua
 {

@@ -103,7 +103,7 @@ namespace XLua
     [HotfixDelegate]
     public delegate UnityEngine.Vector3 __Gen_Hotfix_Delegate811(object p0, UInt32 p1, UInt32 p2, UInt32 p3);
     [HotfixDelegate]
-    public delegate global::NetworkManager __Gen_Hotfix_Delegate812();
+    public delegate global::NetworkManager.ClientHandle __Gen_Hotfix_Delegate812();
     [HotfixDelegate]
     public delegate void __Gen_Hotfix_Delegate813(object p0, int p1, object p2, object p3, bool p4, bool p5, bool p6, bool p7);
     [HotfixDelegate]
@@ -386,7 +386,7 @@ namespace XLua
     [HotfixDelegate]
     public delegate global::LoginPanel __Gen_Hotfix_Delegate916();
     [HotfixDelegate]
-    public delegate global::Crypt __Gen_Hotfix_Delegate917(object p0, int p1, object p2, object p3);
+    public delegate global::UnitySocket.Crypt __Gen_Hotfix_Delegate917(object p0, int p1, object p2, object p3);
     [HotfixDelegate]
     public delegate global::MiniMap __Gen_Hotfix_Delegate918();
     [HotfixDelegate]
