@@ -1,6 +1,7 @@
 // Types named only by the hot-fix delegates (src/XLua): the game's classes and value types that
 // this part of the client does not hold. Each is the plainest declaration its signature needs:
-// a class where it is returned or listed, an enum where a parameter keeps its value type.
+// a class where it is returned or listed, an enum where a parameter keeps its value type (and for
+// eDeviceQualityLevel, a returned kind).
 
 public class ABInfo { }
 public class AchiveTips { }
