@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.Json;
 using UnityEngine;
 
 /// <summary>
@@ -29,5 +30,20 @@ public class DataBase
         Dictionary<string, string> texts;
         string text;
         return language.TryGetValue(section, out texts) && texts.TryGetValue(key, out text) ? text : string.Empty;
+    }
+
+    /// <summary>The pages of the game's systems and the levels that open them (Resources/Data/opensystem.json).</summary>
+    readonly List<OpenSystemPageData> openSystemPages = ReadRows<OpenSystemPageData>("opensystem");
+
+    /// <summary>Page `page` of system `id`, or null when the table has no such page.</summary>
+    public OpenSystemPageData getOpenSystemPageDataById(int id, int page)
+    {
+        return openSystemPages.Find(p => p.id == id && p.page == page);
+    }
+
+    /// <summary>A table of rows: a JSON array of objects whose names are the row class's fields.</summary>
+    static List<T> ReadRows<T>(string name)
+    {
+        return JsonSerializer.Deserialize<List<T>>(Resources.Load<TextAsset>("Data/" + name).text, new JsonSerializerOptions { IncludeFields = true });
     }
 }

@@ -29,6 +29,12 @@ public class GUIManager : MonoBehaviour
         return panel;
     }
 
+    public static Pad_MainGUI MainGUIPanel { get { return Panel<Pad_MainGUI>("Pad_MainUI"); } }
+    public static BagPad BagPanel { get { return Panel<BagPad>("BagPad"); } }
+    public static EffectManager effectManager { get { return Panel<EffectManager>("EffectManager"); } }
+    public static Pad_Transfer TranferPad { get { return Panel<Pad_Transfer>("Pad_Transfer"); } }
+    public static Pad_Sheild SheildPanel { get { return Panel<Pad_Sheild>("Pad_Sheild"); } }
+
     static T Panel<T>(string name) where T : Component
     {
         GameObject panel = Instance.GetPanelObj(name);

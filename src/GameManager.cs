@@ -8,6 +8,7 @@ using UnityEngine;
 public class GameManager : MonoBehaviour
 {
     public static GameManager Instance;
+    public static Audio.AudioManager audioManager;
     public static ObjectCacheManager objectCacheMgr;
     public static ParticleManager particle;
 
@@ -16,6 +17,7 @@ public class GameManager : MonoBehaviour
         Instance = this;
         DontDestroyOnLoad(gameObject);
         gameObject.AddComponent<SystemManager>();
+        audioManager = gameObject.AddComponent<Audio.AudioManager>();
         objectCacheMgr = new ObjectCacheManager();
         particle = new ParticleManager();
         gameObject.AddComponent<ShaderEfectManagerN>();

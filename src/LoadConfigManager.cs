@@ -1,4 +1,12 @@
 /// <summary>The config tables, one holder a table (svr*Config, clientGeneralConfig).</summary>
 public class LoadConfigManager
 {
+    public static ClientGeneralConfig clientGeneralConfig = new ClientGeneralConfig();
+    public static SvrGeneralConfig svrGeneralConfig = new SvrGeneralConfig();
+    public static SvrItemConfig svrItemConfig = new SvrItemConfig();
+    public static SvrMarketConfig svrMarketConfig = new SvrMarketConfig();
+    public static SvrMissionConfig svrMissionConfig = new SvrMissionConfig();
+    public static SvrMonsterConfig svrMonsterConfig = new SvrMonsterConfig();
+    public static SvrNpcConfig svrNpcConfig = new SvrNpcConfig();
+    public static SvrSkillConfig svrSkillConfig = new SvrSkillConfig();
 }

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using NetSocket.Request;
 using SimpleJSON;
 using System.Linq;
-using MissionData;
 using NetworkManager;
 using UnitySocket;
 using Crypt = UnitySocket.Crypt;

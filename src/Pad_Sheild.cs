@@ -471,6 +471,7 @@ public class Pad_Sheild : PadBase
 
 
         RoleInfo role_info = PlayerManager.characterInfo;
+        canuplvl = false;
 
         string str = string.Empty;
         //检查是否显示等级

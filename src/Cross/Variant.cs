@@ -59,6 +59,7 @@ namespace Cross
         public int Length { get { return Count; } }
 
         public bool ContainsKey(string key) { return keys != null && keys.Contains(key); }
+        public bool ContainsKey(int key) { return ContainsKey(key.ToString(CultureInfo.InvariantCulture)); }
 
         public Variant this[string key]
         {
@@ -90,6 +91,8 @@ namespace Cross
                 else Items[index] = value;
             }
         }
+
+        public Variant this[uint index] { get { return this[(int)index]; } }
 
         public void pushBack(Variant value) { Items.Add(value); }
 
@@ -137,6 +140,7 @@ namespace Cross
         }
         public long _long { get { return _val is long l ? l : (long)_double; } }
         public int _int { get { return (int)_long; } }
+        public int _int32 { get { return _int; } }
         public uint _uint { get { return (uint)_long; } }
         public float _float { get { return (float)_double; } }
 
@@ -150,9 +154,9 @@ namespace Cross
         public static implicit operator Variant(double value) { return new Variant { _val = value }; }
         public static implicit operator Variant(string value) { return new Variant { _val = value }; }
 
-        public static explicit operator bool(Variant value) { return value._bool; }
+        public static implicit operator bool(Variant value) { return value._bool; }
         public static explicit operator int(Variant value) { return value._int; }
-        public static explicit operator uint(Variant value) { return value._uint; }
+        public static implicit operator uint(Variant value) { return value._uint; }
         public static explicit operator long(Variant value) { return value._long; }
         public static explicit operator float(Variant value) { return value._float; }
         public static explicit operator double(Variant value) { return value._double; }

@@ -3,7 +3,7 @@ using System;
 
 namespace XLua
 {
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface)]
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface | AttributeTargets.Constructor | AttributeTargets.Method)]
     public class HotfixAttribute : Attribute
     {
         public HotfixAttribute() { }

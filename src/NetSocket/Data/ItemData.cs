@@ -12,6 +12,8 @@ public class BaseItemInfo
     public uint cnt;
     public bool bnd;
     public uint expire;
+    /// <summary>The quality, from the item's config (BagItem.Init).</summary>
+    public uint qual;
 }
 
 public class ItemInfo : BaseItemInfo

@@ -224,10 +224,46 @@ namespace NetSocket.Request
         public s2c_bs_battlelvl_res() { msg_type_ = t_msg_type; }
     }
 
+    /// <summary>
+    /// The answer to c2s_ply_msg: the 8-bit tp of the action, then its fields. tp 10 (nobility
+    /// rank up): noblv in 8 bits and nobpt in 32, as in s2c_join_world_res. tp 12 (class
+    /// advancement): carrlvl in 5 bits. tp 26 (a shield): the kind as id in 12 bits, then line,
+    /// line_lvl and pt as msg_pro_shield (7, 7 and 32 bits).
+    /// </summary>
     [MessagePortal(50255)]
     public class s2c_ply_msg : Protocol_base
     {
         public const ushort t_msg_type = 50255;
+        public uint tp;
+        public uint noblv;
+        public uint nobpt;
+        public uint carrlvl;
+        public uint id;
+        public uint line;
+        public uint line_lvl;
+        public uint pt;
         public s2c_ply_msg() { msg_type_ = t_msg_type; }
+
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            tp = buff.read_uint(8);
+            switch (tp)
+            {
+                case 10:
+                    noblv = buff.read_uint(8);
+                    nobpt = buff.read_uint(32);
+                    break;
+                case 12:
+                    carrlvl = buff.read_uint(5);
+                    break;
+                case 26:
+                    id = buff.read_uint(12);
+                    line = buff.read_uint(7);
+                    line_lvl = buff.read_uint(7);
+                    pt = buff.read_uint(32);
+                    break;
+            }
+            return this;
+        }
     }
 }

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Audio
+{
+    /// <summary>The game's sounds: a persistent sound plays in its group, one at a time a group. Nothing is heard in this build.</summary>
+    public class AudioManager : MonoBehaviour
+    {
+        readonly Dictionary<string, string> persistSounds = new Dictionary<string, string>();
+
+        public void PlayPeristSoundWithName(string group, string soundName, bool loop = false, bool isEffect = true)
+        {
+            persistSounds[group] = soundName;
+        }
+    }
+}
