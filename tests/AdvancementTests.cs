@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Cross;
+using NetSocket.Request;
+using NetworkManager;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The shield, class advancement and combat power screens, opened through GUIManager: what they
+/// show from the character and the tables, the requests they send (read at the server's end of
+/// the connection) and the replies that feed them, decoded from bits as the network client does.
+/// </summary>
+public class AdvancementTests
+{
+    /// <summary>The game server's end of the client's connection.</summary>
+    internal sealed class ServerEnd : IDisposable
+    {
+        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        readonly TcpClient peer;
+
+        public ServerEnd()
+        {
+            listener.Start();
+            Assert.True(ClientHandle.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+            peer = listener.AcceptTcpClient();
+        }
+
+        /// <summary>The player actions (c2s_ply_msg) sent since the last call, as their bits.</summary>
+        public List<BitsArray> Sent()
+        {
+            Thread.Sleep(100);
+            var bytes = new List<byte>();
+            var buf = new byte[4096];
+            while (peer.Available > 0) bytes.AddRange(buf.Take(peer.GetStream().Read(buf, 0, buf.Length)));
+            var sent = new List<BitsArray>();
+            for (int at = 0; at < bytes.Count; at += (bytes[at] | bytes[at + 1] << 8) & 0x3FFF)
+                if (bytes[at + 2] == 255)
+                    sent.Add(new BitsArray(bytes.Skip(at + 3).Take(((bytes[at] | bytes[at + 1] << 8) & 0x3FFF) - 3).ToArray()));
+            return sent;
+        }
+
+        public void Dispose()
+        {
+            ClientHandle.Close();
+            peer.Close();
+            listener.Stop();
+        }
+    }
+
+    static uint[] Read(BitsArray bits, params int[] widths)
+    {
+        return widths.Select(w => bits.read_uint(w)).ToArray();
+    }
+
+    /// <summary>A player-action reply, decoded from its bits (value, width pairs).</summary>
+    internal static s2c_ply_msg Reply(params int[] fields)
+    {
+        var w = new BitsArray();
+        for (int i = 0; i < fields.Length; i += 2) w.write_uint((uint)fields[i], fields[i + 1]);
+        var msg = (s2c_ply_msg)MessagePortalAttribute.Create(s2c_ply_msg.t_msg_type);
+        msg.readbyte(new BitsArray(w.byte_ary.Take((int)w.get_byte_size()).ToArray()));
+        return msg;
+    }
+
+    static void Bag(params uint[] tpids)
+    {
+        var ci = tpids.Select((t, i) => new BaseItemInfo { id = (uint)i + 1, tpid = t, cnt = 1 }).ToList();
+        PlayerManager.bagPacks.on_get_items_res(new s2c_get_items_res { info = new itemInfo { maxi = 20, ci = ci } });
+    }
+
+    static void Click(Component c)
+    {
+        UICamera.Notify(c.gameObject, "OnClick", null);
+    }
+
+    [Fact]
+    public void ShieldShowsBothKindsUpgradesAndTracesTheCost()
+    {
+        Play.Start();
+        RoleInfo role = PlayerManager.characterInfo;
+        role.level = 50;
+        role.carrlvl = 0;
+        role.pro_shield = new msg_pro_shield { line = 1, line_lvl = 0, pt = 4 };
+        role.iron_shield = new msg_pro_shield { line = 1, line_lvl = 0 };
+        Bag(5001);
+        Pad_Sheild pad = GUIManager.SheildPanel;
+        pad.ShowSheild();
+        EngineLoop.Frame(0.1f);
+        Assert.Equal("一阶零级", pad.shield_cur.text);
+        Assert.Equal("4/[47e517]10", pad.shield_pt.text);
+        Assert.Equal(0.4f, pad.shield_pt_progress.value, 3);
+        Assert.Equal(new[] { "盾牌值", "防御", "生命" }, pad.MyAttDescArr.Take(3).Select(l => l.text));
+        Assert.Equal(new[] { "100", "10", "100" }, pad._MyshieldArr.Take(3).Select(l => l.text));
+        Assert.Equal(new[] { "", "↑5", "↑50" }, pad._MyNextshieldArr.Take(3).Select(l => l.text));
+        Assert.Equal(new[] { "元宝：10", "元宝：30", "[0096ff]盾牌石", "[c800ff]精炼盾牌石" }, pad.costLabel.Select(l => l.text));
+        Assert.Equal(("需要等级", "[47e517]30"), (pad.lvlNeedType.text, pad.shieldlvl_text.text));
+
+        using (var server = new ServerEnd())
+        {
+            Click(pad.UpLvlBtn);
+            Click(pad.AutoUpBtn);
+            var sent = server.Sent();
+            Assert.Equal(new uint[] { 26, 11, 1, 1 }, Read(sent[0], 8, 4, 12, 4));
+            Assert.Equal(new uint[] { 26, 11, 1, 2 }, Read(sent[1], 8, 4, 12, 4));
+
+            GameDataManager.sheildData.on_shield_change(Reply(26, 8, 1, 12, 1, 7, 1, 7, 2, 32));
+            Assert.Equal(("一阶一级", "2/[47e517]20", "shield"), (pad.shield_cur.text, pad.shield_pt.text, GUIManager.effectManager.shown));
+            Assert.True(pad.CheckRedPoint());
+
+            // The items ran out: an upgrade asks nothing and says so; the missing item can be bought or traced.
+            Bag();
+            Assert.False(pad.CheckRedPoint());
+            Click(pad.AutoUpBtn);
+            Assert.Empty(server.Sent());
+            Assert.Equal("升级道具不足", UIToolTipManager.Instance.popTips.Last());
+            Click(pad.BuyNeedItemBtn);
+            Assert.Equal((5001u, 1), (UIToolTipManager.Instance.shopItem.tpid, UIToolTipManager.Instance.shopItem.mktp));
+            Click(pad.BuyNeedOtherItemBtn);
+            Assert.Equal((5002u, 7), (UIToolTipManager.Instance.shopItem.tpid, UIToolTipManager.Instance.shopItem.mktp));
+            Click(pad.AddItemBtn);
+            Assert.Equal(5001u, UIToolTipManager.Instance.itemOrigin.info.tpid);
+
+            // The second kind needs a class stage the character lacks: it shows red and is refused.
+            Bag(5003);
+            Click(pad.LeftTogs[1]);
+            Assert.Equal(("一阶零级", "0/[47e517]5", "[e64c2e]一转"), (pad.shield_cur.text, pad.shield_pt.text, pad.shieldlvl_text.text));
+            Assert.Equal("元宝：12", pad.costLabel[0].text);
+            Click(pad.UpLvlBtn);
+            Assert.Empty(server.Sent());
+            Assert.Equal("等级不足，无法升级", UIToolTipManager.Instance.popTips.Last());
+        }
+
+        // The main screen's shield dot follows an affordable upgrade when the panel closes.
+        Click(pad.LeftTogs[0]);
+        Bag(5002);
+        GUIManager.MainGUIPanel.ShowPad(true);
+        Click(pad.CloseBtn);
+        Assert.False(pad.IsShow());
+        Assert.True(GUIManager.MainGUIPanel.sheildRed.activeSelf);
+        Bag();
+        pad.ShowSheild();
+        Click(pad.CloseBtn);
+        Assert.False(GUIManager.MainGUIPanel.sheildRed.activeSelf);
+    }
+
+    static void Mission(uint misid, bool done, uint kills = 0)
+    {
+        if (done) GameDataManager.missionData.on_comit_mis(new s2c_comit_mis_res { res = 1, misid = misid });
+        else GameDataManager.missionData.on_accept_mis(new s2c_accept_mis_res { res = 1, mis = new misacept { misid = misid, km = new List<km> { new km { monid = 3001, cnt = kills } } } });
+    }
+
+    [Fact]
+    public void AdvancementShowsTheNextStageAndAsksOnlyWhenEveryStepIsDone()
+    {
+        Play.Start();
+        RoleInfo role = PlayerManager.characterInfo;
+        role.carr = 1;
+        role.camp = 1;
+        role.carrlvl = 0;
+        Pad_Transfer pad = GUIManager.TranferPad;
+        pad.ShowPad(true);
+        Assert.Equal("一转  剑客", pad.TransferTitle.text);
+        Assert.Equal(new[] { "攻击:", "+50", "防御:", "+30" }, new[] { pad.Property[0], pad.PropertyValue[0], pad.Property[1], pad.PropertyValue[1] }.Select(l => l.text));
+        Assert.False(pad.PropertyIcon[2].gameObject.activeSelf);
+        Assert.Equal(new[] { "201", "301", "302" }, pad.skillItems.Take(3).Select(c => c.icon.spriteName));
+        Assert.False(pad.skillItems[3].gameObject.activeSelf);
+        Assert.Contains("村长", pad.FirstTaskArray[0].text);
+        Assert.False(pad.isFirstFinish.gameObject.activeSelf);
+        Assert.Equal(new[] { "weiwancheng", "weiwancheng" }, new[] { pad.isSecondFinish.TextureName, pad.isThirdFinish.TextureName });
+
+        using (var server = new ServerEnd())
+        {
+            Click(pad.transform.Find("Transfer").GetComponent<UIButton>());
+            Assert.Empty(server.Sent());
+            Assert.Equal("转职任务尚未完成", UIToolTipManager.Instance.popTips.Last());
+
+            // Step 1 taken: its kills show; once handed in, step 2 is the one under way.
+            Mission(101, false, 2);
+            pad.ClosePad();
+            pad.ShowPad(true);
+            Assert.Contains("击杀：[-][e64c2e][u][url=AutoMis_101]野狼[/url][/u][-][410c00]2/5", pad.FirstTaskArray[0].text);
+            Mission(101, true);
+            pad.ClosePad();
+            pad.ShowPad(true);
+            Assert.Equal(("yiwancheng", ""), (pad.isFirstFinish.TextureName, pad.FirstTaskArray[0].text));
+            Assert.Contains("村长", pad.SecondTaskArray[0].text);
+
+            Mission(102, true);
+            Mission(103, true);
+            pad.ClosePad();
+            pad.ShowPad(true);
+            Assert.True(pad.Effect.activeSelf);
+            Assert.Equal(new[] { "yiwancheng", "yiwancheng", "yiwancheng" }, new[] { pad.isFirstFinish, pad.isSecondFinish, pad.isThirdFinish }.Select(t => t.TextureName));
+            Click(pad.transform.Find("Transfer").GetComponent<UIButton>());
+            Assert.Equal(12u, server.Sent().Single().read_uint(8));
+        }
+    }
+
+    [Fact]
+    public void CombatPowerCountsUpToTheNewTotalThenHides()
+    {
+        Play.Start();
+        var power = GUIManager.Instance.GetPanelObj("ShowPowerAndAdd").GetComponent<ShowPowerAndAdd>();
+        power.ShowPower(1000, 45);
+        Assert.Equal(("1000", "+g4g5"), (power.PowerLabel.text, power.PowerAddLabel.text));
+        var shown = new List<string>();
+        for (int i = 0; i < 200 && power.gameObject.activeSelf; i++)
+        {
+            EngineLoop.Frame(1f / 30f);
+            if (shown.LastOrDefault() != power.PowerLabel.text) shown.Add(power.PowerLabel.text);
+        }
+        Assert.Equal(Enumerable.Range(0, 16).Select(k => (1000 + 3 * k).ToString()), shown);
+        Assert.False(power.gameObject.activeSelf);
+
+        // Off the main screen the popup hides at once.
+        GUIManager.MainGUIPanel.ShowPad(false);
+        power.ShowPower(1045, 10);
+        Assert.False(power.gameObject.activeSelf);
+    }
+}
