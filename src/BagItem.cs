@@ -1,38 +1,34 @@
 using Cross;
 
 /// <summary>
-/// A thing in a bag: what the server tells of it (info) and its template from the item table
-/// (baseItemTemp: {"tp", "conf": {"id", "qual", "pos", "yb", ...}}).
+/// An item as the bag and its slots show it: its data (info), its entry in the item config
+/// (baseItemTemp: "tp" and "conf") and its name.
 /// </summary>
 public class BagItem
 {
-    public BaseItemInfo info;
-    public string itemName;
+    public ItemInfo info;
     public Variant baseItemTemp;
+    public string itemName;
 
     public static BagItem Create(BagItemType type)
     {
         return type == BagItemType.Equement ? new EquipmentItem() : new BagItem();
     }
 
-    /// <summary>A thing of template tpid, not (yet) in a bag.</summary>
+    /// <summary>The item of template tpid, as its config describes it.</summary>
     public void Init(uint tpid)
     {
-        Init(new BaseItemInfo { tpid = tpid, cnt = 1 });
-    }
-
-    public void Init(BaseItemInfo item)
-    {
-        info = item;
-        baseItemTemp = LoadConfigManager.svrItemConfig.get_item_conf(item.tpid);
-        if (baseItemTemp != null)
+        info = this is EquipmentItem ? new EquipInfo() : new ItemInfo();
+        info.tpid = tpid;
+        baseItemTemp = LoadConfigManager.svrItemConfig.get_item_conf(tpid);
+        if (baseItemTemp != null && baseItemTemp["conf"] != null && baseItemTemp["conf"]["qual"] != null)
             info.qual = baseItemTemp["conf"]["qual"]._uint;
-        itemName = SystemManager.database.GetLanguagePark("itemname", item.tpid.ToString());
+        itemName = SystemManager.database.GetLanguagePark("itemname", tpid.ToString());
     }
 
-    /// <summary>A value of the template's conf, or null.</summary>
+    /// <summary>A value of the item's config entry's attributes ("conf": id, pos, ...), or null.</summary>
     public Variant GetBaseItemTempValue(string key)
     {
-        return baseItemTemp == null ? null : baseItemTemp["conf"][key];
+        return baseItemTemp == null || baseItemTemp["conf"] == null ? null : baseItemTemp["conf"][key];
     }
 }

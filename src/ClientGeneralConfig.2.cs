@@ -3,13 +3,16 @@ using System.Text.RegularExpressions;
 using Cross;
 
 /// <summary>
-/// The client's general table (Resources/Config/client_general.json): "common" settings by key
-/// (att_sort, Reincarnation, thousand_att, combpt: the attributes' weights in combat power), the
-/// class advancement stages ("transfer": carr to camp to {"item": stage to {mis: [{misid}], step,
-/// bkids, skillid}}), the skill books of each class
-/// ("books": carr to camp to the ids, comma-separated) and their qualities ("book_qual"), the
-/// missions' own track links ("misaction": id to {act}) and the rank name colours
-/// ("nobility_color", one a rank).
+/// The client's general table (Resources/Config/client_general.json): "common" settings by key,
+/// the single-dungeon groups ("single_lvl", by group type), the level caps of the dungeons
+/// ("auto_to_level", by dungeon id), the lists of item ids hidden at each reset level
+/// ("resetlvl"), and the skill books: the book ids of a skill page ("bookList", by
+/// "type_carr_camp"), a book's quality and skill slots ("bookSkill", by book id) and the book
+/// level a player level grants ("lvlupBook", by "carr_camp_lvl"); and the class advancement
+/// stages ("transfer": carr to camp to {"item": stage to {mis: [{misid}], step, bkids, skillid}}),
+/// the missions' own track links ("misaction": id to {act}) and the rank name colours
+/// ("nobility_color", one a rank). Common settings read here: att_sort, Reincarnation,
+/// thousand_att and combpt (the attributes' weights in combat power).
 /// </summary>
 public partial class ClientGeneralConfig
 {
@@ -36,6 +39,48 @@ public partial class ClientGeneralConfig
         return table["common"][key];
     }
 
+    /// <summary>The groups of single dungeons of a type; each holds its dungeon ids, comma-separated, under "ltpid".</summary>
+    public Variant GetSinglelvlInfos(int tp)
+    {
+        return table["single_lvl"][tp.ToString()];
+    }
+
+    public Variant GetAutoToLevel(uint ltpid)
+    {
+        return table["auto_to_level"][ltpid.ToString()];
+    }
+
+    /// <summary>The lists of item ids for the reset level (an empty value when it has none).</summary>
+    public Variant GetItemsByResetlvl(int resetlvl)
+    {
+        return table["resetlvl"][resetlvl.ToString()] ?? new Variant();
+    }
+
+    /// <summary>The ids of the books of one page (1 attack, 2 support) for a career and camp, or null.</summary>
+    public string[] getBookListCampId(int type, int carr, int camp)
+    {
+        Variant ids = table["bookList"][type + "_" + carr + "_" + camp];
+        return ids == null ? null : ids._str.split(",");
+    }
+
+    /// <summary>A book's skill slot at idx ({skid, idx}), or with idx -1 the list of all its slots.</summary>
+    public Variant GetBookSkillForIndex(int bkid, int idx)
+    {
+        Variant slots = table["bookSkill"][bkid.ToString()]["skills"];
+        return idx == -1 ? slots : slots._arr.Find(s => s["idx"]._int == idx);
+    }
+
+    public int getBookQual(int bkid)
+    {
+        return table["bookSkill"][bkid.ToString()]["qual"]._int;
+    }
+
+    /// <summary>The book and level ({bkid, bk_lvl}) that reaching a player level grants, or null.</summary>
+    public Variant GetLvlupBookdata(uint carr, uint camp, uint lvl)
+    {
+        return table["lvlupBook"][carr + "_" + camp + "_" + lvl];
+    }
+
     public Variant GetTransferItem(uint carr, uint camp)
     {
         return table["transfer"][(int)carr][(int)camp];
@@ -58,18 +103,6 @@ public partial class ClientGeneralConfig
     public double ChangeThousandToHundred(string att, int value)
     {
         return IsThousand(att) ? value / 10.0 : value;
-    }
-
-    /// <summary>The skill books of a class in a camp (tp: the kind of book list, 1 for the class's own).</summary>
-    public string[] getBookListCampId(int tp, int carr, int camp)
-    {
-        return table["books"][carr][camp]._str.Split(',');
-    }
-
-    public int getBookQual(int bookId)
-    {
-        Variant qual = table["book_qual"][bookId];
-        return qual == null ? 0 : qual._int;
     }
 
     /// <summary>The track link a mission uses instead of its own ({act}), or null.</summary>

@@ -9,6 +9,15 @@ using UnityEngine;
 public class DataBase
 {
     readonly Dictionary<string, Dictionary<string, string>> language = new Dictionary<string, Dictionary<string, string>>();
+    /// <summary>The recharge packages (Resources/Data/recharge.json, a JSON array).</summary>
+    public Rechargeinfo[] Recharges = System.Text.Json.JsonSerializer.Deserialize<Rechargeinfo[]>(Resources.Load<TextAsset>("Data/recharge").text, new System.Text.Json.JsonSerializerOptions { IncludeFields = true });
+    /// <summary>The chat's colour keys and the colour markup each stands for (section "chatcolor").</summary>
+    public Dictionary<string, string> chatColorDict = new Dictionary<string, string>();
+    readonly string[] shieldWords;
+    readonly List<OpenSystemPageData> openSystemPages = Table<List<OpenSystemPageData>>("OpenSystemPageData");
+    readonly Dictionary<int, SkillTemplate> skills = Table<Dictionary<int, SkillTemplate>>("SkillTemplate");
+    readonly List<ShakeParamConfig> shakes = Table<List<ShakeParamConfig>>("ShakeParamConfig");
+    readonly List<CameraViewParamConfig> cameraViews = Table<List<CameraViewParamConfig>>("CameraViewParamConfig");
 
     public DataBase()
     {
@@ -22,6 +31,16 @@ public class DataBase
             else if (section != null && line.Contains("="))
                 section[line.Substring(0, line.IndexOf('=')).Trim()] = line.Substring(line.IndexOf('=') + 1).Trim().Replace("\\n", "\n");
         }
+        if (language.ContainsKey("chatcolor")) chatColorDict = language["chatcolor"];
+        shieldWords = Resources.Load<TextAsset>("Data/shield").text.Split(new[] { '\n', '\r' }, System.StringSplitOptions.RemoveEmptyEntries);
+    }
+
+    /// <summary>The text with each shielded word (Resources/Data/shield.txt, one a line) starred out.</summary>
+    public string ShieldString(string text)
+    {
+        foreach (string word in shieldWords)
+            text = text.Replace(word, new string('*', word.Length));
+        return text;
     }
 
     /// <summary>The text of key in section, or an empty string when the table has none.</summary>
@@ -32,18 +51,32 @@ public class DataBase
         return language.TryGetValue(section, out texts) && texts.TryGetValue(key, out text) ? text : string.Empty;
     }
 
-    /// <summary>The pages of the game's systems and the levels that open them (Resources/Data/opensystem.json).</summary>
-    readonly List<OpenSystemPageData> openSystemPages = ReadRows<OpenSystemPageData>("opensystem");
-
-    /// <summary>Page `page` of system `id`, or null when the table has no such page.</summary>
-    public OpenSystemPageData getOpenSystemPageDataById(int id, int page)
+    /// <summary>A table of Resources/Data/&lt;name&gt;.json, its objects' fields by name.</summary>
+    static T Table<T>(string name)
     {
-        return openSystemPages.Find(p => p.id == id && p.page == page);
+        return JsonSerializer.Deserialize<T>(Resources.Load<TextAsset>("Data/" + name).text, new JsonSerializerOptions { IncludeFields = true });
     }
 
-    /// <summary>A table of rows: a JSON array of objects whose names are the row class's fields.</summary>
-    static List<T> ReadRows<T>(string name)
+    public OpenSystemPageData getOpenSystemPageDataById(int group, int key)
     {
-        return JsonSerializer.Deserialize<List<T>>(Resources.Load<TextAsset>("Data/" + name).text, new JsonSerializerOptions { IncludeFields = true });
+        return openSystemPages.Find(p => p.group == group && p.key == key);
+    }
+
+    /// <summary>The skill's camera effects, or null for a skill without any.</summary>
+    public SkillTemplate GetSkill(int skillid)
+    {
+        SkillTemplate skill;
+        return skills.TryGetValue(skillid, out skill) ? skill : null;
+    }
+
+    /// <summary>The camera shake the game plays (the same object each time), or null.</summary>
+    public ShakeParamConfig GetShakeParam(int id)
+    {
+        return shakes.Find(s => s.ShakeLevel == id);
+    }
+
+    public CameraViewParamConfig GetCameraViewParam(int id)
+    {
+        return cameraViews.Find(c => c.CameraMoveID == id);
     }
 }

@@ -3,9 +3,17 @@ public class GameDataManager
 {
     public static SheildData sheildData = new SheildData();
     public static MissionData missionData = new MissionData();
-    public static PlayerFunData playerFunData = new PlayerFunData();
     public static EducationData educationData = new EducationData();
     public static MarryData marryData = new MarryData();
     public static LevelData levelData = new LevelData();
-    public static SkillData skillData = new SkillData();
+    public static PlayerFunData playerFunData = new PlayerFunData();
+    public static NewActivityData newActivityData = new NewActivityData();
+    public static LguiNewKfActivityData lguiNewKfActivityData = new LguiNewKfActivityData();
+    public static ActivityData activityData = new ActivityData();
+    public static SystemData systemData = new SystemData();
+    public static TeamData teamData = new TeamData();
+    public static PlayerEnterData playerEnterData = new PlayerEnterData();
+    public static VipInfoData vipInfoData = new VipInfoData();
+    public static SkillsData skillData = new SkillsData();
+    public static CardData cardData = new CardData();
 }

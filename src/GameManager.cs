@@ -25,6 +25,7 @@ public class GameManager : MonoBehaviour
         var ui = new GameObject("UI Root");
         ui.transform.parent = transform;
         ui.AddComponent<GUIManager>();
+        ui.AddComponent<UIToolTipManager>();
         Instantiate(Resources.Load<GameObject>("GUI/UpdateManager")).name = "UpdateManager";
     }
 

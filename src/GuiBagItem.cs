@@ -2,50 +2,76 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// A cell showing one thing (view Resources/GUI/GuiBagItem): its icon (the template id), count,
-/// quality frame, lock, background, better-or-worse arrow and the equipment's upgrade mark. A
-/// click hands the cell to ActionOnClick.
+/// An item slot: the item it shows (bagItem), its icon and a number; in a bag, also its quality
+/// frame, lock, background, better-or-worse arrow and the equipment's upgrade mark. A click hands
+/// the slot to ActionOnClick.
 /// </summary>
 public class GuiBagItem : MonoBehaviour
 {
     public UISprite icon;
-    public UILabel count;
+    public UILabel num;
+    public BagItem bagItem;
+    public GameObject bg;
     public UISprite uiQual;
     public UISprite lockSprite;
     public UISprite background;
     public UISprite upSprite;
     public UISprite equipmentUp;
-    public BagItem bagItem;
     public PositionType posType;
     public Action<GuiBagItem> ActionOnClick;
 
-    /// <summary>Shows a thing of template tpid (a book or skill id shows the same way).</summary>
-    public void SetValue(int tpid)
+    /// <summary>Makes the slot's icon and number when its view has none.</summary>
+    public void Maincreat()
     {
-        BagItem item = BagItem.Create(BagItemType.Generic);
-        item.Init((uint)tpid);
-        SetValue(item);
+        if (icon == null) icon = new GameObject("icon").AddComponent<UISprite>();
+        if (num == null) num = new GameObject("num").AddComponent<UILabel>();
+        icon.transform.parent = transform;
+        num.transform.parent = transform;
     }
 
-    /// <summary>Shows a bag thing; null empties the cell.</summary>
+    /// <summary>Shows the item of template tpid.</summary>
+    public void SetValue(int tpid)
+    {
+        bagItem = BagItem.Create(BagItemType.Generic);
+        bagItem.Init((uint)tpid);
+        SetIcon(tpid.ToString());
+        ShowSpecialNum(string.Empty);
+    }
+
+    /// <summary>Shows the item, or an empty slot for null.</summary>
     public void SetValue(BagItem item)
     {
         bagItem = item;
-        UpdateBagItemShow();
+        SetIcon(item == null ? string.Empty : item.info.tpid.ToString());
+        ShowSpecialNum(string.Empty);
     }
 
+    public void SetBgActive(bool isShow)
+    {
+        bg.SetActive(isShow);
+    }
+
+    public void SetIcon(string spriteName)
+    {
+        icon.spriteName = spriteName;
+    }
+
+    public void ShowSpecialNum(string text)
+    {
+        num.text = text;
+    }
+
+    /// <summary>Shows the count, as "count/need" when a need above 0 is given.</summary>
+    public void SetItemNum(int count, int need)
+    {
+        ShowSpecialNum(need > 0 ? count + "/" + need : count.ToString());
+    }
+
+    /// <summary>Shows the slot's item again (its icon and quality frame) after its data changed.</summary>
     public void UpdateBagItemShow()
     {
-        icon.spriteName = bagItem == null ? string.Empty : bagItem.info.tpid.ToString();
+        SetIcon(bagItem == null ? string.Empty : bagItem.info.tpid.ToString());
         uiQual.spriteName = bagItem == null ? string.Empty : "qual" + bagItem.info.qual;
-        SetItemNum(bagItem == null ? 0 : (int)bagItem.info.cnt, 0);
-        if (bagItem == null) upSprite.gameObject.SetActive(false);
-    }
-
-    /// <summary>Shows the count when more than one (the second count is not shown in a bag cell).</summary>
-    public void SetItemNum(int num, int other)
-    {
-        count.text = num > 1 ? num.ToString() : string.Empty;
     }
 
     public void SetLock(bool isLock)
@@ -63,7 +89,7 @@ public class GuiBagItem : MonoBehaviour
         upSprite.spriteName = name;
     }
 
-    /// <summary>The cell's background sprite (the slot's picture while empty).</summary>
+    /// <summary>The slot's background sprite (the slot's picture while empty).</summary>
     public void SetBackground(string name, UIAtlas atlas)
     {
         background.atlas = atlas;

@@ -3,42 +3,45 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Loads the screens' art by name for C# and Lua: textures (Resources/Texture) and atlases
-/// (Resources/Atlas, views holding a UIAtlas). Art this part of the client does not ship loads as a
-/// blank of that name, kept until unloaded.
+/// Loading for the game's Lua screens: textures and atlases by name, kept until unloaded. An atlas
+/// is a view holding a UIAtlas (Resources/Atlas); one this client does not ship is a blank of that name.
 /// </summary>
 public static class LuaHelper
 {
-    static readonly Dictionary<string, UnityEngine.Object> loaded = new Dictionary<string, UnityEngine.Object>();
+    static readonly Dictionary<string, Texture2D> textures = new Dictionary<string, Texture2D>();
+    static readonly Dictionary<string, UIAtlas> atlases = new Dictionary<string, UIAtlas>();
 
-    public static void LoadTexture(string name, Action<Texture2D> callback)
+    /// <summary>Hands the texture (from Resources; null where there is none) to done.</summary>
+    public static void LoadTexture(string name, Action<Texture2D> done)
     {
-        UnityEngine.Object tex;
-        if (!loaded.TryGetValue(name, out tex) || tex == null)
-            loaded[name] = tex = Resources.Load<Texture2D>("Texture/" + name) ?? new Texture2D(1, 1) { name = name };
-        callback((Texture2D)tex);
+        Texture2D tex;
+        if (!textures.TryGetValue(name, out tex))
+        {
+            tex = Resources.Load(name, typeof(Texture2D)) as Texture2D;
+            if (tex != null) textures[name] = tex;
+        }
+        done(tex);
     }
 
-    public static void LoadUIAtlas(string name, Action<UIAtlas> callback)
+    public static void LoadUIAtlas(string name, Action<UIAtlas> done)
     {
-        UnityEngine.Object atlas;
-        if (!loaded.TryGetValue(name, out atlas) || atlas == null)
+        UIAtlas atlas;
+        if (!atlases.TryGetValue(name, out atlas) || atlas == null)
         {
             GameObject view = Resources.Load<GameObject>("Atlas/" + name);
             GameObject go = view != null ? UnityEngine.Object.Instantiate(view) : new GameObject(name, typeof(UIAtlas));
             go.name = name;
             go.SetActive(false);
-            loaded[name] = atlas = go.GetComponent<UIAtlas>();
+            atlases[name] = atlas = go.GetComponent<UIAtlas>();
         }
-        callback((UIAtlas)atlas);
+        done(atlas);
     }
 
-    /// <summary>Lets go of what was loaded by that name.</summary>
-    public static void UnloadObject(string name, bool all)
+    public static void UnloadObject(string name, bool all = false)
     {
-        UnityEngine.Object obj;
-        if (!loaded.TryGetValue(name, out obj)) return;
-        loaded.Remove(name);
-        if (obj is Component) UnityEngine.Object.Destroy(((Component)obj).gameObject);
+        textures.Remove(name);
+        UIAtlas atlas;
+        if (atlases.TryGetValue(name, out atlas) && atlas != null) UnityEngine.Object.Destroy(atlas.gameObject);
+        atlases.Remove(name);
     }
 }

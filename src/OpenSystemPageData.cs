@@ -1,7 +1,7 @@
-/// <summary>A page of a game system and the level that opens it (Resources/Data/opensystem.json).</summary>
+/// <summary>A page of a system (group, key) and the player level that opens it.</summary>
 public class OpenSystemPageData
 {
-    public int id;
-    public int page;
+    public int group;
+    public int key;
     public int OpenLevel;
 }

@@ -1,12 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// The main screen (GUIManager.MainGUIPanel, view Pad_MainUI): here, its shield button's red dot
-/// and the class advancement and reincarnation icons. Only the members the rest of the client
-/// calls are here.
+/// The main screen. Here: its skill bar (playerskilluse), its shield button's red dot and the class
+/// advancement and reincarnation icons.
 /// </summary>
 public class Pad_MainGUI : PadBase
 {
+    public PlayerSkillUse playerskilluse;
     public GameObject sheildRed;
     public GameObject transferIcon;
     public GameObject transmigrationIcon;
@@ -20,7 +20,8 @@ public class Pad_MainGUI : PadBase
     /// <summary>The advancement icon shows while the table has a next class stage for the character.</summary>
     public void TransferIconRule()
     {
-        transferIcon.SetActive(NextStage() != null);
+        RoleInfo role = PlayerManager.characterInfo;
+        transferIcon.SetActive(LoadConfigManager.clientGeneralConfig.GetTransferItem((uint)role.carr, role.camp)["item"][role.carrlvl + 1] != null);
     }
 
     /// <summary>The reincarnation icon shows while the next class stage is a reincarnation ("Reincarnation" in the common settings).</summary>
@@ -28,11 +29,5 @@ public class Pad_MainGUI : PadBase
     {
         string[] stages = LoadConfigManager.clientGeneralConfig.GetCommonConf("Reincarnation")._str.Split(',');
         transmigrationIcon.SetActive(System.Array.IndexOf(stages, (PlayerManager.characterInfo.carrlvl + 1).ToString()) >= 0);
-    }
-
-    static Cross.Variant NextStage()
-    {
-        RoleInfo role = PlayerManager.characterInfo;
-        return LoadConfigManager.clientGeneralConfig.GetTransferItem((uint)role.carr, role.camp)["item"][role.carrlvl + 1];
     }
 }

@@ -2,12 +2,24 @@ using Cross;
 using NetSocket.Request;
 
 /// <summary>
-/// The player's functions (GameDataManager.playerFunData): the nobility break level, and the class
-/// advancement, asked for (c2s_ply_msg tp 12) only when every mission of the next stage is handed in.
+/// The player's side functions (the dice game, ...): the requests they send; the nobility break
+/// level; and the class advancement, asked for (c2s_ply_msg tp 12) only when every mission of the
+/// next stage is handed in.
 /// </summary>
 public class PlayerFunData
 {
     public uint Nobility_break_lvl;
+
+    /// <summary>The dice game's request (tp 43); subtype 2 buys cnt throws, with bound yb when isbnd.</summary>
+    public void getRichman(int subtp, uint cnt, bool isbnd)
+    {
+        c2s_ply_msg msg = new c2s_ply_msg();
+        msg.tp = 43;
+        msg.subtp = (uint)subtp;
+        msg.cnt = cnt;
+        msg.isbnd = isbnd;
+        NetworkManager.ClientHandle.Send(msg);
+    }
 
     public void transfer()
     {

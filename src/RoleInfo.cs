@@ -24,7 +24,6 @@ public class RoleInfo
     public uint eqp_fh_total_lvl;
     public int eqp_suit_total_lvl;
     public uint autofinlvl;
-    public int skexp;
     /// <summary>The equipment worn, as the bag keeps it (UpdateEqp refreshes it).</summary>
     List<EquipInfo> equips = new List<EquipInfo>();
 
@@ -40,4 +39,12 @@ public class RoleInfo
         foreach (EquipmentItem item in PlayerManager.bagPacks.EquipmentPackIndexs.Values)
             equips.Add((EquipInfo)item.info);
     }
+    public uint yb;
+    public uint bndyb;
+    public uint vip;
+    public uint resetlvl;
+    public int qexp;
+    public int tfexp;
+    public uint skexp;
+    public uint gold;
 }

@@ -5,7 +5,7 @@ public class TimerManager
     public static string get_time_ydms(uint seconds)
     {
         uint[] parts = { seconds / 86400, seconds / 3600 % 24, seconds / 60 % 60, seconds % 60 };
-        string[] units = { "day", "hour", "minute", "second" };
+        string[] units = { "day", "hour", "min", "sec" };
         string text = string.Empty;
         for (int i = 0; i < parts.Length; i++)
             if (parts[i] > 0 || text != string.Empty || i == parts.Length - 1)

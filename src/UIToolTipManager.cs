@@ -1,42 +1,106 @@
-using System.Collections.Generic;
+using System;
+using UnityEngine;
 
 /// <summary>
-/// The tips over the screens: messages, help, the shop's buy pad, an item's tip and where an item
-/// comes from. It keeps what each shows (null once hidden).
+/// The tips over the screens: messages, questions, the buff tip, the team finder, a page's help,
+/// an item's sources and the shop's buy pad. A tip is a view under the UI root (Resources/GUI),
+/// made the first time it shows.
 /// </summary>
-public class UIToolTipManager
+public class UIToolTipManager : MonoBehaviour
 {
-    public static UIToolTipManager Instance = new UIToolTipManager();
-    public readonly List<string> popTips = new List<string>();
-    public string helpTip;
-    public TempShop shopItem;
-    public BagItem itemTip;
-    public BagItem itemOrigin;
+    public static UIToolTipManager Instance;
 
-    public void ShowPopTipMessage(string msg, PopTipMsgType type, int time = 0)
+    void Awake()
     {
-        popTips.Add(msg);
+        Instance = this;
     }
 
-    public void ShowHelpTip(string text)
+    public void ShowPopTipMessage(string msg, PopTipMsgType type, int delay = 0, bool html = false)
     {
-        helpTip = text;
+        GameObject tip = GUIManager.Instance.GetPanelObj("PopTipMessage");
+        tip.GetComponent<UILabel>().text = msg;
+        tip.SetActive(true);
     }
 
-    /// <summary>The shop's pad for buying one item (what, where, in which market tab).</summary>
-    public void ShowShopSecondPad(bool isShow, TempShop shop)
+    /// <summary>A question: Yes and No close it and run their action (No shows only with showNo).</summary>
+    public void ShowDialogTip(string msg, Action yes, Action no, bool showNo, string yesText, string noText)
     {
-        shopItem = isShow ? shop : null;
+        GameObject tip = GUIManager.Instance.GetPanelObj("DialogTip");
+        tip.transform.Find("Text").GetComponent<UILabel>().text = msg;
+        SetDialogButton(tip, "Yes", yesText, yes);
+        SetDialogButton(tip, "No", noText, no).SetActive(showNo);
+        tip.SetActive(true);
     }
 
+    GameObject SetDialogButton(GameObject tip, string name, string text, Action action)
+    {
+        GameObject button = tip.transform.Find(name).gameObject;
+        button.GetComponentInChildren<UILabel>(true).text = text;
+        UIEventListener.Get(button).onClick = go =>
+        {
+            tip.SetActive(false);
+            if (action != null) action();
+        };
+        return button;
+    }
+
+    public void ShowBuffPad(bool isShow, msg_state_par data, Transform target)
+    {
+        UIToolBuffTip tip = GUIManager.Instance.GetPanelObj("UIToolBuffTip").GetComponent<UIToolBuffTip>();
+        if (isShow)
+            tip.ShowTip(data, target);
+        tip.gameObject.SetActive(isShow);
+    }
+
+    public void ShowHelpTip(string txt)
+    {
+        ShowText("HelpTip", txt);
+    }
+
+    /// <summary>Where an item comes from: the item's sources tip, named after it.</summary>
+    public void ShowItemOrigian(bool isShow, BagItem item, object caller = null)
+    {
+        if (isShow)
+            ShowText("ItemOrigin", SystemManager.database.GetLanguagePark("itemname", item.info.tpid.ToString()));
+        else
+            GUIManager.Instance.GetPanelObj("ItemOrigin").SetActive(false);
+    }
+
+    /// <summary>The shop's buy pad for an item, named after it.</summary>
+    public void ShowShopSecondPad(bool isShow, TempShop item)
+    {
+        if (isShow)
+            ShowText("ShopSecondPad", SystemManager.database.GetLanguagePark("itemname", item.tpid.ToString()));
+        else
+            GUIManager.Instance.GetPanelObj("ShopSecondPad").SetActive(false);
+    }
+
+    /// <summary>An item's tip, named after it.</summary>
     public void ShowPad(bool isShow, BagItem item)
     {
-        itemTip = isShow ? item : null;
+        if (isShow)
+            ShowText("ItemTip", SystemManager.database.GetLanguagePark("itemname", item.info.tpid.ToString()));
+        else
+            GUIManager.Instance.GetPanelObj("ItemTip").SetActive(false);
     }
 
-    /// <summary>Where the item can be had.</summary>
-    public void ShowItemOrigian(bool isShow, BagItem item)
+    /// <summary>Hides the help and item tips.</summary>
+    public void SetToolTipsHide()
     {
-        itemOrigin = isShow ? item : null;
+        GUIManager.Instance.GetPanelObj("HelpTip").SetActive(false);
+        GUIManager.Instance.GetPanelObj("ItemOrigin").SetActive(false);
+    }
+
+    void ShowText(string tipName, string text)
+    {
+        GameObject tip = GUIManager.Instance.GetPanelObj(tipName);
+        tip.GetComponent<UILabel>().text = text;
+        tip.SetActive(true);
+    }
+
+    /// <summary>The team finder: the team panel's page of published teams.</summary>
+    public void ShowTeamPanelTip()
+    {
+        GUIManager.Teampanel.ShowPad(true, 2);
     }
 }

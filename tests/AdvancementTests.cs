@@ -67,15 +67,29 @@ public class AdvancementTests
         return msg;
     }
 
-    static void Bag(params uint[] tpids)
+    /// <summary>The bag holds one of each template.</summary>
+    internal static void Bag(params uint[] tpids)
     {
-        var ci = tpids.Select((t, i) => new BaseItemInfo { id = (uint)i + 1, tpid = t, cnt = 1 }).ToList();
-        PlayerManager.bagPacks.on_get_items_res(new s2c_get_items_res { info = new itemInfo { maxi = 20, ci = ci } });
+        PlayerManager.bagPacks.BagItemPackIndexs.Clear();
+        for (int i = 0; i < tpids.Length; i++)
+        {
+            BagItem item = BagItem.Create(BagItemType.Generic);
+            item.Init(tpids[i]);
+            item.info.id = (uint)i + 1;
+            item.info.cnt = 1;
+            PlayerManager.bagPacks.BagItemPackIndexs[item.info.id] = item;
+        }
     }
 
     static void Click(Component c)
     {
         UICamera.Notify(c.gameObject, "OnClick", null);
+    }
+
+    /// <summary>The text of a tip view the tip manager shows.</summary>
+    static string Tip(string name)
+    {
+        return GUIManager.Instance.GetPanelObj(name).GetComponent<UILabel>().text;
     }
 
     [Fact]
@@ -87,7 +101,7 @@ public class AdvancementTests
         role.carrlvl = 0;
         role.pro_shield = new msg_pro_shield { line = 1, line_lvl = 0, pt = 4 };
         role.iron_shield = new msg_pro_shield { line = 1, line_lvl = 0 };
-        Bag(5001);
+        Bag(5801);
         Pad_Sheild pad = GUIManager.SheildPanel;
         pad.ShowSheild();
         EngineLoop.Frame(0.1f);
@@ -97,7 +111,7 @@ public class AdvancementTests
         Assert.Equal(new[] { "盾牌值", "防御", "生命" }, pad.MyAttDescArr.Take(3).Select(l => l.text));
         Assert.Equal(new[] { "100", "10", "100" }, pad._MyshieldArr.Take(3).Select(l => l.text));
         Assert.Equal(new[] { "", "↑5", "↑50" }, pad._MyNextshieldArr.Take(3).Select(l => l.text));
-        Assert.Equal(new[] { "元宝：10", "元宝：30", "[0096ff]盾牌石", "[c800ff]精炼盾牌石" }, pad.costLabel.Select(l => l.text));
+        Assert.Equal(new[] { "元宝：10", "元宝：30", "[3cff3c]盾牌石", "[3ca0ff]精炼盾牌石" }, pad.costLabel.Select(l => l.text));
         Assert.Equal(("需要等级", "[47e517]30"), (pad.lvlNeedType.text, pad.shieldlvl_text.text));
 
         using (var server = new ServerEnd())
@@ -117,27 +131,27 @@ public class AdvancementTests
             Assert.False(pad.CheckRedPoint());
             Click(pad.AutoUpBtn);
             Assert.Empty(server.Sent());
-            Assert.Equal("升级道具不足", UIToolTipManager.Instance.popTips.Last());
+            Assert.Equal("升级道具不足", Tip("PopTipMessage"));
             Click(pad.BuyNeedItemBtn);
-            Assert.Equal((5001u, 1), (UIToolTipManager.Instance.shopItem.tpid, UIToolTipManager.Instance.shopItem.mktp));
+            Assert.Equal("盾牌石", Tip("ShopSecondPad"));
             Click(pad.BuyNeedOtherItemBtn);
-            Assert.Equal((5002u, 7), (UIToolTipManager.Instance.shopItem.tpid, UIToolTipManager.Instance.shopItem.mktp));
+            Assert.Equal("精炼盾牌石", Tip("ShopSecondPad"));
             Click(pad.AddItemBtn);
-            Assert.Equal(5001u, UIToolTipManager.Instance.itemOrigin.info.tpid);
+            Assert.Equal("盾牌石", Tip("ItemOrigin"));
 
             // The second kind needs a class stage the character lacks: it shows red and is refused.
-            Bag(5003);
+            Bag(5803);
             Click(pad.LeftTogs[1]);
             Assert.Equal(("一阶零级", "0/[47e517]5", "[e64c2e]一转"), (pad.shield_cur.text, pad.shield_pt.text, pad.shieldlvl_text.text));
             Assert.Equal("元宝：12", pad.costLabel[0].text);
             Click(pad.UpLvlBtn);
             Assert.Empty(server.Sent());
-            Assert.Equal("等级不足，无法升级", UIToolTipManager.Instance.popTips.Last());
+            Assert.Equal("等级不足，无法升级", Tip("PopTipMessage"));
         }
 
         // The main screen's shield dot follows an affordable upgrade when the panel closes.
         Click(pad.LeftTogs[0]);
-        Bag(5002);
+        Bag(5802);
         GUIManager.MainGUIPanel.ShowPad(true);
         Click(pad.CloseBtn);
         Assert.False(pad.IsShow());
@@ -177,7 +191,7 @@ public class AdvancementTests
         {
             Click(pad.transform.Find("Transfer").GetComponent<UIButton>());
             Assert.Empty(server.Sent());
-            Assert.Equal("转职任务尚未完成", UIToolTipManager.Instance.popTips.Last());
+            Assert.Equal("转职任务尚未完成", Tip("PopTipMessage"));
 
             // Step 1 taken: its kills show; once handed in, step 2 is the one under way.
             Mission(101, false, 2);
@@ -205,6 +219,7 @@ public class AdvancementTests
     public void CombatPowerCountsUpToTheNewTotalThenHides()
     {
         Play.Start();
+        GUIManager.MainGUIPanel.ShowPad(true);
         var power = GUIManager.Instance.GetPanelObj("ShowPowerAndAdd").GetComponent<ShowPowerAndAdd>();
         power.ShowPower(1000, 45);
         Assert.Equal(("1000", "+g4g5"), (power.PowerLabel.text, power.PowerAddLabel.text));

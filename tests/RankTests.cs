@@ -31,8 +31,15 @@ public class RankTests
         role.level = 90;
         role.noblv = 0;
         role.nobpt = 500;
-        PlayerManager.bagPacks.SetEquipments(new List<EquipInfo> { new EquipInfo { id = 11, tpid = 6016 }, new EquipInfo { id = 12, tpid = 6017 } });
-        PlayerManager.bagPacks.on_get_items_res(new s2c_get_items_res { info = new itemInfo { maxi = 20, ci = new List<BaseItemInfo> { new BaseItemInfo { id = 20, tpid = 5001, cnt = 3 } }, eqp = new List<EquipInfo> { new EquipInfo { id = 21, tpid = 6117, cnt = 1 } } } });
+        PlayerManager.bagPacks.EquipmentPackIndexs.Clear();
+        foreach (uint tpid in new uint[] { 6016, 6017 })
+        {
+            var worn = (EquipmentItem)BagItem.Create(BagItemType.Equement);
+            worn.Init(tpid);
+            PlayerManager.bagPacks.EquipmentPackIndexs[tpid] = worn;
+        }
+        AdvancementTests.Bag(5801, 6117);
+        PlayerManager.bagPacks.bagOpenCount = 20;
         pad_Wuxun pad = GUIManager.WuxunPanel;
         pad.GetTaitanModels(1);
         pad.ShowPad(true);

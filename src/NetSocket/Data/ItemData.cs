@@ -12,12 +12,12 @@ public class BaseItemInfo
     public uint cnt;
     public bool bnd;
     public uint expire;
-    /// <summary>The quality, from the item's config (BagItem.Init).</summary>
-    public uint qual;
 }
 
 public class ItemInfo : BaseItemInfo
 {
+    /// <summary>The item's quality, from its config (BagItem.Init).</summary>
+    public uint qual;
     public uint flvl;
     public int flvl_exp;
     public int fpe_exp;
