@@ -1,72 +1,17 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Cross;
 using NetSocket.Request;
-using NetworkManager;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
 /// The shield, class advancement and combat power screens, opened through GUIManager: what they
 /// show from the character and the tables, the requests they send (read at the server's end of
-/// the connection) and the replies that feed them, decoded from bits as the network client does.
+/// the connection) and the replies that feed them, decoded from bits by their readbyte.
 /// </summary>
 public class AdvancementTests
 {
-    /// <summary>The game server's end of the client's connection.</summary>
-    internal sealed class ServerEnd : IDisposable
-    {
-        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-        readonly TcpClient peer;
-
-        public ServerEnd()
-        {
-            listener.Start();
-            Assert.True(ClientHandle.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
-            peer = listener.AcceptTcpClient();
-        }
-
-        /// <summary>The player actions (c2s_ply_msg) sent since the last call, as their bits.</summary>
-        public List<BitsArray> Sent()
-        {
-            Thread.Sleep(100);
-            var bytes = new List<byte>();
-            var buf = new byte[4096];
-            while (peer.Available > 0) bytes.AddRange(buf.Take(peer.GetStream().Read(buf, 0, buf.Length)));
-            var sent = new List<BitsArray>();
-            for (int at = 0; at < bytes.Count; at += (bytes[at] | bytes[at + 1] << 8) & 0x3FFF)
-                if (bytes[at + 2] == 255)
-                    sent.Add(new BitsArray(bytes.Skip(at + 3).Take(((bytes[at] | bytes[at + 1] << 8) & 0x3FFF) - 3).ToArray()));
-            return sent;
-        }
-
-        public void Dispose()
-        {
-            ClientHandle.Close();
-            peer.Close();
-            listener.Stop();
-        }
-    }
-
-    static uint[] Read(BitsArray bits, params int[] widths)
-    {
-        return widths.Select(w => bits.read_uint(w)).ToArray();
-    }
-
-    /// <summary>A player-action reply, decoded from its bits (value, width pairs).</summary>
-    internal static s2c_ply_msg Reply(params int[] fields)
-    {
-        var w = new BitsArray();
-        for (int i = 0; i < fields.Length; i += 2) w.write_uint((uint)fields[i], fields[i + 1]);
-        var msg = (s2c_ply_msg)MessagePortalAttribute.Create(s2c_ply_msg.t_msg_type);
-        msg.readbyte(new BitsArray(w.byte_ary.Take((int)w.get_byte_size()).ToArray()));
-        return msg;
-    }
-
     /// <summary>The bag holds one of each template.</summary>
     internal static void Bag(params uint[] tpids)
     {
@@ -79,6 +24,11 @@ public class AdvancementTests
             item.info.cnt = 1;
             PlayerManager.bagPacks.BagItemPackIndexs[item.info.id] = item;
         }
+    }
+
+    static uint[] Read(BitsArray bits, params int[] widths)
+    {
+        return widths.Select(w => bits.read_uint(w)).ToArray();
     }
 
     static void Click(Component c)
@@ -114,15 +64,14 @@ public class AdvancementTests
         Assert.Equal(new[] { "元宝：10", "元宝：30", "[3cff3c]盾牌石", "[3ca0ff]精炼盾牌石" }, pad.costLabel.Select(l => l.text));
         Assert.Equal(("需要等级", "[47e517]30"), (pad.lvlNeedType.text, pad.shieldlvl_text.text));
 
-        using (var server = new ServerEnd())
+        using (var server = new ShopTests.Server())
         {
             Click(pad.UpLvlBtn);
             Click(pad.AutoUpBtn);
-            var sent = server.Sent();
-            Assert.Equal(new uint[] { 26, 11, 1, 1 }, Read(sent[0], 8, 4, 12, 4));
-            Assert.Equal(new uint[] { 26, 11, 1, 2 }, Read(sent[1], 8, 4, 12, 4));
+            Assert.Equal(new uint[] { 26, 11, 1, 1 }, Read(server.Next(c2s_ply_msg.t_msg_type), 8, 4, 12, 4));
+            Assert.Equal(new uint[] { 26, 11, 1, 2 }, Read(server.Next(c2s_ply_msg.t_msg_type), 8, 4, 12, 4));
 
-            GameDataManager.sheildData.on_shield_change(Reply(26, 8, 1, 12, 1, 7, 1, 7, 2, 32));
+            GameDataManager.sheildData.on_shield_change(ShopTests.Reply<s2c_ply_msg>(26, 8, 1, 12, 1, 7, 1, 7, 2, 32));
             Assert.Equal(("一阶一级", "2/[47e517]20", "shield"), (pad.shield_cur.text, pad.shield_pt.text, GUIManager.effectManager.shown));
             Assert.True(pad.CheckRedPoint());
 
@@ -130,7 +79,7 @@ public class AdvancementTests
             Bag();
             Assert.False(pad.CheckRedPoint());
             Click(pad.AutoUpBtn);
-            Assert.Empty(server.Sent());
+            Assert.True(server.Idle());
             Assert.Equal("升级道具不足", Tip("PopTipMessage"));
             Click(pad.BuyNeedItemBtn);
             Assert.Equal("盾牌石", Tip("ShopSecondPad"));
@@ -145,7 +94,7 @@ public class AdvancementTests
             Assert.Equal(("一阶零级", "0/[47e517]5", "[e64c2e]一转"), (pad.shield_cur.text, pad.shield_pt.text, pad.shieldlvl_text.text));
             Assert.Equal("元宝：12", pad.costLabel[0].text);
             Click(pad.UpLvlBtn);
-            Assert.Empty(server.Sent());
+            Assert.True(server.Idle());
             Assert.Equal("等级不足，无法升级", Tip("PopTipMessage"));
         }
 
@@ -187,10 +136,10 @@ public class AdvancementTests
         Assert.False(pad.isFirstFinish.gameObject.activeSelf);
         Assert.Equal(new[] { "weiwancheng", "weiwancheng" }, new[] { pad.isSecondFinish.TextureName, pad.isThirdFinish.TextureName });
 
-        using (var server = new ServerEnd())
+        using (var server = new ShopTests.Server())
         {
             Click(pad.transform.Find("Transfer").GetComponent<UIButton>());
-            Assert.Empty(server.Sent());
+            Assert.True(server.Idle());
             Assert.Equal("转职任务尚未完成", Tip("PopTipMessage"));
 
             // Step 1 taken: its kills show; once handed in, step 2 is the one under way.
@@ -211,7 +160,7 @@ public class AdvancementTests
             Assert.True(pad.Effect.activeSelf);
             Assert.Equal(new[] { "yiwancheng", "yiwancheng", "yiwancheng" }, new[] { pad.isFirstFinish, pad.isSecondFinish, pad.isThirdFinish }.Select(t => t.TextureName));
             Click(pad.transform.Find("Transfer").GetComponent<UIButton>());
-            Assert.Equal(12u, server.Sent().Single().read_uint(8));
+            Assert.Equal(12u, server.Next(c2s_ply_msg.t_msg_type).read_uint(8));
         }
     }
 

@@ -52,12 +52,12 @@ public class RankTests
         Assert.Equal("[z9][z6]", pad.Zdl.text);
         Assert.Equal("model_9000", pad.modelParent.transform.GetChild(0).name);
 
-        using (var server = new AdvancementTests.ServerEnd())
+        using (var server = new ShopTests.Server())
         {
             Click(pad.btn_UpGrade.GetComponent<UIButton>());
-            BitsArray sent = server.Sent().Single();
+            BitsArray sent = server.Next(c2s_ply_msg.t_msg_type);
             Assert.Equal((10u, false, false), (sent.read_uint(8), sent.read_bool(), sent.read_bool()));
-            s2c_ply_msg reply = AdvancementTests.Reply(10, 8, 1, 8, 400, 32);
+            s2c_ply_msg reply = ShopTests.Reply<s2c_ply_msg>(10, 8, 1, 8, 400, 32);
             role.noblv = reply.noblv;
             role.nobpt = reply.nobpt;
             pad.refrshpanel();
@@ -88,7 +88,7 @@ public class RankTests
             pad.refrshpanel();
             Assert.Equal("已满级", pad.NeedLvl.text);
             Click(pad.btn_UpGrade.GetComponent<UIButton>());
-            Assert.Empty(server.Sent());
+            Assert.True(server.Idle());
             Assert.True(pad.TaitanBroken.activeSelf);
             Assert.True(pad.CheckRedPoint());
         }
