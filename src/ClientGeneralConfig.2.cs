@@ -6,11 +6,16 @@ using Cross;
 /// The client's general table (Resources/Config/client_general.json): "common" settings by key,
 /// the single-dungeon groups ("single_lvl", by group type), the level caps of the dungeons
 /// ("auto_to_level", by dungeon id), the lists of item ids hidden at each reset level
-/// ("resetlvl"), and the skill books: the book ids of a skill page ("bookList", by
+/// ("resetlvl"), the skill books: the book ids of a skill page ("bookList", by
 /// "type_carr_camp"), a book's quality and skill slots ("bookSkill", by book id) and the book
-/// level a player level grants ("lvlupBook", by "carr_camp_lvl"); and the class advancement
-/// stages ("transfer": carr to camp to {"item": stage to {mis: [{misid}], step, bkids, skillid}}),
-/// the missions' own track links ("misaction": id to {act}) and the rank name colours
+/// level a player level grants ("lvlupBook", by "carr_camp_lvl"),
+/// the mission the player does by himself (automis), the NPCs' level entries
+/// (npclentry: entergrp) and functions (npcfun: fun [{tp, par}]), level groups (lvlgrp: lvls
+/// "1,2"), the levels with several difficulties (multilvl: diff [{npcid}], or camp [{id, diff}]),
+/// the award items the mission panel hides (mispanel_hide) and the crossing points kept for
+/// missions (crossmis: id to the missions that may use it); and the class advancement stages
+/// ("transfer": carr to camp to {"item": stage to {mis: [{misid}], step, bkids, skillid}}), the
+/// missions' own track links ("misaction": id to {act}) and the rank name colours
 /// ("nobility_color", one a rank). Common settings read here: att_sort, Reincarnation,
 /// thousand_att and combpt (the attributes' weights in combat power).
 /// </summary>
@@ -79,6 +84,47 @@ public partial class ClientGeneralConfig
     public Variant GetLvlupBookdata(uint carr, uint camp, uint lvl)
     {
         return table["lvlupBook"][carr + "_" + camp + "_" + lvl];
+    }
+
+    public Variant GetAutoMis()
+    {
+        return table["automis"];
+    }
+
+    public Variant get_npcLentry(int npcid)
+    {
+        return table["npclentry"][npcid.ToString()];
+    }
+
+    public Variant GetLvlGrp(int id)
+    {
+        return table["lvlgrp"][id.ToString()];
+    }
+
+    public Variant GetNpcFunData(uint npcid)
+    {
+        return table["npcfun"][npcid.ToString()];
+    }
+
+    public Variant GetMultiLvlConf(int ltpid, int camp)
+    {
+        return table["multilvl"][ltpid.ToString()];
+    }
+
+    public bool isShowInMisPanel(uint tpid)
+    {
+        return !table["mispanel_hide"]._arr.Exists(t => t._uint == tpid);
+    }
+
+    /// <summary>Whether crossing point id is kept for some missions.</summary>
+    public bool IsMisUseCross(int id)
+    {
+        return table["crossmis"].ContainsKey(id.ToString());
+    }
+
+    public bool CanUseCross(uint misid, int id)
+    {
+        return table["crossmis"][id.ToString()]._arr.Exists(m => m._uint == misid);
     }
 
     public Variant GetTransferItem(uint carr, uint camp)

@@ -35,11 +35,22 @@ public class GUIManager : MonoBehaviour
     public static EffectManager effectManager { get { return Panel<EffectManager>("EffectManager"); } }
     public static Pad_Transfer TranferPad { get { return Panel<Pad_Transfer>("Pad_Transfer"); } }
     public static Pad_Sheild SheildPanel { get { return Panel<Pad_Sheild>("Pad_Sheild"); } }
+    public static Pad_Tutorial TutorialPad { get { return Panel<Pad_Tutorial>("Pad_Tutorial"); } }
+    public static Pad_MainGUI MainGUIPanel { get { return Panel<Pad_MainGUI>("Pad_MainUI"); } }
+    public static TaskPanel TaskPanel { get { return Panel<TaskPanel>("TaskPanel"); } }
+    public static Pad_ChoseCamp ChoseCampPanel { get { return Panel<Pad_ChoseCamp>("Pad_ChoseCamp"); } }
+    public static ForgePanel ForgePanel { get { return Panel<ForgePanel>("Pad_Forge"); } }
+    public static HeadsDisplay headsDisplay { get { return Panel<HeadsDisplay>("HeadsDisplay"); } }
+    public static GUIScriptEnter ScriptEnter { get { return Panel<GUIScriptEnter>("Pad_ScriptEnter"); } }
+    public static Pad_BossInfo Bossinfo { get { return Panel<Pad_BossInfo>("Pad_BossInfo"); } }
+    public static Pad_GiftBag PadGiftBad { get { return Panel<Pad_GiftBag>("Pad_GiftBag"); } }
+    public static Pad_Cloak PadCloak { get { return Panel<Pad_Cloak>("Pad_Cloak"); } }
+    public static UIExperienceTip ExperiencePanel { get { return Panel<UIExperienceTip>("UIExperienceTip"); } }
+    public static CopyEndPanel CopyEndPanel { get { return Panel<CopyEndPanel>("CopyEndPanel"); } }
+    public static Pad_cutscene CutscenePad { get { return Panel<Pad_cutscene>("Pad_cutscene"); } }
     public static ChatRoom chattingroomPanel { get { return Panel<ChatRoom>("ChatRoom"); } }
     public static TeamScript Teampanel { get { return Panel<TeamScript>("TeamScript"); } }
     public static PlayerSkills SkillPanel { get { return Panel<PlayerSkills>("PlayerSkills"); } }
-    public static Pad_MainGUI MainGUIPanel { get { return Panel<Pad_MainGUI>("Pad_MainGUI"); } }
-    public static Pad_Cloak PadCloak { get { return Panel<Pad_Cloak>("Pad_Cloak"); } }
     public static Pad_GetTreasure GetTreasure { get { return Panel<Pad_GetTreasure>("Pad_GetTreasure"); } }
     public static Pad_NewServerActive NewServerActive { get { return Panel<Pad_NewServerActive>("Pad_NewServerActive"); } }
 

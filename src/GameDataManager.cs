@@ -2,10 +2,12 @@
 public class GameDataManager
 {
     public static SheildData sheildData = new SheildData();
-    public static MissionData missionData = new MissionData();
     public static EducationData educationData = new EducationData();
     public static MarryData marryData = new MarryData();
+    public static MissionData missionData = new MissionData();
+    public static RmissionData rmissionData = new RmissionData();
     public static LevelData levelData = new LevelData();
+    public static ItemData itemData = new ItemData();
     public static PlayerFunData playerFunData = new PlayerFunData();
     public static NewActivityData newActivityData = new NewActivityData();
     public static LguiNewKfActivityData lguiNewKfActivityData = new LguiNewKfActivityData();

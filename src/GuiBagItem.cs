@@ -1,4 +1,5 @@
 using System;
+using Cross;
 using UnityEngine;
 
 /// <summary>
@@ -19,6 +20,8 @@ public class GuiBagItem : MonoBehaviour
     public UISprite equipmentUp;
     public PositionType posType;
     public Action<GuiBagItem> ActionOnClick;
+    /// <summary>The award shown: {"tpid", "cnt"} for an item, {"exp": n} and the like otherwise.</summary>
+    public Variant awd;
 
     /// <summary>Makes the slot's icon and number when its view has none.</summary>
     public void Maincreat()
@@ -67,6 +70,20 @@ public class GuiBagItem : MonoBehaviour
         ShowSpecialNum(need > 0 ? count + "/" + need : count.ToString());
     }
 
+    public void SetActive(bool isShow)
+    {
+        gameObject.SetActive(isShow);
+    }
+
+    /// <summary>Shows an award: the item's id or the award's kind as its icon, and how many.</summary>
+    public void ShowAwdInfo(Variant award, bool showTip)
+    {
+        awd = award;
+        bool isItem = award.ContainsKey("tpid");
+        SetIcon(isItem ? award["tpid"]._str : award.StrKeys[0]);
+        ShowSpecialNum(isItem ? award["cnt"]._str : award[0]._str);
+    }
+
     /// <summary>Shows the slot's item again (its icon and quality frame) after its data changed.</summary>
     public void UpdateBagItemShow()
     {
@@ -77,11 +94,6 @@ public class GuiBagItem : MonoBehaviour
     public void SetLock(bool isLock)
     {
         lockSprite.gameObject.SetActive(isLock);
-    }
-
-    public void SetActive(bool isShow)
-    {
-        gameObject.SetActive(isShow);
     }
 
     public void SetUpSpriteName(string name)

@@ -5,6 +5,7 @@ public class LoadConfigManager
     public static SvrMissionConfig svrMissionConfig = new SvrMissionConfig();
     public static SvrMonsterConfig svrMonsterConfig = new SvrMonsterConfig();
     public static SvrNpcConfig svrNpcConfig = new SvrNpcConfig();
+    public static SvrMapConfig svrMapConfig = new SvrMapConfig();
     public static SvrItemConfig svrItemConfig = new SvrItemConfig();
     public static SvrMarketConfig svrMarketConfig = new SvrMarketConfig();
     public static SvrSkillConfig svrSkillConfig = new SvrSkillConfig();

@@ -39,6 +39,10 @@ public class RoleInfo
         foreach (EquipmentItem item in PlayerManager.bagPacks.EquipmentPackIndexs.Values)
             equips.Add((EquipInfo)item.info);
     }
+    /// <summary>The main-line mission the character is on (0: none).</summary>
+    public uint cur_mission_id;
+    /// <summary>The character's pet (0: none).</summary>
+    public int BaoBao_id;
     public uint yb;
     public uint bndyb;
     public uint vip;
@@ -47,4 +51,5 @@ public class RoleInfo
     public int tfexp;
     public uint skexp;
     public uint gold;
+    public string user_name;
 }

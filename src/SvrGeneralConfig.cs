@@ -2,12 +2,13 @@ using Cross;
 
 /// <summary>
 /// The server's general table (Resources/Config/svr_general.json): the education (cloak training)
-/// steps ("education", a list; each names the skill it teaches, "skid"); the shields by kind
-/// ("pro_shield", "iron_shield": "max" line, then line to level to {need_pt, attchk, att, itm}),
-/// the class stages ("carrlvl": carr to {"carrlvl": stage to {att}}), the nobility ranks
-/// ("nobility": rank to {lvl, nobpt, star, attchk, att}), each class's rank models and skills
-/// ("nobility_skill": carr to one entry a rank: {noblvl, avatarid, icon, skill}) and the breaks
-/// past the top rank ("nobility_break": level to {nobpt}).
+/// steps ("education", a list; each names the skill it teaches, "skid"), what entering a map
+/// needs ("entermaplvl", by map id), the shields by kind ("pro_shield", "iron_shield": "max" line,
+/// then line to level to {need_pt, attchk, att, itm}), the class stages ("carrlvl": carr to
+/// {"carrlvl": stage to {att}}), the nobility ranks ("nobility": rank to {lvl, nobpt, star,
+/// attchk, att}), each class's rank models and skills ("nobility_skill": carr to one entry a rank:
+/// {noblvl, avatarid, icon, skill}) and the breaks past the top rank ("nobility_break": level to
+/// {nobpt}).
 /// </summary>
 public class SvrGeneralConfig : DataConfigBase
 {
@@ -16,6 +17,12 @@ public class SvrGeneralConfig : DataConfigBase
     public Variant GetAllEducationConf()
     {
         return table["education"];
+    }
+
+    /// <summary>What entering map mapid needs (lvl, carrlvl, resetlvl, resetlvl_single); nothing when it needs nothing.</summary>
+    public Variant get_entermaplvl(uint mapid)
+    {
+        return table["entermaplvl"][mapid.ToString()] ?? new Variant();
     }
 
     /// <summary>Level lvl of line `line` of a shield kind ("pro_shield" or "iron_shield"), or null.</summary>

@@ -2,7 +2,9 @@ using Cross;
 
 /// <summary>
 /// The server's dungeon table (Resources/Config/svr_level.json), by dungeon id: its difficulties
-/// ("diff_lvl": lv, the entries a day "cnt" and the entry checks "attchk").
+/// ("diff_lvl": lv, the entries a day "cnt" and the entry checks "attchk"), its id (tpid), its
+/// kind (lmtp, 2: a team's) and the missions it needs (acceptmis in progress, premis handed in,
+/// finmis not handed in).
 /// </summary>
 public class SvrLevelConfig : DataConfigBase
 {

@@ -1,9 +1,9 @@
 using Cross;
 
-/// <summary>The monsters (Resources/Config/monster.json): "monster" by id ({id, name}).</summary>
+/// <summary>The monsters (Resources/Config/svr_monster.json): "monster" by id ({id, name}).</summary>
 public class SvrMonsterConfig : DataConfigBase
 {
-    readonly Variant conf = LoadConfig("monster");
+    readonly Variant conf = LoadConfig("svr_monster");
 
     public Variant get_monster_data(Variant monid)
     {

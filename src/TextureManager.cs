@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Loads a texture by name into the UITexture beside it (Resources/Texture/&lt;name&gt;; art this part
-/// of the client does not ship reads as none, a blank).
+/// Shows a texture by name on this object's UITexture. This part of the client ships no art, so
+/// each texture is a blank image named after the one asked for.
 /// </summary>
 public class TextureManager : MonoBehaviour
 {
@@ -11,6 +11,6 @@ public class TextureManager : MonoBehaviour
     public void LoadTextureNow(string name)
     {
         TextureName = name;
-        GetComponent<UITexture>().mainTexture = Resources.Load<Texture>("Texture/" + name);
+        GetComponent<UITexture>().mainTexture = new Texture2D(1, 1) { name = name };
     }
 }
