@@ -25,4 +25,20 @@ public class BagItem
             info.qual = baseItemTemp["conf"]["qual"]._uint;
         itemName = SystemManager.database.GetLanguagePark("itemname", tpid.ToString());
     }
+
+    /// <summary>The item a message carries: its template's, with the message's id, count, binding and expiry.</summary>
+    public void Init(BaseItemInfo item)
+    {
+        Init(item.tpid);
+        info.id = item.id;
+        info.cnt = item.cnt;
+        info.bnd = item.bnd;
+        info.expire = item.expire;
+    }
+
+    /// <summary>The value under key in the item's config entry (null when it has none).</summary>
+    public Variant GetBaseItemTempValue(string key)
+    {
+        return baseItemTemp[key];
+    }
 }

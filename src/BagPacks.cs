@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 
-/// <summary>The player's bags: the items held (by item id) and the equipment worn, by slot.</summary>
+/// <summary>The player's bags: the places open, the items held (by item id) and the equipment worn, by slot.</summary>
 public class BagPacks
 {
+    public uint bagOpenCount;
     public Dictionary<uint, BagItem> BagItemPackIndexs = new Dictionary<uint, BagItem>();
     public Dictionary<uint, EquipmentItem> EquipmentPackIndexs = new Dictionary<uint, EquipmentItem>();
 

@@ -9,6 +9,19 @@ public class ChatRoom : PadBase
     public UIGrid grid;
     public ShowChatPrebab line;
     public bool firstShowWisRed;
+    /// <summary>The channel tab chosen (setClickRadio) and the player the whispers go to (AddPrivateChat).</summary>
+    public int clickRadio;
+    public string privateChatName;
+
+    public void setClickRadio(int radio)
+    {
+        clickRadio = radio;
+    }
+
+    public void AddPrivateChat(string name)
+    {
+        privateChatName = name;
+    }
 
     /// <summary>Adds a message's line; the player's own message takes the self layout.</summary>
     public ShowChatPrebab AddChatMsg(s2c_chat_msg msg)

@@ -5,7 +5,8 @@ using Cross;
 /// The client's general table (Resources/Config/client_general.json): "common" settings by key,
 /// the single-dungeon groups ("single_lvl", by group type), the level caps of the dungeons
 /// ("auto_to_level", by dungeon id) and the lists of item ids hidden at each reset level
-/// ("resetlvl").
+/// ("resetlvl"), the auction mails' texts ("messenger", by message id) and the quiz's extra award
+/// items ("fushi_extra_award").
 /// </summary>
 public partial class ClientGeneralConfig
 {
@@ -47,5 +48,16 @@ public partial class ClientGeneralConfig
     public Variant GetItemsByResetlvl(int resetlvl)
     {
         return table["resetlvl"][resetlvl.ToString()] ?? new Variant();
+    }
+
+    /// <summary>The texts' keys (title, frmnm, msg, msg1) of auction mail msgid, the same for every carr; null for none.</summary>
+    public Variant GetMessengerConf(int msgid, uint carr)
+    {
+        return table["messenger"][msgid.ToString()];
+    }
+
+    public List<int> GetFuShiExtraAward()
+    {
+        return table["fushi_extra_award"]._arr.ConvertAll(v => v._int);
     }
 }

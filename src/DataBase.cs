@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.Json;
 using UnityEngine;
 
 /// <summary>
@@ -44,5 +45,22 @@ public class DataBase
         Dictionary<string, string> texts;
         string text;
         return language.TryGetValue(section, out texts) && texts.TryGetValue(key, out text) ? text : string.Empty;
+    }
+
+    /// <summary>The quiz's two pools of questions (Resources/Data/questions_a.json, questions_b.json).</summary>
+    public Questions[] questioinsAs = ReadRows<Questions>("questions_a").ToArray();
+    public Questions[] questioinsBs = ReadRows<Questions>("questions_b").ToArray();
+
+    /// <summary>The text of a server result code (section "sys_error", by its sys_error_code name), or the code when the table has none.</summary>
+    public string GetSystemErrorMsg(int code)
+    {
+        string text = GetLanguagePark("sys_error", ((sys_error_code)code).ToString());
+        return text == string.Empty ? code.ToString() : text;
+    }
+
+    /// <summary>A table of rows: a JSON array of objects whose names are the row class's fields.</summary>
+    static List<T> ReadRows<T>(string name)
+    {
+        return JsonSerializer.Deserialize<List<T>>(Resources.Load<TextAsset>("Data/" + name).text, new JsonSerializerOptions { IncludeFields = true });
     }
 }

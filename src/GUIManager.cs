@@ -41,4 +41,8 @@ public class GUIManager : MonoBehaviour
     public static OnlineShop PadShop { get { return Panel<OnlineShop>("OnlineShop"); } }
     public static Pad_ChargeBack ChargeBackPanel { get { return Panel<Pad_ChargeBack>("Pad_ChargeBack"); } }
     public static PlayCrapsPanel PadPlayCraps { get { return Panel<PlayCrapsPanel>("PlayCrapsPanel"); } }
+    public static Pad_Trade TradPanel { get { return Panel<Pad_Trade>("Pad_Trade"); } }
+    public static mailPanel MailPanel { get { return Panel<mailPanel>("mailPanel"); } }
+    public static FriendPanel FriendPanel { get { return Panel<FriendPanel>("FriendPanel"); } }
+    public static RoleInfoScript RoleInfoPanel { get { return Panel<RoleInfoScript>("RoleInfoScript"); } }
 }

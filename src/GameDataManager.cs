@@ -2,6 +2,11 @@
 public class GameDataManager
 {
     public static PlayerFunData playerFunData = new PlayerFunData();
+    public static TradeData tradeData = new TradeData();
+    public static MailData mailData = new MailData();
+    public static CardData cardData = new CardData();
+    public static BuddyData buddyData = new BuddyData();
+    public static ItemData itemData = new ItemData();
     public static NewActivityData newActivityData = new NewActivityData();
     public static LguiNewKfActivityData lguiNewKfActivityData = new LguiNewKfActivityData();
     public static ActivityData activityData = new ActivityData();

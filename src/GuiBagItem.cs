@@ -1,11 +1,24 @@
+using System;
+using Cross;
 using UnityEngine;
 
-/// <summary>An item slot: the item it shows (bagItem), its icon and a number.</summary>
+/// <summary>
+/// An item slot: the item it shows (bagItem), its icon and a number; a click on a slot that holds
+/// an item runs ActionOnClick.
+/// </summary>
 public class GuiBagItem : MonoBehaviour
 {
     public UISprite icon;
     public UILabel num;
     public BagItem bagItem;
+    /// <summary>The award shown: {"tpid", "cnt"} for an item, {"exp": n} and the like otherwise.</summary>
+    public Variant awd;
+    public Action<GuiBagItem> ActionOnClick;
+
+    void Awake()
+    {
+        Maincreat();
+    }
 
     /// <summary>Makes the slot's icon and number when its view has none.</summary>
     public void Maincreat()
@@ -39,5 +52,42 @@ public class GuiBagItem : MonoBehaviour
     public void SetItemNum(int count, int need)
     {
         ShowSpecialNum(need > 0 ? count + "/" + need : count.ToString());
+    }
+
+    /// <summary>Shows the item (null empties the slot): its template id as the icon, a stack's count.</summary>
+    public void SetValue(BagItem item)
+    {
+        bagItem = item;
+        awd = null;
+        SetIconSpriteGray(false);
+        SetIcon(item == null ? string.Empty : item.info.tpid.ToString());
+        ShowSpecialNum(item == null || item.info.cnt < 2 ? string.Empty : item.info.cnt.ToString());
+    }
+
+    /// <summary>Greys the icon (an item that is taken already) or gives it its colour back.</summary>
+    public void SetIconSpriteGray(bool gray)
+    {
+        icon.color = gray ? Color.gray : Color.white;
+    }
+
+    /// <summary>Shows the slot locked (a bag place not open yet) or open and empty.</summary>
+    public void SetLock(bool isLock)
+    {
+        SetIcon(isLock ? "lock" : string.Empty);
+    }
+
+    /// <summary>Shows an award: the item's id or the award's kind as its icon, and how many.</summary>
+    public void ShowAwdInfo(Variant award, bool showTip)
+    {
+        awd = award;
+        bool isItem = award.ContainsKey("tpid");
+        SetIcon(isItem ? award["tpid"]._str : award.StrKeys[0]);
+        ShowSpecialNum(isItem ? award["cnt"]._str : award[0]._str);
+    }
+
+    void OnClick()
+    {
+        if (bagItem != null && ActionOnClick != null)
+            ActionOnClick(this);
     }
 }

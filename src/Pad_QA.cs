@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Framework;
-using LuaInterface;
 using NetSocket;
 using UnityEngine;
-using UnityGameEngine;
 using XLua;
 
 [Hotfix]
@@ -501,8 +498,7 @@ public class Pad_QA : PadBase
                 {
                     Questions item = raw[i];
                     // Only questions whose level range covers the player and that have not been
-                    // asked before this pad is created are eligible. An empty pool would make the
-                    // pick below fail.
+                    // asked before this pad is created are eligible. An empty pool picks none.
                     if ((item.min <= level) && (level <= item.max) && (!readyanswer.Contains(item.id)))
                     {
                         ready.Add(item);
@@ -511,8 +507,8 @@ public class Pad_QA : PadBase
 
                 int seletd = UnityEngine.Random.Range(0, ready.Count);
 
-                currentQuestion = ready[seletd];
-                readyanswer.Add(currentQuestion.id);
+                currentQuestion = ready.Count > 0 ? ready[seletd] : null;
+                if (currentQuestion != null) readyanswer.Add(currentQuestion.id);
 
             }
         }

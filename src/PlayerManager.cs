@@ -4,4 +4,5 @@ public class PlayerManager
     public static PlayerManager Instance = new PlayerManager();
     public static RoleInfo characterInfo = new RoleInfo();
     public static BagPacks bagPacks = new BagPacks();
+    public Mission mission = new Mission();
 }

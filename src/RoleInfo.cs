@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 /// <summary>The player's character as the server tells it.</summary>
 public class RoleInfo
 {
@@ -12,4 +14,7 @@ public class RoleInfo
     public uint vip;
     public uint resetlvl;
     public uint carrlvl;
+    public uint gold;
+    /// <summary>The server-wide mails whose attachment the character has taken.</summary>
+    public List<uint> glbmaillist = new List<uint>();
 }

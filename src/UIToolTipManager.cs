@@ -31,6 +31,12 @@ public class UIToolTipManager : MonoBehaviour
         tip.SetActive(true);
     }
 
+    /// <summary>A question with both answers (the system's form of ShowDialogTip).</summary>
+    public void ShowSystemTip(string msg, Action yes, Action no, string yesText, string noText)
+    {
+        ShowDialogTip(msg, yes, no, true, yesText, noText);
+    }
+
     GameObject SetDialogButton(GameObject tip, string name, string text, Action action)
     {
         GameObject button = tip.transform.Find(name).gameObject;

@@ -74,10 +74,22 @@ public class UIUtility
         return qual > 0 && qual < qualColors.Length ? qualColors[qual] : qualColors[0];
     }
 
+    /// <summary>The same colour; the flag some callers pass picks no other.</summary>
+    public static string GetItemColorbyQual(int qual, bool flag)
+    {
+        return GetItemColorbyQual(qual);
+    }
+
     /// <summary>A span of seconds as hours:minutes:seconds, e.g. 3725 as 01:02:05.</summary>
     public static string get_time(uint seconds)
     {
         return string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds / 60 % 60, seconds % 60);
+    }
+
+    /// <summary>The same form; the flag some callers pass picks no other.</summary>
+    public static string get_time(uint seconds, bool flag)
+    {
+        return get_time(seconds);
     }
 
     /// <summary>The values as one JSON object of strings.</summary>

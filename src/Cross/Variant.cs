@@ -137,6 +137,7 @@ namespace Cross
         }
         public long _long { get { return _val is long l ? l : (long)_double; } }
         public int _int { get { return (int)_long; } }
+        public int _int32 { get { return _int; } }
         public uint _uint { get { return (uint)_long; } }
         public float _float { get { return (float)_double; } }
 

@@ -5,11 +5,12 @@
 //   { "name": "Pad", "active": true, "pos": [x, y, z], "scale": [x, y, z],
 //     "components": [ { "type": "UILabel", "text": "..." }, { "type": "Pad_QA", "close": "@Btn:UIButton" } ],
 //     "children": [ { ...the same... } ] }
-// A component entry names its type and sets its fields (or properties) by name. Values: numbers,
-// strings, booleans, enum names, [x, y, z(, w)] for vectors and colours, arrays for arrays and
-// lists, objects for plain serializable classes, and "@a/b" for the object at that path below the
-// view's root ("@" is the root); "@a/b:Type" takes that object's component, as does a field whose
-// type is a component. "res:path" is another view loaded from Resources.
+// A component entry names its type and sets its fields (or properties) by name (".type" sets a
+// field called "type"). Values: numbers, strings, booleans, enum names, [x, y, z(, w)] for vectors
+// and colours, arrays for arrays and lists, objects for plain serializable classes, and "@a/b" for
+// the object at that path below the view's root ("@" is the root); "@a/b:Type" takes that object's
+// component, as does a field whose type is a component. "res:path" is another view loaded from
+// Resources.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -187,12 +188,13 @@ namespace UnityEngine
             foreach (JsonProperty p in e.EnumerateObject())
             {
                 if (p.Name == "type") continue;
+                string name = p.Name.TrimStart('.');
                 MemberInfo m = null;
                 for (Type t = target.GetType(); t != null && m == null; t = t.BaseType)
-                    m = (MemberInfo)t.GetField(p.Name, Flags) ?? t.GetProperty(p.Name, Flags);
+                    m = (MemberInfo)t.GetField(name, Flags) ?? t.GetProperty(name, Flags);
                 if (m is FieldInfo f) f.SetValue(target, Convert(p.Value, f.FieldType, root));
                 else if (m is PropertyInfo pi) pi.SetValue(target, Convert(p.Value, pi.PropertyType, root));
-                else throw new InvalidOperationException(target.GetType().Name + " has no member " + p.Name);
+                else throw new InvalidOperationException(target.GetType().Name + " has no member " + name);
             }
         }
 

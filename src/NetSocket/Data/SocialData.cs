@@ -108,3 +108,16 @@ public class msg_ques
     public uint id;
     public uint choice;
 }
+
+/// <summary>An answer of the quiz (s2c_ply_msg tp 57): right (flag 1) or not, and the exp it gave.</summary>
+public class msg_answer_list
+{
+    public uint flag;
+    public uint exp;
+}
+
+/// <summary>A buddy: the player's cid (fcid).</summary>
+public class msg_buddy
+{
+    public uint fcid;
+}

@@ -14,11 +14,37 @@ namespace NetSocket.Request
         public s2c_get_conf_res() { msg_type_ = t_msg_type; }
     }
 
+    /// <summary>
+    /// The personal (glbmail 0) or server-wide (1) mails, glbmail in 2 bits as c2s_get_mail_list,
+    /// then an 8-bit count of mails: 32-bit id, 8-bit tp, 32-bit tm, title, 24-bit frmcid, 8-bit
+    /// flag and itms_cnt (as s2c_get_mail).
+    /// </summary>
     [MessagePortal(50152)]
     public class s2c_get_mail_list : Protocol_base
     {
         public const ushort t_msg_type = 50152;
+        public uint glbmail;
+        public List<mails> mails = new List<mails>();
         public s2c_get_mail_list() { msg_type_ = t_msg_type; }
+
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            glbmail = buff.read_uint(2);
+            for (uint n = buff.read_uint(8); n > 0; n--)
+            {
+                mails m = new mails();
+                m.glbmail = (int)glbmail;
+                m.id = buff.read_uint(32);
+                m.tp = buff.read_uint(8);
+                m.tm = buff.read_uint(32);
+                m.title = buff.read_str();
+                m.frmcid = buff.read_uint(24);
+                m.flag = buff.read_uint(8);
+                m.itms_cnt = buff.read_uint(8);
+                mails.Add(m);
+            }
+            return this;
+        }
     }
 
     /// <summary>
@@ -80,11 +106,19 @@ namespace NetSocket.Request
         }
     }
 
+    /// <summary>A mail's attachment was taken: its 32-bit id.</summary>
     [MessagePortal(50154)]
     public class s2c_get_mail_item_res : Protocol_base
     {
         public const ushort t_msg_type = 50154;
+        public uint mailid;
         public s2c_get_mail_item_res() { msg_type_ = t_msg_type; }
+
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            mailid = buff.read_uint(32);
+            return this;
+        }
     }
 
     [MessagePortal(50155)]
@@ -108,11 +142,19 @@ namespace NetSocket.Request
         public s2c_got_new_mail() { msg_type_ = t_msg_type; }
     }
 
+    /// <summary>A mail was deleted: its 32-bit id.</summary>
     [MessagePortal(50158)]
     public class s2c_del_mail_res : Protocol_base
     {
         public const ushort t_msg_type = 50158;
+        public uint mailid;
         public s2c_del_mail_res() { msg_type_ = t_msg_type; }
+
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            mailid = buff.read_uint(32);
+            return this;
+        }
     }
 }
 
@@ -135,4 +177,30 @@ public class msg_mails_eqp
 {
     public uint id;
     public uint flvl;
+}
+
+/// <summary>
+/// A mail in the list (s2c_get_mail_list). A card's award is kept as a mail too, its id above
+/// CardData.ADD_MAIL_CARDS_NUMBER, with its text and attachment (itm) on it.
+/// </summary>
+public class mails
+{
+    public uint id;
+    public uint tp;
+    public uint tm;
+    public string title;
+    public string msg;
+    public uint frmcid;
+    public uint flag;
+    public uint itms_cnt;
+    public int glbmail;
+    public itmC itm;
+
+    public class itmC
+    {
+        public uint bndyb;
+        public uint gld;
+        public List<msg_itm> itm;
+        public List<msg_eqp> eqp;
+    }
 }

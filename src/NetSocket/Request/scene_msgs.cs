@@ -230,7 +230,9 @@ namespace NetSocket.Request
     /// The answer to c2s_ply_msg: an 8-bit tp, then its body. tp 89, the daily recharge rebate: a
     /// 4-bit subtp; 1 the tiers, 3 the player's claim records and then the continuity claim
     /// records, 2 and 4 a tier's claim (12-bit id, 2-bit flag, begin, end), 5 a continuity claim
-    /// (id, flag). Lists have an 8-bit count.
+    /// (id, flag). Lists have an 8-bit count. tp 57, the quiz: a 3-bit subtp (the request's), then
+    /// for rounds 1 and 2 a 5-bit count of answers (1-bit flag: right, 32-bit exp), the 32-bit end
+    /// of round 2 (end_tm, server seconds; 0 before it starts) and the 1-bit award_flag.
     /// </summary>
     [MessagePortal(50255)]
     public class s2c_ply_msg : Protocol_base
@@ -244,11 +246,23 @@ namespace NetSocket.Request
         public uint end;
         public List<msg_recharge_info> recharge_info;
         public List<msg_recharge_continuity> recharge_continuity;
+        public List<msg_answer_list> answer1;
+        public List<msg_answer_list> answer2;
+        public uint end_tm;
+        public uint award_flag;
         public s2c_ply_msg() { msg_type_ = t_msg_type; }
 
         public override Iclient_requst readbyte(BitsArray buff)
         {
             tp = buff.read_uint(8);
+            if (tp == 57)
+            {
+                subtp = buff.read_uint(3);
+                answer1 = ReadAnswers(buff);
+                answer2 = ReadAnswers(buff);
+                end_tm = buff.read_uint(32);
+                award_flag = buff.read_uint(1);
+            }
             if (tp != 89)
                 return this;
             subtp = buff.read_uint(4);
@@ -293,6 +307,14 @@ namespace NetSocket.Request
             if (buff.read_bool())
                 t.attchk = new msg_recharge_info_attack { type = buff.read_uint(3), min = buff.read_uint(32), max = buff.read_uint(32) };
             return t;
+        }
+
+        static List<msg_answer_list> ReadAnswers(BitsArray buff)
+        {
+            List<msg_answer_list> answers = new List<msg_answer_list>();
+            for (uint n = buff.read_uint(5); n > 0; n--)
+                answers.Add(new msg_answer_list { flag = buff.read_uint(1), exp = buff.read_uint(32) });
+            return answers;
         }
 
         /// <summary>A claim record: id (0 for a top-up not yet claimed), begin, end, flag, yb.</summary>
