@@ -19,7 +19,7 @@ using Xunit;
 public class ShopTests
 {
     /// <summary>The game server's end of the client's connection: Next reads one request.</summary>
-    sealed class Server : IDisposable
+    internal sealed class Server : IDisposable
     {
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         readonly TcpClient peer;
@@ -62,13 +62,14 @@ public class ShopTests
         }
     }
 
-    /// <summary>Decodes a reply from fields given as (value, width) pairs and bools.</summary>
-    static T Reply<T>(params object[] f) where T : Protocol_base, new()
+    /// <summary>Decodes a reply from fields given as (value, width) pairs, bools and strings.</summary>
+    internal static T Reply<T>(params object[] f) where T : Protocol_base, new()
     {
         var w = new BitsArray();
         for (int i = 0; i < f.Length; i++)
         {
             if (f[i] is bool v) w.write_bool(v);
+            else if (f[i] is string s) w.write_str(s);
             else w.write_uint(Convert.ToUInt32(f[i]), (int)f[++i]);
         }
         var m = new T();
