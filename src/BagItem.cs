@@ -36,9 +36,9 @@ public class BagItem
         info.expire = item.expire;
     }
 
-    /// <summary>The value under key in the item's config entry (null when it has none).</summary>
+    /// <summary>A value of the item's config entry, or null.</summary>
     public Variant GetBaseItemTempValue(string key)
     {
-        return baseItemTemp[key];
+        return baseItemTemp == null ? null : baseItemTemp[key];
     }
 }

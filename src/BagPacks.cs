@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using NetSocket.Request;
 
 /// <summary>The player's bags: the places open, the items held (by item id) and the equipment worn, by slot.</summary>
 public class BagPacks
@@ -52,5 +53,23 @@ public class BagPacks
         if (EquipmentPackIndexs.TryGetValue((uint)pos, out item) && item.info.addition_att != null)
             return (int)item.info.addition_att.att_lvl;
         return 0;
+    }
+
+    /// <summary>The first stack of template tpid in the bag, or null.</summary>
+    public BagItem GetItemDataBytpid(uint tpid)
+    {
+        foreach (BagItem item in BagItemPackIndexs.Values)
+        {
+            if (item.info.tpid == tpid) return item;
+        }
+        return null;
+    }
+
+    /// <summary>Asks the server to use the item with this id.</summary>
+    public void UseItem(uint id)
+    {
+        c2s_use_uitem msg = new c2s_use_uitem();
+        msg.id = id;
+        NetworkManager.ClientHandle.Send(msg);
     }
 }

@@ -4,9 +4,16 @@ using Cross;
 /// <summary>
 /// The client's general table (Resources/Config/client_general.json): "common" settings by key,
 /// the single-dungeon groups ("single_lvl", by group type), the level caps of the dungeons
-/// ("auto_to_level", by dungeon id) and the lists of item ids hidden at each reset level
-/// ("resetlvl"), the auction mails' texts ("messenger", by message id) and the quiz's extra award
-/// items ("fushi_extra_award").
+/// ("auto_to_level", by dungeon id), the lists of item ids hidden at each reset level
+/// ("resetlvl"), the skill books: the book ids of a skill page ("bookList", by
+/// "type_carr_camp"), a book's quality and skill slots ("bookSkill", by book id) and the book
+/// level a player level grants ("lvlupBook", by "carr_camp_lvl"),
+/// the mission the player does by himself (automis), the NPCs' level entries
+/// (npclentry: entergrp) and functions (npcfun: fun [{tp, par}]), level groups (lvlgrp: lvls
+/// "1,2"), the levels with several difficulties (multilvl: diff [{npcid}], or camp [{id, diff}]),
+/// the award items the mission panel hides (mispanel_hide) and the crossing points kept for
+/// missions (crossmis: id to the missions that may use it), the auction mails' texts
+/// ("messenger", by message id) and the quiz's extra award items ("fushi_extra_award").
 /// </summary>
 public partial class ClientGeneralConfig
 {
@@ -48,6 +55,72 @@ public partial class ClientGeneralConfig
     public Variant GetItemsByResetlvl(int resetlvl)
     {
         return table["resetlvl"][resetlvl.ToString()] ?? new Variant();
+    }
+
+    /// <summary>The ids of the books of one page (1 attack, 2 support) for a career and camp, or null.</summary>
+    public string[] getBookListCampId(int type, int carr, int camp)
+    {
+        Variant ids = table["bookList"][type + "_" + carr + "_" + camp];
+        return ids == null ? null : ids._str.split(",");
+    }
+
+    /// <summary>A book's skill slot at idx ({skid, idx}), or with idx -1 the list of all its slots.</summary>
+    public Variant GetBookSkillForIndex(int bkid, int idx)
+    {
+        Variant slots = table["bookSkill"][bkid.ToString()]["skills"];
+        return idx == -1 ? slots : slots._arr.Find(s => s["idx"]._int == idx);
+    }
+
+    public int getBookQual(int bkid)
+    {
+        return table["bookSkill"][bkid.ToString()]["qual"]._int;
+    }
+
+    /// <summary>The book and level ({bkid, bk_lvl}) that reaching a player level grants, or null.</summary>
+    public Variant GetLvlupBookdata(uint carr, uint camp, uint lvl)
+    {
+        return table["lvlupBook"][carr + "_" + camp + "_" + lvl];
+    }
+
+    public Variant GetAutoMis()
+    {
+        return table["automis"];
+    }
+
+    public Variant get_npcLentry(int npcid)
+    {
+        return table["npclentry"][npcid.ToString()];
+    }
+
+    public Variant GetLvlGrp(int id)
+    {
+        return table["lvlgrp"][id.ToString()];
+    }
+
+    public Variant GetNpcFunData(uint npcid)
+    {
+        return table["npcfun"][npcid.ToString()];
+    }
+
+    public Variant GetMultiLvlConf(int ltpid, int camp)
+    {
+        return table["multilvl"][ltpid.ToString()];
+    }
+
+    public bool isShowInMisPanel(uint tpid)
+    {
+        return !table["mispanel_hide"]._arr.Exists(t => t._uint == tpid);
+    }
+
+    /// <summary>Whether crossing point id is kept for some missions.</summary>
+    public bool IsMisUseCross(int id)
+    {
+        return table["crossmis"].ContainsKey(id.ToString());
+    }
+
+    public bool CanUseCross(uint misid, int id)
+    {
+        return table["crossmis"][id.ToString()]._arr.Exists(m => m._uint == misid);
     }
 
     /// <summary>The texts' keys (title, frmnm, msg, msg1) of auction mail msgid, the same for every carr; null for none.</summary>

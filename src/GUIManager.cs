@@ -10,6 +10,8 @@ public class GUIManager : MonoBehaviour
 {
     public static GUIManager Instance;
     readonly Dictionary<string, GameObject> panels = new Dictionary<string, GameObject>();
+    /// <summary>The atlases loaded at the start, by name (none ship with this client).</summary>
+    public List<PreDownloadAtlas> preloadAtlas = new List<PreDownloadAtlas>();
 
     void Awake()
     {
@@ -29,8 +31,36 @@ public class GUIManager : MonoBehaviour
         return panel;
     }
 
+    public static Pad_Tutorial TutorialPad { get { return Panel<Pad_Tutorial>("Pad_Tutorial"); } }
+    public static Pad_MainGUI MainGUIPanel { get { return Panel<Pad_MainGUI>("Pad_MainUI"); } }
+    public static TaskPanel TaskPanel { get { return Panel<TaskPanel>("TaskPanel"); } }
+    public static Pad_ChoseCamp ChoseCampPanel { get { return Panel<Pad_ChoseCamp>("Pad_ChoseCamp"); } }
+    public static ForgePanel ForgePanel { get { return Panel<ForgePanel>("Pad_Forge"); } }
+    public static HeadsDisplay headsDisplay { get { return Panel<HeadsDisplay>("HeadsDisplay"); } }
+    public static GUIScriptEnter ScriptEnter { get { return Panel<GUIScriptEnter>("Pad_ScriptEnter"); } }
+    public static Pad_BossInfo Bossinfo { get { return Panel<Pad_BossInfo>("Pad_BossInfo"); } }
+    public static Pad_GiftBag PadGiftBad { get { return Panel<Pad_GiftBag>("Pad_GiftBag"); } }
+    public static Pad_Cloak PadCloak { get { return Panel<Pad_Cloak>("Pad_Cloak"); } }
+    public static UIExperienceTip ExperiencePanel { get { return Panel<UIExperienceTip>("UIExperienceTip"); } }
+    public static CopyEndPanel CopyEndPanel { get { return Panel<CopyEndPanel>("CopyEndPanel"); } }
+    public static Pad_cutscene CutscenePad { get { return Panel<Pad_cutscene>("Pad_cutscene"); } }
     public static ChatRoom chattingroomPanel { get { return Panel<ChatRoom>("ChatRoom"); } }
     public static TeamScript Teampanel { get { return Panel<TeamScript>("TeamScript"); } }
+    public static PlayerSkills SkillPanel { get { return Panel<PlayerSkills>("PlayerSkills"); } }
+    public static Pad_GetTreasure GetTreasure { get { return Panel<Pad_GetTreasure>("Pad_GetTreasure"); } }
+    public static Pad_NewServerActive NewServerActive { get { return Panel<Pad_NewServerActive>("Pad_NewServerActive"); } }
+
+    /// <summary>Shows the named icon on the sprite.</summary>
+    public void _LoadTexture(string name, UISprite sprite)
+    {
+        sprite.spriteName = name;
+    }
+
+    public UIAtlas GetPreloadedAtlas(string name)
+    {
+        PreDownloadAtlas found = preloadAtlas.Find(a => a.Name == name);
+        return found == null ? null : found.atlas;
+    }
 
     static T Panel<T>(string name) where T : Component
     {

@@ -1,12 +1,14 @@
 /// <summary>The player's game data, one holder a subsystem (trade, mail, skills, ...).</summary>
 public class GameDataManager
 {
+    public static MissionData missionData = new MissionData();
+    public static RmissionData rmissionData = new RmissionData();
+    public static LevelData levelData = new LevelData();
+    public static ItemData itemData = new ItemData();
     public static PlayerFunData playerFunData = new PlayerFunData();
     public static TradeData tradeData = new TradeData();
     public static MailData mailData = new MailData();
-    public static CardData cardData = new CardData();
     public static BuddyData buddyData = new BuddyData();
-    public static ItemData itemData = new ItemData();
     public static NewActivityData newActivityData = new NewActivityData();
     public static LguiNewKfActivityData lguiNewKfActivityData = new LguiNewKfActivityData();
     public static ActivityData activityData = new ActivityData();
@@ -14,4 +16,6 @@ public class GameDataManager
     public static TeamData teamData = new TeamData();
     public static PlayerEnterData playerEnterData = new PlayerEnterData();
     public static VipInfoData vipInfoData = new VipInfoData();
+    public static SkillsData skillData = new SkillsData();
+    public static CardData cardData = new CardData();
 }

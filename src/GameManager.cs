@@ -1,3 +1,4 @@
+using AssetBundles;
 using UnityEngine;
 
 /// <summary>
@@ -11,6 +12,10 @@ public class GameManager : MonoBehaviour
     public static Audio.AudioManager audioManager;
     public static ObjectCacheManager objectCacheMgr;
     public static ParticleManager particle;
+    public static AssetBundleManagerNew assetBundleNew;
+    public static bool AssetbundleNewInitialized;
+    public static TerrainWorldManager terrainWorldManager;
+    public static MovieUgui MovieUgui;
 
     void Awake()
     {
@@ -21,6 +26,10 @@ public class GameManager : MonoBehaviour
         objectCacheMgr = new ObjectCacheManager();
         particle = new ParticleManager();
         gameObject.AddComponent<ShaderEfectManagerN>();
+        assetBundleNew = new AssetBundleManagerNew();
+        AssetbundleNewInitialized = true;
+        MovieUgui = gameObject.AddComponent<MovieUgui>();
+        gameObject.AddComponent<MsgManager>();
         new GameObject("PlatformSdkManager").AddComponent<PlatformSdkManager>();
         var ui = new GameObject("UI Root");
         ui.transform.parent = transform;
@@ -37,6 +46,13 @@ public class GameManager : MonoBehaviour
     /// <summary>The resources downloaded ahead in the background; this part of the client has none.</summary>
     public void SetCurPreDownLoadInfo()
     {
+    }
+
+    /// <summary>Frees memory when the device runs short: the current map's bundles and unused assets.</summary>
+    public void ReleaseMapCacheMemory()
+    {
+        AssetBundleManagerNew.ReleaseMapRelevantBundle();
+        Resources.UnloadUnusedAssets();
     }
 
     /// <summary>What the launcher adds to the server's version when it writes the local one: the level resources downloaded (none here).</summary>

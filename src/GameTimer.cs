@@ -2,9 +2,18 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-/// <summary>The game's delayed calls (APP.Instance.timer), run on GameManager, and the server's times as dates.</summary>
+/// <summary>
+/// The game's clock in milliseconds, its delayed calls (APP.Instance.timer), run on GameManager,
+/// and the server's times as dates.
+/// </summary>
 public class GameTimer
 {
+    /// <summary>Milliseconds of game time since the start.</summary>
+    public int getTimer()
+    {
+        return (int)(Time.time * 1000);
+    }
+
     /// <summary>Runs action once, ms milliseconds from now. The last argument is not used here.</summary>
     public void doOnce(int ms, Action action, bool flag)
     {

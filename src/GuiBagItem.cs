@@ -11,6 +11,7 @@ public class GuiBagItem : MonoBehaviour
     public UISprite icon;
     public UILabel num;
     public BagItem bagItem;
+    public GameObject bg;
     /// <summary>The award shown: {"tpid", "cnt"} for an item, {"exp": n} and the like otherwise.</summary>
     public Variant awd;
     public Action<GuiBagItem> ActionOnClick;
@@ -38,6 +39,32 @@ public class GuiBagItem : MonoBehaviour
         ShowSpecialNum(string.Empty);
     }
 
+    /// <summary>Shows the item in its colour, or an empty slot for null.</summary>
+    public void SetValue(BagItem item)
+    {
+        bagItem = item;
+        SetIconSpriteGray(false);
+        SetIcon(item == null ? string.Empty : item.info.tpid.ToString());
+        ShowSpecialNum(string.Empty);
+    }
+
+    /// <summary>Greys the icon (an item that is taken already) or gives it its colour back.</summary>
+    public void SetIconSpriteGray(bool gray)
+    {
+        icon.color = gray ? Color.gray : Color.white;
+    }
+
+    /// <summary>Shows the slot locked (a bag place not open yet) or open and empty.</summary>
+    public void SetLock(bool isLock)
+    {
+        SetIcon(isLock ? "lock" : string.Empty);
+    }
+
+    public void SetBgActive(bool isShow)
+    {
+        bg.SetActive(isShow);
+    }
+
     public void SetIcon(string spriteName)
     {
         icon.spriteName = spriteName;
@@ -54,26 +81,9 @@ public class GuiBagItem : MonoBehaviour
         ShowSpecialNum(need > 0 ? count + "/" + need : count.ToString());
     }
 
-    /// <summary>Shows the item (null empties the slot): its template id as the icon, a stack's count.</summary>
-    public void SetValue(BagItem item)
+    public void SetActive(bool isShow)
     {
-        bagItem = item;
-        awd = null;
-        SetIconSpriteGray(false);
-        SetIcon(item == null ? string.Empty : item.info.tpid.ToString());
-        ShowSpecialNum(item == null || item.info.cnt < 2 ? string.Empty : item.info.cnt.ToString());
-    }
-
-    /// <summary>Greys the icon (an item that is taken already) or gives it its colour back.</summary>
-    public void SetIconSpriteGray(bool gray)
-    {
-        icon.color = gray ? Color.gray : Color.white;
-    }
-
-    /// <summary>Shows the slot locked (a bag place not open yet) or open and empty.</summary>
-    public void SetLock(bool isLock)
-    {
-        SetIcon(isLock ? "lock" : string.Empty);
+        gameObject.SetActive(isShow);
     }
 
     /// <summary>Shows an award: the item's id or the award's kind as its icon, and how many.</summary>

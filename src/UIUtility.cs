@@ -68,16 +68,28 @@ public class UIUtility
 
     static readonly string[] qualColors = { "[ffffff]", "[ffffff]", "[3cff3c]", "[3ca0ff]", "[c83cff]", "[ff9600]", "[ff3c3c]" };
 
-    /// <summary>The NGUI colour prefix of an item quality (1 white to 6 red; others white).</summary>
-    public static string GetItemColorbyQual(int qual)
+    /// <summary>The NGUI colour prefix of an item quality (1 white to 6 red; others white), the same on either background.</summary>
+    public static string GetItemColorbyQual(int qual, bool isBg = false)
     {
         return qual > 0 && qual < qualColors.Length ? qualColors[qual] : qualColors[0];
     }
 
-    /// <summary>The same colour; the flag some callers pass picks no other.</summary>
-    public static string GetItemColorbyQual(int qual, bool flag)
+    /// <summary>A text of the language table, line breaks made.</summary>
+    public static string tansformTxt(string section, string key)
     {
-        return GetItemColorbyQual(qual);
+        return SystemManager.database.GetLanguagePark(section, key);
+    }
+
+    /// <summary>
+    /// What a skill does at a level: the "desc" of that level in the skill's config (skillConf, or
+    /// the skill table when null); a level the skill does not have reads as the "none" text. Tips
+    /// and panels show the same text.
+    /// </summary>
+    public static string GetContentSkill(skillsInfo skill, int lvl, Variant skillConf, bool isTips)
+    {
+        Variant conf = skillConf ?? LoadConfigManager.svrSkillConfig.get_skill_conf((int)skill.skid);
+        Variant level = conf == null || !conf.ContainsKey("lv") ? null : conf["lv"][lvl.ToString()];
+        return level == null ? SystemManager.database.GetLanguagePark("newpanel", "null") : level["desc"]._str;
     }
 
     /// <summary>A span of seconds as hours:minutes:seconds, e.g. 3725 as 01:02:05.</summary>
@@ -96,5 +108,30 @@ public class UIUtility
     public static string ConvertToJSON(System.Collections.Generic.Dictionary<string, string> values)
     {
         return System.Text.Json.JsonSerializer.Serialize(values);
+    }
+
+    /// <summary>
+    /// An award ({"exp": 100, "gold": 50, "itm": [{"tpid", "cnt"}]}) as the list of things it
+    /// gives, one a slot: {"exp": 100}, {"gold": 50}, {"tpid", "cnt"}.
+    /// </summary>
+    public static Cross.Variant GetAwardItems(Cross.Variant award)
+    {
+        Cross.Variant items = Cross.Variant.FromJson("[]");
+        if (award == null) return items;
+        foreach (string key in award.StrKeys)
+        {
+            if (key == "itm") foreach (Cross.Variant itm in award[key]._arr) items.pushBack(itm);
+            else items.pushBack(APP.createGroup(key, award[key]));
+        }
+        return items;
+    }
+
+    /// <summary>Whether a level is closed now: the time is in none of its open windows (tmchk).</summary>
+    public static bool IsLvlClosed(System.Collections.Generic.List<Cross.Variant> tmchk)
+    {
+        Cross.Variant windows = new Cross.Variant();
+        foreach (Cross.Variant w in tmchk) windows.pushBack(w);
+        return !ConfigUtility.check_tm(NetSocket.Connection.cur_server_tm, APP.Instance.TransTmchks(windows),
+            GameDataManager.activityData.firstracttmt, GameDataManager.activityData.combracttm);
     }
 }
