@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using Cross;
 using NetSocket.Request;
 
-/// <summary>The player's bags: the items held (by item id) and the equipment worn, by slot.</summary>
+/// <summary>The player's bags: the places open, the items held (by item id) and the equipment worn, by slot.</summary>
 public class BagPacks
 {
+    public uint bagOpenCount;
     public Dictionary<uint, BagItem> BagItemPackIndexs = new Dictionary<uint, BagItem>();
     public Dictionary<uint, EquipmentItem> EquipmentPackIndexs = new Dictionary<uint, EquipmentItem>();
     /// <summary>How many bag cells are open.</summary>
-    public uint bagOpenCount;
 
     /// <summary>How many of template tpid the bag holds, over all its stacks.</summary>
     public int GetItemCount(int tpid)

@@ -11,6 +11,19 @@ public class ChatRoom : PadBase
     public UIGrid grid;
     public ShowChatPrebab line;
     public bool firstShowWisRed;
+    /// <summary>The channel tab chosen (setClickRadio) and the player the whispers go to (AddPrivateChat).</summary>
+    public int clickRadio;
+    public string privateChatName;
+
+    public void setClickRadio(int radio)
+    {
+        clickRadio = radio;
+    }
+
+    public void AddPrivateChat(string name)
+    {
+        privateChatName = name;
+    }
 
     protected override void Awake()
     {

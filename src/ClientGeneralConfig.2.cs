@@ -17,7 +17,8 @@ using Cross;
 /// ("transfer": carr to camp to {"item": stage to {mis: [{misid}], step, bkids, skillid}}), the
 /// missions' own track links ("misaction": id to {act}) and the rank name colours
 /// ("nobility_color", one a rank). Common settings read here: att_sort, Reincarnation,
-/// thousand_att and combpt (the attributes' weights in combat power).
+/// thousand_att and combpt (the attributes' weights in combat power); the auction mails' texts
+/// ("messenger", by message id) and the quiz's extra award items ("fushi_extra_award").
 /// </summary>
 public partial class ClientGeneralConfig
 {
@@ -162,5 +163,16 @@ public partial class ClientGeneralConfig
     {
         Variant color = table["nobility_color"][idx];
         return color == null ? string.Empty : color._str;
+    }
+
+    /// <summary>The texts' keys (title, frmnm, msg, msg1) of auction mail msgid, the same for every carr; null for none.</summary>
+    public Variant GetMessengerConf(int msgid, uint carr)
+    {
+        return table["messenger"][msgid.ToString()];
+    }
+
+    public List<int> GetFuShiExtraAward()
+    {
+        return table["fushi_extra_award"]._arr.ConvertAll(v => v._int);
     }
 }

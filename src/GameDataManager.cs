@@ -9,6 +9,9 @@ public class GameDataManager
     public static LevelData levelData = new LevelData();
     public static ItemData itemData = new ItemData();
     public static PlayerFunData playerFunData = new PlayerFunData();
+    public static TradeData tradeData = new TradeData();
+    public static MailData mailData = new MailData();
+    public static BuddyData buddyData = new BuddyData();
     public static NewActivityData newActivityData = new NewActivityData();
     public static LguiNewKfActivityData lguiNewKfActivityData = new LguiNewKfActivityData();
     public static ActivityData activityData = new ActivityData();

@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// An item slot: the item it shows (bagItem), its icon and a number; in a bag, also its quality
-/// frame, lock, background, better-or-worse arrow and the equipment's upgrade mark. A click hands
-/// the slot to ActionOnClick.
+/// frame, lock, background, better-or-worse arrow and the equipment's upgrade mark. A click on a
+/// slot that holds an item hands the slot to ActionOnClick.
 /// </summary>
 public class GuiBagItem : MonoBehaviour
 {
@@ -22,6 +22,11 @@ public class GuiBagItem : MonoBehaviour
     public Action<GuiBagItem> ActionOnClick;
     /// <summary>The award shown: {"tpid", "cnt"} for an item, {"exp": n} and the like otherwise.</summary>
     public Variant awd;
+
+    void Awake()
+    {
+        Maincreat();
+    }
 
     /// <summary>Makes the slot's icon and number when its view has none.</summary>
     public void Maincreat()
@@ -41,14 +46,22 @@ public class GuiBagItem : MonoBehaviour
         ShowSpecialNum(string.Empty);
     }
 
-    /// <summary>Shows the item, or an empty slot for null.</summary>
+    /// <summary>Shows the item in its colour, or an empty slot for null.</summary>
     public void SetValue(BagItem item)
     {
         bagItem = item;
+        SetIconSpriteGray(false);
         SetIcon(item == null ? string.Empty : item.info.tpid.ToString());
         ShowSpecialNum(string.Empty);
     }
 
+    /// <summary>Greys the icon (an item that is taken already) or gives it its colour back.</summary>
+    public void SetIconSpriteGray(bool gray)
+    {
+        icon.color = gray ? Color.gray : Color.white;
+    }
+
+    /// <summary>Shows the slot locked (a bag place not open yet) or open and empty.</summary>
     public void SetBgActive(bool isShow)
     {
         bg.SetActive(isShow);
@@ -91,9 +104,11 @@ public class GuiBagItem : MonoBehaviour
         uiQual.spriteName = bagItem == null ? string.Empty : "qual" + bagItem.info.qual;
     }
 
+    /// <summary>Shows the slot locked: its lock mark where the view has one, else a lock icon.</summary>
     public void SetLock(bool isLock)
     {
-        lockSprite.gameObject.SetActive(isLock);
+        if (lockSprite != null) lockSprite.gameObject.SetActive(isLock);
+        else SetIcon(isLock ? "lock" : string.Empty);
     }
 
     public void SetUpSpriteName(string name)
@@ -110,6 +125,7 @@ public class GuiBagItem : MonoBehaviour
 
     void OnClick()
     {
-        if (ActionOnClick != null) ActionOnClick(this);
+        if (bagItem != null && ActionOnClick != null)
+            ActionOnClick(this);
     }
 }

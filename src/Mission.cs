@@ -4,6 +4,14 @@
 /// </summary>
 public class Mission
 {
+    /// <summary>Set when the track's lines are to be made again, for the track panel (not in this part of the client).</summary>
+    public bool trackChanged;
+
+    public void RefreshMisTrack(string misid)
+    {
+        trackChanged = true;
+    }
+
     /// <summary>A link that takes the player to NPC npcid (event: the way, e.g. fly_1).</summary>
     public string get_npc_trans_event(uint npcid, int type, string onClick, string evt)
     {

@@ -47,6 +47,8 @@ public class RoleInfo
     public uint bndyb;
     public uint vip;
     public uint resetlvl;
+    /// <summary>The server-wide mails whose attachment the character has taken.</summary>
+    public List<uint> glbmaillist = new List<uint>();
     public int qexp;
     public int tfexp;
     public uint skexp;

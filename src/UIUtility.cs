@@ -98,6 +98,12 @@ public class UIUtility
         return string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds / 60 % 60, seconds % 60);
     }
 
+    /// <summary>The same form; the flag some callers pass picks no other.</summary>
+    public static string get_time(uint seconds, bool flag)
+    {
+        return get_time(seconds);
+    }
+
     /// <summary>The values as one JSON object of strings.</summary>
     public static string ConvertToJSON(System.Collections.Generic.Dictionary<string, string> values)
     {

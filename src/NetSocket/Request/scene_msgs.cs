@@ -232,7 +232,9 @@ namespace NetSocket.Request
     /// records, 2 and 4 a tier's claim (12-bit id, 2-bit flag, begin, end), 5 a continuity claim
     /// (id, flag). Lists have an 8-bit count. tp 10 (nobility rank up): noblv in 8 bits and nobpt
     /// in 32, as in s2c_join_world_res. tp 12 (class advancement): carrlvl in 5 bits. tp 26 (a
-    /// shield): the kind as a 12-bit id, then line, line_lvl and pt as msg_pro_shield (7, 7, 32).
+    /// shield): the kind as a 12-bit id, then line, line_lvl and pt as msg_pro_shield (7, 7, 32). tp 57, the quiz: a 3-bit subtp (the request's), then
+    /// for rounds 1 and 2 a 5-bit count of answers (1-bit flag: right, 32-bit exp), the 32-bit end
+    /// of round 2 (end_tm, server seconds; 0 before it starts) and the 1-bit award_flag.
     /// </summary>
     [MessagePortal(50255)]
     public class s2c_ply_msg : Protocol_base
@@ -252,6 +254,10 @@ namespace NetSocket.Request
         public uint line;
         public uint line_lvl;
         public uint pt;
+        public List<msg_answer_list> answer1;
+        public List<msg_answer_list> answer2;
+        public uint end_tm;
+        public uint award_flag;
         public s2c_ply_msg() { msg_type_ = t_msg_type; }
 
         public override Iclient_requst readbyte(BitsArray buff)
@@ -265,6 +271,13 @@ namespace NetSocket.Request
                     return this;
                 case 12:
                     carrlvl = buff.read_uint(5);
+                    return this;
+                case 57:
+                    subtp = buff.read_uint(3);
+                    answer1 = ReadAnswers(buff);
+                    answer2 = ReadAnswers(buff);
+                    end_tm = buff.read_uint(32);
+                    award_flag = buff.read_uint(1);
                     return this;
                 case 26:
                     id = buff.read_uint(12);
@@ -317,6 +330,14 @@ namespace NetSocket.Request
             if (buff.read_bool())
                 t.attchk = new msg_recharge_info_attack { type = buff.read_uint(3), min = buff.read_uint(32), max = buff.read_uint(32) };
             return t;
+        }
+
+        static List<msg_answer_list> ReadAnswers(BitsArray buff)
+        {
+            List<msg_answer_list> answers = new List<msg_answer_list>();
+            for (uint n = buff.read_uint(5); n > 0; n--)
+                answers.Add(new msg_answer_list { flag = buff.read_uint(1), exp = buff.read_uint(32) });
+            return answers;
         }
 
         /// <summary>A claim record: id (0 for a top-up not yet claimed), begin, end, flag, yb.</summary>
