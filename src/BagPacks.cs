@@ -1,11 +1,14 @@
 using System.Collections.Generic;
+using Cross;
 using NetSocket.Request;
 
-/// <summary>The player's bags: the items held (by item id) and the equipment worn, by slot.</summary>
+/// <summary>The player's bags: the places open, the items held (by item id) and the equipment worn, by slot.</summary>
 public class BagPacks
 {
+    public uint bagOpenCount;
     public Dictionary<uint, BagItem> BagItemPackIndexs = new Dictionary<uint, BagItem>();
     public Dictionary<uint, EquipmentItem> EquipmentPackIndexs = new Dictionary<uint, EquipmentItem>();
+    /// <summary>How many bag cells are open.</summary>
 
     /// <summary>How many of template tpid the bag holds, over all its stacks.</summary>
     public int GetItemCount(int tpid)
@@ -70,5 +73,31 @@ public class BagPacks
         c2s_use_uitem msg = new c2s_use_uitem();
         msg.id = id;
         NetworkManager.ClientHandle.Send(msg);
+    }
+
+    /// <summary>How many worn pieces are forged to level 10 or more.</summary>
+    public int GetEquipFlvl_10()
+    {
+        int cnt = 0;
+        foreach (EquipmentItem item in EquipmentPackIndexs.Values)
+            if (item.info.flvl >= 10) cnt++;
+        return cnt;
+    }
+
+    /// <summary>
+    /// 1 when the equipment (info, template conf) is better than what is worn in its slot (or the
+    /// slot is empty), -1 when worse, 0 when the same; better is a higher "score" in the template.
+    /// </summary>
+    public int is_better_equip_BagPad(ItemInfo info, RoleInfo role, Variant conf)
+    {
+        foreach (EquipmentItem worn in EquipmentPackIndexs.Values)
+            if (worn.GetBaseItemTempValue("pos")._int == conf["pos"]._int)
+                return Score(conf).CompareTo(Score(worn.baseItemTemp["conf"]));
+        return 1;
+    }
+
+    static int Score(Variant conf)
+    {
+        return conf["score"] == null ? 0 : conf["score"]._int;
     }
 }

@@ -31,6 +31,10 @@ public class GUIManager : MonoBehaviour
         return panel;
     }
 
+    public static BagPad BagPanel { get { return Panel<BagPad>("BagPad"); } }
+    public static EffectManager effectManager { get { return Panel<EffectManager>("EffectManager"); } }
+    public static Pad_Transfer TranferPad { get { return Panel<Pad_Transfer>("Pad_Transfer"); } }
+    public static Pad_Sheild SheildPanel { get { return Panel<Pad_Sheild>("Pad_Sheild"); } }
     public static Pad_Tutorial TutorialPad { get { return Panel<Pad_Tutorial>("Pad_Tutorial"); } }
     public static Pad_MainGUI MainGUIPanel { get { return Panel<Pad_MainGUI>("Pad_MainUI"); } }
     public static TaskPanel TaskPanel { get { return Panel<TaskPanel>("TaskPanel"); } }
@@ -50,6 +54,7 @@ public class GUIManager : MonoBehaviour
     public static Pad_GetTreasure GetTreasure { get { return Panel<Pad_GetTreasure>("Pad_GetTreasure"); } }
     public static Pad_NewServerActive NewServerActive { get { return Panel<Pad_NewServerActive>("Pad_NewServerActive"); } }
     public static pad_npc NpcPanel { get { return Panel<pad_npc>("Pad_Npc"); } }
+    public static pad_Wuxun WuxunPanel { get { return Panel<pad_Wuxun>("Pad_wuxun"); } }
 
     /// <summary>Shows the named icon on the sprite.</summary>
     public void _LoadTexture(string name, UISprite sprite)
@@ -72,4 +77,8 @@ public class GUIManager : MonoBehaviour
     public static OnlineShop PadShop { get { return Panel<OnlineShop>("OnlineShop"); } }
     public static Pad_ChargeBack ChargeBackPanel { get { return Panel<Pad_ChargeBack>("Pad_ChargeBack"); } }
     public static PlayCrapsPanel PadPlayCraps { get { return Panel<PlayCrapsPanel>("PlayCrapsPanel"); } }
+    public static Pad_Trade TradPanel { get { return Panel<Pad_Trade>("Pad_Trade"); } }
+    public static mailPanel MailPanel { get { return Panel<mailPanel>("mailPanel"); } }
+    public static FriendPanel FriendPanel { get { return Panel<FriendPanel>("FriendPanel"); } }
+    public static RoleInfoScript RoleInfoPanel { get { return Panel<RoleInfoScript>("RoleInfoScript"); } }
 }

@@ -13,4 +13,10 @@ public class ItemData
         msg.id = dpid;
         NetworkManager.ClientHandle.Send(msg);
     }
+
+    /// <summary>Splits cnt off the stack id into a stack of its own.</summary>
+    public void split_item(uint id, uint cnt)
+    {
+        NetworkManager.ClientHandle.Send(new c2s_split_item { id = id, spcnt = cnt });
+    }
 }

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using NetSocket.Request;
 
 /// <summary>
 /// The player's levels (dungeons) (GameDataManager.levelData): whether the player is in one and
-/// which, the instances open to enter, the entries left for each level, and the city wars on.
+/// which, the instances open to enter, the entries left for each level, the city wars on, and the
+/// level-mission chapter as the server last told it.
 /// </summary>
 public class LevelData
 {
@@ -37,5 +39,17 @@ public class LevelData
     {
         uint lvl;
         return cityWars.TryGetValue(cltwarid, out lvl) && lvl == ltpid;
+    }
+
+    s2c_get_lvlmis_res lvlmis = new s2c_get_lvlmis_res();
+
+    public void on_get_lvlmis_res(s2c_get_lvlmis_res msg)
+    {
+        lvlmis = msg;
+    }
+
+    public s2c_get_lvlmis_res get_lvlmis_data()
+    {
+        return lvlmis;
     }
 }

@@ -3,6 +3,7 @@ public class LoadConfigManager
 {
     public static ClientGeneralConfig clientGeneralConfig = new ClientGeneralConfig();
     public static SvrMissionConfig svrMissionConfig = new SvrMissionConfig();
+    public static SvrMonsterConfig svrMonsterConfig = new SvrMonsterConfig();
     public static SvrNpcConfig svrNpcConfig = new SvrNpcConfig();
     public static SvrMapConfig svrMapConfig = new SvrMapConfig();
     public static SvrItemConfig svrItemConfig = new SvrItemConfig();

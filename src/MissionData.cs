@@ -48,12 +48,17 @@ public class MissionData
         counts.Add(new colm { monid = id, cnt = cnt });
     }
 
-    /// <summary>An accepted mission (misid, and its counts km and colm: [{id, cnt}]), or null.</summary>
+    /// <summary>
+    /// An accepted mission (misid, and its counts km and colm: [{id, cnt}]; and as the reply told it,
+    /// "data": {kp, km: [{monid, cnt}], fintm}), or null.
+    /// </summary>
     public Variant get_accept_mis_info(uint misid)
     {
         misacept mis;
         if (!accepted.TryGetValue(misid, out mis)) return null;
         Variant info = APP.createGroup("misid", mis.misid, "km", new Variant(), "colm", new Variant());
+        info["data"] = APP.createGroup("kp", mis.kp, "km", new Variant(), "fintm", mis.fintm);
+        if (mis.km != null) foreach (km k in mis.km) info["data"]["km"].pushBack(APP.createGroup("monid", k.monid, "cnt", k.cnt));
         if (mis.km != null) foreach (km k in mis.km) info["km"].pushBack(APP.createGroup("id", k.monid, "cnt", k.cnt));
         if (mis.colm != null) foreach (colm c in mis.colm) info["colm"].pushBack(APP.createGroup("id", c.monid, "cnt", c.cnt));
         return info;
@@ -109,12 +114,40 @@ public class MissionData
         foreach (Variant conf in LoadConfigManager.svrMissionConfig.get_missions())
         {
             uint id = conf["id"]._uint;
-            if (conf.ContainsKey("npc") && conf["npc"]._int == npcid && !accepted.ContainsKey(id) && !is_mis_has_complete(id)
-                && (!conf.ContainsKey("premis") || is_mis_has_complete(conf["premis"]._uint))
-                && (!conf.ContainsKey("lvl") || PlayerManager.characterInfo.level >= conf["lvl"]._uint)
-                && LoadConfigManager.svrMissionConfig.get_mission_conf(id, PlayerManager.characterInfo.camp) != null)
+            if (conf.ContainsKey("npc") && conf["npc"]._int == npcid && is_accept_able_mis_by_id(id))
                 ids.pushBack(id);
         }
         return ids;
+    }
+
+    /// <summary>Whether mission id can be taken: neither taken nor handed in, its premis handed in, its lvl reached and in the character's camp.</summary>
+    public bool is_accept_able_mis_by_id(uint id)
+    {
+        Variant conf = LoadConfigManager.svrMissionConfig.get_mission_conf(id, PlayerManager.characterInfo.camp);
+        return conf != null && !accepted.ContainsKey(id) && !is_mis_has_complete(id)
+            && (!conf.ContainsKey("premis") || is_mis_has_complete(conf["premis"]._uint))
+            && (!conf.ContainsKey("lvl") || PlayerManager.characterInfo.level >= conf["lvl"]._uint);
+    }
+
+    public bool is_mis_complete(int misid)
+    {
+        return is_mis_has_complete((uint)misid);
+    }
+
+    public bool is_accepted_mis(uint misid)
+    {
+        return accepted.ContainsKey(misid);
+    }
+
+    /// <summary>Hands mission misid in (c2s_comit_mis); the reply moves it to the done ones.</summary>
+    public void comit_mis(uint misid)
+    {
+        NetworkManager.ClientHandle.Send(new c2s_comit_mis { misid = misid });
+    }
+
+    /// <summary>A mission's goals (conf: its config; idx 0, its own goal set); none when it has none.</summary>
+    public Variant get_mission_goal(Variant conf, int idx)
+    {
+        return conf == null || conf["goal"] == null ? new Variant() : conf["goal"];
     }
 }

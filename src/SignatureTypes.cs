@@ -105,7 +105,6 @@ public class prog_ex { }
 public class PushMesInfor { }
 public class rank_reg_data { }
 public class re_obj_class { }
-public class RoleInfoScript { }
 public class self_clan_infoC { }
 public class sellItemInfo { }
 public class shopItem { }

@@ -32,6 +32,12 @@ public class UIToolTipManager : MonoBehaviour
         tip.SetActive(true);
     }
 
+    /// <summary>A question with both answers (the system's form of ShowDialogTip).</summary>
+    public void ShowSystemTip(string msg, Action yes, Action no, string yesText, string noText)
+    {
+        ShowDialogTip(msg, yes, no, true, yesText, noText);
+    }
+
     GameObject SetDialogButton(GameObject tip, string name, string text, Action action)
     {
         GameObject button = tip.transform.Find(name).gameObject;
@@ -58,7 +64,7 @@ public class UIToolTipManager : MonoBehaviour
     }
 
     /// <summary>Where an item comes from: the item's sources tip, named after it.</summary>
-    public void ShowItemOrigian(bool isShow, BagItem item, object caller)
+    public void ShowItemOrigian(bool isShow, BagItem item, object caller = null)
     {
         if (isShow)
             ShowText("ItemOrigin", SystemManager.database.GetLanguagePark("itemname", item.info.tpid.ToString()));
@@ -73,6 +79,15 @@ public class UIToolTipManager : MonoBehaviour
             ShowText("ShopSecondPad", SystemManager.database.GetLanguagePark("itemname", item.tpid.ToString()));
         else
             GUIManager.Instance.GetPanelObj("ShopSecondPad").SetActive(false);
+    }
+
+    /// <summary>An item's tip, named after it.</summary>
+    public void ShowPad(bool isShow, BagItem item)
+    {
+        if (isShow)
+            ShowText("ItemTip", SystemManager.database.GetLanguagePark("itemname", item.info.tpid.ToString()));
+        else
+            GUIManager.Instance.GetPanelObj("ItemTip").SetActive(false);
     }
 
     /// <summary>Hides the help and item tips.</summary>

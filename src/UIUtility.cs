@@ -98,6 +98,12 @@ public class UIUtility
         return string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds / 60 % 60, seconds % 60);
     }
 
+    /// <summary>The same form; the flag some callers pass picks no other.</summary>
+    public static string get_time(uint seconds, bool flag)
+    {
+        return get_time(seconds);
+    }
+
     /// <summary>The values as one JSON object of strings.</summary>
     public static string ConvertToJSON(System.Collections.Generic.Dictionary<string, string> values)
     {
@@ -127,5 +133,21 @@ public class UIUtility
         foreach (Cross.Variant w in tmchk) windows.pushBack(w);
         return !ConfigUtility.check_tm(NetSocket.Connection.cur_server_tm, APP.Instance.TransTmchks(windows),
             GameDataManager.activityData.firstracttmt, GameDataManager.activityData.combracttm);
+    }
+
+    /// <summary>The name of nobility rank lvl in a camp ("wuxun_name" texts, camp_rank); none for rank 0.</summary>
+    public static string GetWuXunNameByLvl(int lvl, uint camp, bool withColor)
+    {
+        return SystemManager.database.GetLanguagePark("wuxun_name", camp + "_" + lvl);
+    }
+
+    /// <summary>The combat power of attributes: each value times its weight ("combpt" in the common settings, or weights).</summary>
+    public static int GetAttToCombpt(System.Collections.Generic.Dictionary<string, int> atts, Variant weights)
+    {
+        if (weights == null) weights = LoadConfigManager.clientGeneralConfig.GetCommonConf("combpt");
+        double power = 0;
+        foreach (var att in atts)
+            if (weights.ContainsKey(att.Key)) power += att.Value * weights[att.Key]._double;
+        return (int)power;
     }
 }

@@ -20,7 +20,7 @@ using Xunit;
 public class ShopTests
 {
     /// <summary>The game server's end of the client's connection: Next reads one request.</summary>
-    sealed class Server : IDisposable
+    internal sealed class Server : IDisposable
     {
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         readonly TcpClient peer;
@@ -63,13 +63,14 @@ public class ShopTests
         }
     }
 
-    /// <summary>Decodes a reply from fields given as (value, width) pairs and bools.</summary>
-    static T Reply<T>(params object[] f) where T : Protocol_base, new()
+    /// <summary>Decodes a reply from fields given as (value, width) pairs, bools and strings.</summary>
+    internal static T Reply<T>(params object[] f) where T : Protocol_base, new()
     {
         var w = new BitsArray();
         for (int i = 0; i < f.Length; i++)
         {
             if (f[i] is bool v) w.write_bool(v);
+            else if (f[i] is string s) w.write_str(s);
             else w.write_uint(Convert.ToUInt32(f[i]), (int)f[++i]);
         }
         var m = new T();
@@ -287,6 +288,7 @@ public class ShopTests
         Play.Start();
         // 3002's sale window is open, 3003's is over; 3004 needs level 50, 3010 has no config;
         // 3007 and 3008 are on the bought-out lists (bfdbmktbuy, hfdbmktbuy).
+        PlayerManager.characterInfo.level = 10;
         uint now = (uint)(Connection.cur_server_tm / 1000);
         var f = new List<object> { 8, 8 };
         foreach (var (id, yb, stm) in new[] { (3001u, 100u, 0u), (3002u, 120u, now - 60), (3003u, 150u, now - 700), (3005u, 20u, 0u),
