@@ -54,7 +54,6 @@ public class GUIManager : MonoBehaviour
     public static Pad_GetTreasure GetTreasure { get { return Panel<Pad_GetTreasure>("Pad_GetTreasure"); } }
     public static Pad_NewServerActive NewServerActive { get { return Panel<Pad_NewServerActive>("Pad_NewServerActive"); } }
     public static pad_npc NpcPanel { get { return Panel<pad_npc>("Pad_Npc"); } }
-    public static pad_Wuxun WuxunPanel { get { return Panel<pad_Wuxun>("Pad_wuxun"); } }
 
     /// <summary>Shows the named icon on the sprite.</summary>
     public void _LoadTexture(string name, UISprite sprite)
@@ -67,6 +66,9 @@ public class GUIManager : MonoBehaviour
         PreDownloadAtlas found = preloadAtlas.Find(a => a.Name == name);
         return found == null ? null : found.atlas;
     }
+
+
+    public static pad_Wuxun WuxunPanel { get { return Panel<pad_Wuxun>("Pad_wuxun"); } }
 
     static T Panel<T>(string name) where T : Component
     {
