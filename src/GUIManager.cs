@@ -62,6 +62,8 @@ public class GUIManager : MonoBehaviour
         return found == null ? null : found.atlas;
     }
 
+    public static BagPad BagPanel { get { return Panel<BagPad>("BagPad"); } }
+
     static T Panel<T>(string name) where T : Component
     {
         GameObject panel = Instance.GetPanelObj(name);

@@ -12,22 +12,12 @@ using UnitySocket;
 using Xunit;
 
 /// <summary>
-/// The network client: requests go out through ClientHandle, and the replies come out of its
-/// main-thread queue decoded, from the game server's stand-in or from bytes written by hand.
+/// The network client and the message hub: requests go out through ClientHandle, and MsgManager
+/// hands each decoded reply, from the game server's stand-in or from bytes written by hand, to the
+/// handlers listening for its type.
 /// </summary>
 public class NetworkTests
 {
-    /// <summary>Takes the decoded replies until count came (5 s at most), and any stray one after.</summary>
-    static List<Protocol_base> Receive(int count)
-    {
-        var got = new List<Protocol_base>();
-        for (var until = DateTime.UtcNow.AddSeconds(5); got.Count < count && DateTime.UtcNow < until; Thread.Sleep(10))
-            got.AddRange(ClientHandle.Receive());
-        Thread.Sleep(100);
-        got.AddRange(ClientHandle.Receive());
-        return got;
-    }
-
     static Crypt Cipher(string key)
     {
         var ms = new MsgStream();
@@ -38,8 +28,9 @@ public class NetworkTests
     }
 
     [Fact]
-    public void VersionAndWorldCountRepliesFromTheServerComeOutDecoded()
+    public void VersionAndWorldCountRequestsGoOutAndTheRepliesReachTheirHandlers()
     {
+        Play.Start();
         var server = new GameServer(0, 1, "secret");
         server.Start();
         try
@@ -47,15 +38,17 @@ public class NetworkTests
             ClientHandle.encrypt = Cipher("secret");
             ClientHandle.decrypt = Cipher("secret");
             Assert.True(ClientHandle.Connect("127.0.0.1", server.Port));
-            ClientHandle.Send(new c2s_get_ver());
-            ClientHandle.Send(new c2s_get_world_count());
-            var got = Receive(2);
-            Assert.Equal(2, got.Count);
-            Assert.IsType<s2c_ret_ver>(got[0]);
-            Assert.IsType<s2c_ret_world_count>(got[1]);
+            HotfixManager.Instance.luaEnv.DoString("xlua.hotfix(CS.MsgManager, 'WhenVerRec', function(self, msg) ver = msg.tm end)");
+            int refreshed = 0;
+            MsgManager.instance.SetFunRefresh(() => refreshed++);
+            MsgManager.instance.Requie_ServerVer();
+            MsgManager.instance.Requie_WorldCount();
+            Assert.True(UnityEngine.EngineLoop.RunUntil(() => refreshed == 1, 5f));
+            Assert.True(Convert.ToInt64(HotfixManager.Instance.luaEnv.DoString("return ver")[0]) > 0);
         }
         finally
         {
+            HotfixManager.Instance.luaEnv.DoString("xlua.hotfix(CS.MsgManager, 'WhenVerRec', nil)");
             ClientHandle.Close();
             ClientHandle.encrypt = ClientHandle.decrypt = null;
             server.Stop();
@@ -63,28 +56,41 @@ public class NetworkTests
     }
 
     [Fact]
-    public void SplitAndJoinedFramesComeOutOnceAndUnknownIdsAreDropped()
+    public void SplitAndJoinedRepliesAreDispatchedOnceAndOthersAreDropped()
     {
+        Play.Start();
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         try
         {
             Assert.True(ClientHandle.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
             using var peer = listener.AcceptTcpClient();
+            var moves = new List<s2c_move>();
+            int counts = 0, refreshed = 0;
+            Action<s2c_ret_world_count> count = m => counts++;
+            MsgManager.instance.ListenMessage<s2c_move>(moves.Add);
+            MsgManager.instance.ListenMessage(count);
+            MsgManager.instance.SetFunRefresh(() => refreshed++);
             var bits = new BitsArray();
             foreach (var (v, w) in new[] { (7, 12), (123456, 32), (100, 15), (200, 15), (300, 15), (400, 15) })
                 bits.write_uint((uint)v, w);
             byte[] move = Protocol_base.make_pkg(s2c_move.t_msg_type, bits);
-            byte[] count = Protocol_base.make_pkg(s2c_ret_world_count.t_msg_type, new BitsArray());
+            byte[] world = Protocol_base.make_pkg(s2c_ret_world_count.t_msg_type, new BitsArray());
             byte[] unknown = Protocol_base.make_pkg(50000, bits);
+            byte[] unheard = Protocol_base.make_pkg(s2c_wh.t_msg_type, new BitsArray());
             peer.GetStream().Write(move, 0, 5);
             Thread.Sleep(100);
-            peer.GetStream().Write(move.Skip(5).Concat(unknown).Concat(count).Concat(count).ToArray());
-            var got = Receive(3);
-            Assert.Equal(3, got.Count);
-            var m = Assert.IsType<s2c_move>(got[0]);
+            peer.GetStream().Write(move.Skip(5).Concat(unknown).Concat(unheard).Concat(world).Concat(world).ToArray());
+            Assert.True(UnityEngine.EngineLoop.RunUntil(() => counts == 2, 5f));
+            UnityEngine.EngineLoop.Run(0.2f);
+            var m = Assert.Single(moves);
             Assert.Equal((7u, 123456u, 100u, 400u), (m.iid, m.start_tm, m.frm_x, m.to_y));
-            Assert.All(got.Skip(1), r => Assert.IsType<s2c_ret_world_count>(r));
+            Assert.Equal(2, refreshed);
+
+            MsgManager.instance.UnListenMessage(count);
+            peer.GetStream().Write(world);
+            Assert.True(UnityEngine.EngineLoop.RunUntil(() => refreshed == 3, 5f));
+            Assert.Equal(2, counts);
         }
         finally
         {
