@@ -26,9 +26,19 @@ public class BagItem
         itemName = SystemManager.database.GetLanguagePark("itemname", tpid.ToString());
     }
 
-    /// <summary>A value of the item's config entry, or null.</summary>
+    /// <summary>The item a message carries: its template's, with the message's id, count, binding and expiry.</summary>
+    public void Init(BaseItemInfo item)
+    {
+        Init(item.tpid);
+        info.id = item.id;
+        info.cnt = item.cnt;
+        info.bnd = item.bnd;
+        info.expire = item.expire;
+    }
+
+    /// <summary>A value of the item's config entry's attributes ("conf": id, pos, ...), or null.</summary>
     public Variant GetBaseItemTempValue(string key)
     {
-        return baseItemTemp == null ? null : baseItemTemp[key];
+        return baseItemTemp == null || baseItemTemp["conf"] == null ? null : baseItemTemp["conf"][key];
     }
 }

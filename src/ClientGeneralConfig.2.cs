@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using Cross;
 
 /// <summary>
@@ -12,7 +13,12 @@ using Cross;
 /// (npclentry: entergrp) and functions (npcfun: fun [{tp, par}]), level groups (lvlgrp: lvls
 /// "1,2"), the levels with several difficulties (multilvl: diff [{npcid}], or camp [{id, diff}]),
 /// the award items the mission panel hides (mispanel_hide) and the crossing points kept for
-/// missions (crossmis: id to the missions that may use it).
+/// missions (crossmis: id to the missions that may use it); and the class advancement stages
+/// ("transfer": carr to camp to {"item": stage to {mis: [{misid}], step, bkids, skillid}}), the
+/// missions' own track links ("misaction": id to {act}) and the rank name colours
+/// ("nobility_color", one a rank). Common settings read here: att_sort, Reincarnation,
+/// thousand_att and combpt (the attributes' weights in combat power); the auction mails' texts
+/// ("messenger", by message id) and the quiz's extra award items ("fushi_extra_award").
 /// </summary>
 public partial class ClientGeneralConfig
 {
@@ -120,5 +126,53 @@ public partial class ClientGeneralConfig
     public bool CanUseCross(uint misid, int id)
     {
         return table["crossmis"][id.ToString()]._arr.Exists(m => m._uint == misid);
+    }
+
+    public Variant GetTransferItem(uint carr, uint camp)
+    {
+        return table["transfer"][(int)carr][(int)camp];
+    }
+
+    /// <summary>The table's font markup (&lt;font color='#rrggbb'&gt;...&lt;/font&gt;) as the labels' colour codes.</summary>
+    public string TransToSuperText(string text)
+    {
+        text = Regex.Replace(text, "<font color=['\"]?#([0-9a-fA-F]{6})['\"]?>", "[$1]");
+        return text.Replace("</font>", "[-]");
+    }
+
+    /// <summary>Whether the attribute is kept in thousandths (shown as a percentage).</summary>
+    public bool IsThousand(string att)
+    {
+        return System.Array.IndexOf(table["common"]["thousand_att"]._str.Split(','), att) >= 0;
+    }
+
+    /// <summary>An attribute's value as shown: thousandths become hundredths (percent).</summary>
+    public double ChangeThousandToHundred(string att, int value)
+    {
+        return IsThousand(att) ? value / 10.0 : value;
+    }
+
+    /// <summary>The track link a mission uses instead of its own ({act}), or null.</summary>
+    public Variant GetMisAction(int misid)
+    {
+        return table["misaction"][misid];
+    }
+
+    /// <summary>The colour code of the name of rank index idx (the same for both camps); none below the first.</summary>
+    public string getNobilityColor(int camp, int idx)
+    {
+        Variant color = table["nobility_color"][idx];
+        return color == null ? string.Empty : color._str;
+    }
+
+    /// <summary>The texts' keys (title, frmnm, msg, msg1) of auction mail msgid, the same for every carr; null for none.</summary>
+    public Variant GetMessengerConf(int msgid, uint carr)
+    {
+        return table["messenger"][msgid.ToString()];
+    }
+
+    public List<int> GetFuShiExtraAward()
+    {
+        return table["fushi_extra_award"]._arr.ConvertAll(v => v._int);
     }
 }

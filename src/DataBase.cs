@@ -104,4 +104,15 @@ public class DataBase
     {
         return GetNpcDataById(type);
     }
+
+    /// <summary>The quiz's two pools of questions (Resources/Data/questions_a.json, questions_b.json).</summary>
+    public Questions[] questioinsAs = Table<Questions[]>("questions_a");
+    public Questions[] questioinsBs = Table<Questions[]>("questions_b");
+
+    /// <summary>The text of a server result code (section "sys_error", by its sys_error_code name), or the code when the table has none.</summary>
+    public string GetSystemErrorMsg(int code)
+    {
+        string text = GetLanguagePark("sys_error", ((sys_error_code)code).ToString());
+        return text == string.Empty ? code.ToString() : text;
+    }
 }

@@ -31,6 +31,10 @@ public class GUIManager : MonoBehaviour
         return panel;
     }
 
+    public static BagPad BagPanel { get { return Panel<BagPad>("BagPad"); } }
+    public static EffectManager effectManager { get { return Panel<EffectManager>("EffectManager"); } }
+    public static Pad_Transfer TranferPad { get { return Panel<Pad_Transfer>("Pad_Transfer"); } }
+    public static Pad_Sheild SheildPanel { get { return Panel<Pad_Sheild>("Pad_Sheild"); } }
     public static Pad_Tutorial TutorialPad { get { return Panel<Pad_Tutorial>("Pad_Tutorial"); } }
     public static Pad_MainGUI MainGUIPanel { get { return Panel<Pad_MainGUI>("Pad_MainUI"); } }
     public static TaskPanel TaskPanel { get { return Panel<TaskPanel>("TaskPanel"); } }
@@ -62,7 +66,6 @@ public class GUIManager : MonoBehaviour
         return found == null ? null : found.atlas;
     }
 
-    public static BagPad BagPanel { get { return Panel<BagPad>("BagPad"); } }
 
     static T Panel<T>(string name) where T : Component
     {
@@ -73,4 +76,8 @@ public class GUIManager : MonoBehaviour
     public static OnlineShop PadShop { get { return Panel<OnlineShop>("OnlineShop"); } }
     public static Pad_ChargeBack ChargeBackPanel { get { return Panel<Pad_ChargeBack>("Pad_ChargeBack"); } }
     public static PlayCrapsPanel PadPlayCraps { get { return Panel<PlayCrapsPanel>("PlayCrapsPanel"); } }
+    public static Pad_Trade TradPanel { get { return Panel<Pad_Trade>("Pad_Trade"); } }
+    public static mailPanel MailPanel { get { return Panel<mailPanel>("mailPanel"); } }
+    public static FriendPanel FriendPanel { get { return Panel<FriendPanel>("FriendPanel"); } }
+    public static RoleInfoScript RoleInfoPanel { get { return Panel<RoleInfoScript>("RoleInfoScript"); } }
 }

@@ -2,7 +2,10 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-/// <summary>The game's clock in milliseconds and its delayed calls (APP.Instance.timer), run on GameManager.</summary>
+/// <summary>
+/// The game's clock in milliseconds, its delayed calls (APP.Instance.timer), run on GameManager,
+/// and the server's times as dates.
+/// </summary>
 public class GameTimer
 {
     /// <summary>Milliseconds of game time since the start.</summary>
@@ -21,5 +24,11 @@ public class GameTimer
     {
         yield return new WaitForSeconds(ms / 1000f);
         action();
+    }
+
+    /// <summary>A server time (seconds since 1970, UTC) as a local date and time.</summary>
+    public DateTime ConvertIntDateTime(uint seconds)
+    {
+        return DateTimeOffset.FromUnixTimeSeconds(seconds).LocalDateTime;
     }
 }

@@ -20,4 +20,12 @@ public class GuiModelBag : MonoBehaviour
     {
         action = id;
     }
+
+    /// <summary>The same, at (x, y), the model before going first when clear; shadow is the art's.</summary>
+    public void SpawnNuiModel(Transform parent, int modelId, float scale, float rotY, Action onLoaded, float x, float y, bool clear, bool shadow)
+    {
+        if (clear) NGUITools.DestroyChildren(parent);
+        SpawnNuiModel(parent, modelId, scale, rotY, onLoaded);
+        model.transform.localPosition = new Vector3(x, y, 0);
+    }
 }

@@ -2,7 +2,8 @@ using Cross;
 
 /// <summary>
 /// The market config (Resources/Config/market.json): "hot" (the featured entries), "bndsell" (the
-/// entries sold for bound yb) and "sell" (the market's entries, by item_id).
+/// entries sold for bound yb), "sell" (the market's entries, by item_id) and "type" (the market
+/// kind of an item sold for several currencies, by template id).
 /// </summary>
 public class SvrMarketConfig : DataConfigBase
 {
@@ -28,5 +29,12 @@ public class SvrMarketConfig : DataConfigBase
             if (sell[i]["item_id"]._int == tpid) return sell[i];
         }
         return null;
+    }
+
+    /// <summary>The market kind selling item tpid (16: sold for several currencies), 0 for none.</summary>
+    public int IsMultiType(int tpid)
+    {
+        Variant tp = market["type"] == null ? null : market["type"][tpid];
+        return tp == null ? 0 : tp._int;
     }
 }

@@ -92,6 +92,8 @@ namespace Cross
             }
         }
 
+        public Variant this[uint index] { get { return this[(int)index]; } }
+
         public void pushBack(Variant value) { Items.Add(value); }
 
         public void Remove(string key)
@@ -138,6 +140,7 @@ namespace Cross
         }
         public long _long { get { return _val is long l ? l : (long)_double; } }
         public int _int { get { return (int)_long; } }
+        public int _int32 { get { return _int; } }
         public uint _uint { get { return (uint)_long; } }
         public float _float { get { return (float)_double; } }
 
@@ -151,9 +154,9 @@ namespace Cross
         public static implicit operator Variant(double value) { return new Variant { _val = value }; }
         public static implicit operator Variant(string value) { return new Variant { _val = value }; }
 
-        public static explicit operator bool(Variant value) { return value._bool; }
+        public static implicit operator bool(Variant value) { return value._bool; }
         public static explicit operator int(Variant value) { return value._int; }
-        public static explicit operator uint(Variant value) { return value._uint; }
+        public static implicit operator uint(Variant value) { return value._uint; }
         public static explicit operator long(Variant value) { return value._long; }
         public static explicit operator float(Variant value) { return value._float; }
         public static explicit operator double(Variant value) { return value._double; }
