@@ -67,6 +67,8 @@ public class GUIManager : MonoBehaviour
     }
 
 
+    public static pad_Wuxun WuxunPanel { get { return Panel<pad_Wuxun>("Pad_wuxun"); } }
+
     static T Panel<T>(string name) where T : Component
     {
         GameObject panel = Instance.GetPanelObj(name);

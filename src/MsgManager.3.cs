@@ -197,6 +197,16 @@ public partial class MsgManager
         ListenMessage<s2c_combine_item_res>(When_Combine_item_res);
         ListenMessage<s2c_get_gmis_res>(WhenGetGmis);
         ListenMessage<s2c_lvl_broadcast>(WhenLvlBroadcast);
+        ListenMessage<s2c_trade_req_confirm_res>(WhenTradeReqConfirmRes);
+        ListenMessage<s2c_cancel_trade_res>(WhenCancelTradeReqRes);
+        ListenMessage<s2c_trade_lock_state>(WhenTradeLockState);
+        ListenMessage<s2c_del_cha_res>(WhenDelChaRes);
+        ListenMessage<s2c_lvl_side_info>(WhenLvlSideInfo);
+        ListenMessage<s2c_close_lvl_res>(WhenCloseLvlRes);
+        ListenMessage<s2c_olarena_ladder_res>(WhenOlarenaLadder);
+        ListenMessage<s2c_trade_done>(WhenTradeDone);
+        ListenMessage<s2c_trade_err_msg>(WhenTradeErrMsg);
+        ListenMessage<s2c_trade_req_res>(WhenTradeReqRes);
     }
 
     public void ListenMessage<T>(Action<T> handler) where T : Protocol_base
@@ -491,6 +501,12 @@ public partial class MsgManager
     void WhenDetailInfoChange(s2c_detail_info_change msg)
     {
         if (__Hitfix0_WhenDetailInfoChange != null) { __Hitfix0_WhenDetailInfoChange(this, msg); return; }
+        int combpt = msg.pinfo == null ? -9999999 : msg.pinfo.combpt;
+        if (combpt == -9999999) return;
+        RoleInfo role = PlayerManager.characterInfo;
+        if (combpt > role.combpt && role.combpt > 0)
+            GUIManager.Instance.GetPanelObj("ShowPowerAndAdd").GetComponent<ShowPowerAndAdd>().ShowPower(role.combpt, combpt - role.combpt);
+        role.combpt = combpt;
     }
 
     void WhenSkexpChange(s2c_skexp_change msg)
@@ -509,7 +525,7 @@ public partial class MsgManager
         role.name = msg.name;
         role.level = msg.level;
         role.carr = (int)msg.carr;
-        role.carrlvl = msg.carrlvl;
+        role.carrlvl = (int)msg.carrlvl;
         role.sex = msg.sex;
         role.camp = msg.camp;
         role.gold = msg.gold;
@@ -518,6 +534,24 @@ public partial class MsgManager
         role.vip = msg.vip;
         role.resetlvl = msg.resetlvl;
         role.user_name = msg.user_name;
+        role.noblv = msg.noblv;
+        role.nobpt = msg.nobpt;
+        role.pro_shield = msg.pro_shield;
+        role.iron_shield = msg.iron_shield;
+        role.pet_breeder_lvl = msg.pet_breeder_lvl;
+        role.eqp_talent_total_lvl = msg.eqp_talent_total_lvl;
+        role.eqp_fh_total_lvl = msg.eqp_fh_total_lvl;
+        role.eqp_suit_total_lvl = msg.eqp_suit_total_lvl;
+        role.autofinlvl = msg.autofinlvl;
+        PlayerManager.bagPacks.EquipmentPackIndexs.Clear();
+        foreach (EquipInfo eqp in msg.eqp)
+        {
+            BagItem item = BagItem.Create(BagItemType.Equement);
+            item.Init(eqp.tpid);
+            item.info = eqp;
+            PlayerManager.bagPacks.EquipmentPackIndexs[eqp.id] = (EquipmentItem)item;
+        }
+        role.UpdateEqp();
         selfIid = msg.iid;
         MapManager.Instance.EnterMap(msg.map_id);
         SendServerInfo();
@@ -645,6 +679,7 @@ public partial class MsgManager
     void WhenPlayerShowInfo(s2c_player_show_info msg)
     {
         if (__Hitfix0_WhenPlayerShowInfo != null) { __Hitfix0_WhenPlayerShowInfo(this, msg); return; }
+        RemotePlayerManager.Instance.AddPlayerInfos(msg);
     }
 
     void WhenRecSkill(s2c_cast_target_skill msg)
@@ -744,6 +779,7 @@ public partial class MsgManager
     void WhenRecCreateTeamRes(s2c_create_team_res msg)
     {
         if (__Hitfix0_WhenRecCreateTeamRes != null) { __Hitfix0_WhenRecCreateTeamRes(this, msg); return; }
+        GameDataManager.teamData.team_created();
     }
 
     void WhenRecJoinTeamReq(s2c_join_team_req msg)
@@ -851,22 +887,46 @@ public partial class MsgManager
     void WhenRecPlyMsg(s2c_ply_msg msg)
     {
         if (__Hitfix0_WhenRecPlyMsg != null) { __Hitfix0_WhenRecPlyMsg(this, msg); return; }
-        if (msg.tp != 89 || GUIManager.ChargeBackPanel == null) return;
-        ChargeBackModel1 rebate = GUIManager.ChargeBackPanel.charBackModel1;
-        if (msg.subtp == 1) rebate.UpdataData(msg.recharge_info);
-        else if (msg.subtp == 3) { rebate.UpdataBySubtp3(msg.recharge_info); rebate.UpdataContinuty(msg.recharge_continuity); }
-        else if (msg.subtp == 2 || msg.subtp == 4) rebate.UpdataGetAwdInfo(msg.id, msg.flag, msg.begin, msg.end);
-        else if (msg.subtp == 5) rebate.UpdataGetAwdContinuty(msg.id, msg.flag);
+        RoleInfo role = PlayerManager.characterInfo;
+        switch (msg.tp)
+        {
+            case 10:
+                role.noblv = msg.noblv;
+                role.nobpt = msg.nobpt;
+                GUIManager.WuxunPanel.refrshpanel();
+                GUIManager.WuxunPanel.CheckRedPoint();
+                return;
+            case 12:
+                role.carrlvl = (int)msg.carrlvl;
+                GUIManager.TranferPad.openCallback(false);
+                GUIManager.MainGUIPanel.TransferIconRule();
+                return;
+            case 26:
+                GameDataManager.sheildData.on_shield_change(msg);
+                return;
+            case 57:
+                GameDataManager.playerFunData.on_answer_game(msg);
+                return;
+            case 89:
+                ChargeBackModel1 rebate = GUIManager.ChargeBackPanel.charBackModel1;
+                if (msg.subtp == 1) rebate.UpdataData(msg.recharge_info);
+                else if (msg.subtp == 3) { rebate.UpdataBySubtp3(msg.recharge_info); rebate.UpdataContinuty(msg.recharge_continuity); }
+                else if (msg.subtp == 2 || msg.subtp == 4) rebate.UpdataGetAwdInfo(msg.id, msg.flag, msg.begin, msg.end);
+                else if (msg.subtp == 5) rebate.UpdataGetAwdContinuty(msg.id, msg.flag);
+                return;
+        }
     }
 
     void WhenGetMailList(s2c_get_mail_list msg)
     {
         if (__Hitfix0_WhenGetMailList != null) { __Hitfix0_WhenGetMailList(this, msg); return; }
+        GameDataManager.mailData.on_get_mail_list(msg);
     }
 
     void WhenGetMail(s2c_get_mail msg)
     {
         if (__Hitfix0_WhenGetMail != null) { __Hitfix0_WhenGetMail(this, msg); return; }
+        GameDataManager.mailData.on_get_mail(msg);
     }
 
     void WhenGotNewMail(s2c_got_new_mail msg)
@@ -887,11 +947,13 @@ public partial class MsgManager
     void WhenGetMailItemRes(s2c_get_mail_item_res msg)
     {
         if (__Hitfix0_WhenGetMailItemRes != null) { __Hitfix0_WhenGetMailItemRes(this, msg); return; }
+        GameDataManager.mailData.on_get_mail_item(msg);
     }
 
     void WhenDelMailRes(s2c_del_mail_res msg)
     {
         if (__Hitfix0_WhenDelMailRes != null) { __Hitfix0_WhenDelMailRes(this, msg); return; }
+        GameDataManager.mailData.delMailSuccess(msg.mailid);
     }
 
     void WhenMissionLineStateRes(s2c_get_mis_line_state_res msg)
@@ -1200,6 +1262,7 @@ public partial class MsgManager
     void WhenGetLvlMisRes(s2c_get_lvlmis_res msg)
     {
         if (__Hitfix0_WhenGetLvlMisRes != null) { __Hitfix0_WhenGetLvlMisRes(this, msg); return; }
+        GameDataManager.levelData.on_get_lvlmis_res(msg);
     }
 
     void WhenWorsgipRes(s2c_worship_res msg)
@@ -1210,6 +1273,7 @@ public partial class MsgManager
     void WhenMarryRes(s2c_marry_res msg)
     {
         if (__Hitfix0_WhenMarryRes != null) { __Hitfix0_WhenMarryRes(this, msg); return; }
+        GameDataManager.marryData.marry = msg;
     }
 
     void WhenBsserverMsgRes(s2c_bsserver_msg_res msg)
@@ -1225,16 +1289,19 @@ public partial class MsgManager
     void WhenTradeReq(s2c_trade_req msg)
     {
         if (__Hitfix0_WhenTradeReq != null) { __Hitfix0_WhenTradeReq(this, msg); return; }
+        GameDataManager.tradeData.on_trade_req(msg);
     }
 
     void WhenTradeAddItm(s2c_trade_add_itm msg)
     {
         if (__Hitfix0_WhenTradeAddItm != null) { __Hitfix0_WhenTradeAddItm(this, msg); return; }
+        GameDataManager.tradeData.on_trade_add_itm(msg);
     }
 
     void WhenTradeRmvItm(s2c_trade_rmv_itm msg)
     {
         if (__Hitfix0_WhenTradeRmvItm != null) { __Hitfix0_WhenTradeRmvItm(this, msg); return; }
+        GameDataManager.tradeData.on_trade_rmv_itm(msg);
     }
 
     void WhenAbordMis(s2c_abord_mis_res msg)
@@ -1260,5 +1327,66 @@ public partial class MsgManager
     void WhenLvlBroadcast(s2c_lvl_broadcast msg)
     {
         if (__Hitfix0_WhenLvlBroadcast != null) { __Hitfix0_WhenLvlBroadcast(this, msg); return; }
+    }
+    void WhenTradeReqConfirmRes(s2c_trade_req_confirm_res msg)
+    {
+        if (__Hitfix0_WhenTradeReqConfirmRes != null) { __Hitfix0_WhenTradeReqConfirmRes(this, msg); return; }
+        GameDataManager.tradeData.on_trade_req_confirm(msg);
+    }
+    void WhenCancelTradeReqRes(s2c_cancel_trade_res msg)
+    {
+        if (__Hitfix0_WhenCancelTradeReqRes != null) { __Hitfix0_WhenCancelTradeReqRes(this, msg); return; }
+        GameDataManager.tradeData.on_cancel_trade(msg);
+    }
+    void WhenTradeLockState(s2c_trade_lock_state msg)
+    {
+        if (__Hitfix0_WhenTradeLockState != null) { __Hitfix0_WhenTradeLockState(this, msg); return; }
+        GameDataManager.tradeData.on_trade_lock_state(msg);
+    }
+    void WhenTradeReqRes(s2c_trade_req_res msg)
+    {
+        if (__Hitfix0_WhenTradeReqRes != null) { __Hitfix0_WhenTradeReqRes(this, msg); return; }
+    }
+    void WhenTradeErrMsg(s2c_trade_err_msg msg)
+    {
+        if (__Hitfix0_WhenTradeErrMsg != null) { __Hitfix0_WhenTradeErrMsg(this, msg); return; }
+    }
+    void WhenTradeDone(s2c_trade_done msg)
+    {
+        if (__Hitfix0_WhenTradeDone != null) { __Hitfix0_WhenTradeDone(this, msg); return; }
+        GUIManager.TradPanel.ShowPad(false);
+    }
+    void WhenOlarenaLadder(s2c_olarena_ladder_res msg)
+    {
+        if (__Hitfix0_WhenOlarenaLadder != null) { __Hitfix0_WhenOlarenaLadder(this, msg); return; }
+    }
+    void WhenCloseLvlRes(s2c_close_lvl_res msg)
+    {
+        if (__Hitfix0_WhenCloseLvlRes != null) { __Hitfix0_WhenCloseLvlRes(this, msg); return; }
+    }
+    void WhenLvlSideInfo(s2c_lvl_side_info msg)
+    {
+        if (__Hitfix0_WhenLvlSideInfo != null) { __Hitfix0_WhenLvlSideInfo(this, msg); return; }
+    }
+    void WhenDelChaRes(s2c_del_cha_res msg)
+    {
+        if (__Hitfix0_WhenDelChaRes != null) { __Hitfix0_WhenDelChaRes(this, msg); return; }
+    }
+
+    /// <summary>Asks the rpc descriptions: this part of the client has no message for them, so only a hot-fix does anything.</summary>
+    public void ask_rpc_desc()
+    {
+        if (__Hitfix0_ask_rpc_desc != null) { __Hitfix0_ask_rpc_desc(this); return; }
+    }
+
+    void WhenRpcDescRec(Protocol_base msg)
+    {
+        if (__Hitfix0_WhenRpcDescRec != null) { __Hitfix0_WhenRpcDescRec(this, msg); return; }
+    }
+
+    /// <summary>A transformation card's use: this part of the client has no card data, so only a hot-fix does anything.</summary>
+    public void HandleTransCard(uint tpid, uint cnt)
+    {
+        if (__Hitfix0_HandleTransCard != null) { __Hitfix0_HandleTransCard(this, tpid, cnt); return; }
     }
 }

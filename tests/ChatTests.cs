@@ -10,6 +10,14 @@ public class ChatTests
     /// <summary>A chat message as the server sends it (tp, sender block, no team/monster/spec/broadcast, text).</summary>
     internal static s2c_chat_msg Chat(ChatType tp, uint cid, string nm, uint vip, string msg)
     {
+        BitsArray w = ChatBits(tp, cid, nm, vip, msg);
+        var m = new s2c_chat_msg();
+        m.readbyte(new BitsArray(w.byte_ary.Take((int)w.get_byte_size()).ToArray()));
+        return m;
+    }
+
+    static BitsArray ChatBits(ChatType tp, uint cid, string nm, uint vip, string msg)
+    {
         var w = new BitsArray();
         w.write_uint((uint)tp, 4);
         w.write_bool(true);
@@ -19,9 +27,7 @@ public class ChatTests
         w.write_str(nm);
         for (int i = 0; i < 4; i++) w.write_bool(false);
         w.write_str(msg);
-        var m = new s2c_chat_msg();
-        m.readbyte(new BitsArray(w.byte_ary.Take((int)w.get_byte_size()).ToArray()));
-        return m;
+        return w;
     }
 
     /// <summary>The text without the blanks and line breaks that make room for the emoticons.</summary>
@@ -51,7 +57,12 @@ public class ChatTests
         PlayerManager.characterInfo.cid = 1;
         ChatRoom room = GUIManager.chattingroomPanel;
         room.ShowPad(true);
-        ShowChatPrebab own = room.AddChatMsg(Chat(ChatType.NORMAL, 1, "Me", 0, "hello"));
+        using (var server = new ShopTests.Server())
+        {
+            server.Push<s2c_chat_msg>(ChatBits(ChatType.NORMAL, 1, "Me", 0, "hello"));
+            Assert.True(EngineLoop.RunUntil(() => room.grid.transform.childCount == 1, 5f));
+        }
+        ShowChatPrebab own = room.grid.transform.GetChild(0).GetComponent<ShowChatPrebab>();
         Assert.True(own.self.activeSelf);
         Assert.False(own.other.activeSelf);
         Assert.Equal("[31A5A0]我:", own.selfname.text);

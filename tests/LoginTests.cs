@@ -72,10 +72,14 @@ public class LoginTests : IDisposable
         return parent.transform.Cast<Transform>().Select(t => t.name).ToArray();
     }
 
+    /// <summary>The next reply of type T that the message hub hands on.</summary>
     static T Reply<T>() where T : Protocol_base
     {
         T reply = null;
-        Assert.True(EngineLoop.RunUntil(() => (reply = ClientHandle.Receive().OfType<T>().FirstOrDefault()) != null, 5f));
+        Action<T> got = m => reply = m;
+        MsgManager.instance.ListenMessage(got);
+        Assert.True(EngineLoop.RunUntil(() => reply != null, 5f));
+        MsgManager.instance.UnListenMessage(got);
         return reply;
     }
 

@@ -41,6 +41,17 @@ public class ShopTests
             return new BitsArray(rest.Skip(1).ToArray());
         }
 
+        /// <summary>Sends the client a reply made of the given fields, as the game server would.</summary>
+        public void Push<T>(params object[] f) where T : Protocol_base, new()
+        {
+            Push<T>(Bits(f));
+        }
+
+        public void Push<T>(BitsArray bits) where T : Protocol_base, new()
+        {
+            peer.GetStream().Write(Protocol_base.make_pkg(new T().msg_type_, bits));
+        }
+
         public bool Idle()
         {
             Thread.Sleep(100);
@@ -62,8 +73,8 @@ public class ShopTests
         }
     }
 
-    /// <summary>Decodes a reply from fields given as (value, width) pairs, bools and strings.</summary>
-    internal static T Reply<T>(params object[] f) where T : Protocol_base, new()
+    /// <summary>The bits of fields given as (value, width) pairs, bools and strings.</summary>
+    internal static BitsArray Bits(params object[] f)
     {
         var w = new BitsArray();
         for (int i = 0; i < f.Length; i++)
@@ -72,6 +83,13 @@ public class ShopTests
             else if (f[i] is string s) w.write_str(s);
             else w.write_uint(Convert.ToUInt32(f[i]), (int)f[++i]);
         }
+        return w;
+    }
+
+    /// <summary>Decodes a reply from fields given as (value, width) pairs, bools and strings.</summary>
+    internal static T Reply<T>(params object[] f) where T : Protocol_base, new()
+    {
+        BitsArray w = Bits(f);
         var m = new T();
         m.readbyte(new BitsArray(w.byte_ary.Take((int)w.get_byte_size()).ToArray()));
         return m;

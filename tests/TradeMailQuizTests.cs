@@ -47,10 +47,11 @@ public class TradeMailQuizTests
         RemotePlayerManager.Instance.RemotePlayerInfos[2] = new RemotePlayerInfo { cid = 2, name = "Bob", level = 55, carr = 1, camp = 2 };
         TradeData data = GameDataManager.tradeData;
 
-        data.on_trade_req(Reply<s2c_trade_req>(2, 24, "Bob"));
-        data.on_trade_req(Reply<s2c_trade_req>(2, 24, "Bob"));
+        server.Push<s2c_trade_req>(2, 24, "Bob");
+        server.Push<s2c_trade_req>(2, 24, "Bob");
         Pad_Trade pad = GUIManager.TradPanel;
-        Assert.True(pad.tradeApply.activeInHierarchy);
+        Assert.True(EngineLoop.RunUntil(() => pad.tradeApply.activeInHierarchy, 5f));
+        EngineLoop.RunUntil(() => false, 0.2f);
         Transform row = Assert.Single(pad.applyGrid.transform.Cast<Transform>());
         Assert.Equal("head_1_0_2", row.Find("headSprite").GetComponent<UISprite>().spriteName);
         Click(pad.tradeApply, "Agree");
