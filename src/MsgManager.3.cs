@@ -700,6 +700,7 @@ public partial class MsgManager
     void WhenObjectMove(s2c_move msg)
     {
         if (__Hitfix0_WhenObjectMove != null) { __Hitfix0_WhenObjectMove(this, msg); return; }
+        if (msg.iid == selfIid && PlayController.Instance != null) PlayController.Instance.components.locomotor.onMsgMoveTo(msg);
     }
 
     void WhenRecSkillRes(s2c_cast_skill_res msg)
