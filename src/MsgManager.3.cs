@@ -515,6 +515,11 @@ public partial class MsgManager
         if (msg.tp == 1) PlayerManager.characterInfo.qexp += msg.added;
         else if (msg.tp == 2) PlayerManager.characterInfo.tfexp += msg.added;
         else PlayerManager.characterInfo.skexp = (uint)(PlayerManager.characterInfo.skexp + msg.added);
+        if (GUIManager.SkillPanel != null && GUIManager.SkillPanel.IsShow())
+        {
+            GUIManager.SkillPanel.SkillPrefabPanel.Refreshqexp();
+            GUIManager.SkillPanel.RefreshTfexp();
+        }
     }
 
     void WhenJoinWorldRes(s2c_join_world_res msg)
@@ -724,6 +729,13 @@ public partial class MsgManager
     void WhenSkillUpRes(s2c_skillup_res msg)
     {
         if (__Hitfix0_WhenSkillUpRes != null) { __Hitfix0_WhenSkillUpRes(this, msg); return; }
+        skillbooks book;
+        if (GameDataManager.skillData.get_book_list().TryGetValue(msg.bkid, out book))
+        {
+            book.bk_lvl = msg.bk_lvl;
+            GUIManager.SkillPanel.SetBookUpLvl(book);
+        }
+        else GUIManager.SkillPanel.addNewBook(msg);
     }
 
     void WhenSkexpUpRes(s2c_skexp_up_res msg)
