@@ -12,6 +12,7 @@ static class Play
     {
         EngineLoop.Reset();
         EngineLoop.settings["UpdateManager.assetIp"] = updateServer;
+        EngineLoop.settings["UpdateManager.anounceMentPath"] = "http://" + updateServer + "/anouncement.txt";
         Application.persistentDataPath = dataPath ?? Path.Combine(Path.GetTempPath(), "game-tests", Path.GetRandomFileName());
         var root = new GameObject("GameManager");
         root.AddComponent<GameManager>();

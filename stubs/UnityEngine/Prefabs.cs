@@ -98,7 +98,7 @@ namespace UnityEngine
             {
                 int dot = kv.Key.LastIndexOf('.');
                 if (kv.Key.Substring(0, dot) != c.GetType().Name) continue;
-                FieldInfo f = c.GetType().GetField(kv.Key.Substring(dot + 1), Flags & ~BindingFlags.DeclaredOnly)
+                FieldInfo f = c.GetType().GetField(kv.Key.Substring(dot + 1), (Flags & ~BindingFlags.DeclaredOnly) | BindingFlags.Static)
                     ?? throw new InvalidOperationException("No field for the setting " + kv.Key);
                 JsonElement value;
                 try { value = JsonDocument.Parse(kv.Value).RootElement.Clone(); }
