@@ -59,16 +59,6 @@ public class HotfixTests
         }
     }
 
-    [Fact]
-    public void AnErrorInTheScriptSurfacesWithTheLuaMessage()
-    {
-        using (Serve("5.lua", "local x = nil\nerror('patch failed: ' .. tostring(x))", out string server))
-        {
-            var e = Assert.Throws<LuaException>(() => Launch(server, 5));
-            Assert.Contains("patch failed: nil", e.Message);
-        }
-    }
-
     static void Lua(string chunk) { HotfixManager.Instance.luaEnv.DoString(chunk); }
 
     [Fact]

@@ -112,32 +112,49 @@ namespace UnityEngine
             c.destroyed = true;
         }
 
-        /// <summary>Runs one frame of deltaTime seconds of game time.</summary>
+        /// <summary>
+        /// Runs one frame of deltaTime seconds of game time. As in the player, an exception in a
+        /// script is logged and the frame goes on; a coroutine that throws ends.
+        /// </summary>
         public static void Frame(float deltaTime)
         {
             Time.Advance(deltaTime);
             foreach (MonoBehaviour mb in behaviours.ToList())
-                if (!mb.started && mb.isActiveAndEnabled && !mb.destroyed) Lifecycle.Start(mb);
-            foreach (MonoBehaviour mb in behaviours.ToList())
-                if (mb.started && mb.isActiveAndEnabled && !mb.destroyed) Lifecycle.Call(mb, "Update", null);
+                if (!mb.started && mb.isActiveAndEnabled && !mb.destroyed) Safe(() => Lifecycle.Start(mb));
+            Each("Update");
             foreach (InvokeEntry inv in invokes.ToList())
             {
                 if (inv.due > Time.time || !invokes.Contains(inv)) continue;
                 if (inv.repeat > 0) inv.due += inv.repeat; else invokes.Remove(inv);
-                if (!inv.target.destroyed) Lifecycle.Call(inv.target, inv.method, null);
+                if (!inv.target.destroyed) Safe(() => Lifecycle.Call(inv.target, inv.method, null));
             }
-            foreach (MonoBehaviour mb in behaviours.ToList())
-                foreach (Coroutine co in mb.coroutines.ToList()) if (!co.atEndOfFrame) co.Resume();
-            foreach (MonoBehaviour mb in behaviours.ToList())
-                if (mb.started && mb.isActiveAndEnabled && !mb.destroyed) Lifecycle.Call(mb, "LateUpdate", null);
-            foreach (MonoBehaviour mb in behaviours.ToList())
-                if (mb.started && mb.isActiveAndEnabled && !mb.destroyed) Lifecycle.Call(mb, "OnGUI", null);
+            ResumeCoroutines(false);
+            Each("LateUpdate");
+            Each("OnGUI");
             GUI.EndPass();
-            foreach (MonoBehaviour mb in behaviours.ToList())
-                foreach (Coroutine co in mb.coroutines.ToList()) if (co.atEndOfFrame) co.Resume();
+            ResumeCoroutines(true);
             foreach (var kv in pendingDestroy.ToList())
                 if (kv.Value <= Time.time) { pendingDestroy.Remove(kv); DestroyNow(kv.Key); }
             if (pendingScene != null) SceneManagement.SceneManager.FinishLoad();
+        }
+
+        static void Safe(Action step)
+        {
+            try { step(); }
+            catch (Exception e) { Debug.LogException(e); }
+        }
+
+        static void Each(string message)
+        {
+            foreach (MonoBehaviour mb in behaviours.ToList())
+                if (mb.started && mb.isActiveAndEnabled && !mb.destroyed) Safe(() => Lifecycle.Call(mb, message, null));
+        }
+
+        static void ResumeCoroutines(bool atEndOfFrame)
+        {
+            foreach (MonoBehaviour mb in behaviours.ToList())
+                foreach (Coroutine co in mb.coroutines.ToList())
+                    if (co.atEndOfFrame == atEndOfFrame) Safe(() => { try { co.Resume(); } catch { co.Stop(); throw; } });
         }
 
         /// <summary>Runs frames for the given game time, each of step seconds, without waiting.</summary>
