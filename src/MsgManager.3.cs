@@ -716,6 +716,16 @@ public partial class MsgManager
     void WhenRecSkillInfo(s2c_get_skill_info_res msg)
     {
         if (__Hitfix0_WhenRecSkillInfo != null) { __Hitfix0_WhenRecSkillInfo(this, msg); return; }
+        Dictionary<uint, skillsInfo> skills = GameDataManager.skillData.get_skill_list();
+        Dictionary<uint, skillbooks> books = GameDataManager.skillData.get_book_list();
+        skills.Clear();
+        books.Clear();
+        foreach (s2c_skill_learn skill in msg.skills)
+            skills[skill.skid] = GUIManager.SkillPanel.changeMsgDataForSkillsInfo(skill);
+        foreach (s2c_skillup_res book in msg.books)
+            books[book.bkid] = new skillbooks { bkid = book.bkid, bk_lvl = book.bk_lvl };
+        GUIManager.SkillPanel.refreshSkillList(skills);
+        GUIManager.SkillPanel.refreshBookList(books);
     }
 
     void WhenSkillLearn(s2c_skill_learn msg)

@@ -101,9 +101,14 @@ public class SkillPanelTests : IDisposable
         Assert.Equal("5", panel.QiSkillQexp.text);
 
         // The server's answer to the panel's ask raises 内息 to 3, which opens 护体.
-        GameDataManager.skillData.get_skill_list()[101] = new skillsInfo { skid = 101, sklvl = 3 };
-        panel.refreshSkillList(GameDataManager.skillData.get_skill_list());
-        Assert.Equal("3/20", tiles[0].SkillLevel.text);
+        var answer = new BitsArray();
+        answer.write_uint(5, 8);
+        foreach (uint[] sk in new[] { new uint[] { 101, 3 }, new uint[] { 201, 1 }, new uint[] { 401, 1 }, new uint[] { 501, 1 }, new uint[] { 503, 3 } })
+            foreach (var (v, w) in new[] { (0u, 12), (0u, 16), (sk[0], 16), (sk[1], 16), (0u, 16), (0u, 12) }) answer.write_uint(v, w);
+        answer.write_uint(2, 8);
+        foreach (uint bk in new uint[] { 11, 21 }) { answer.write_uint(bk, 12); answer.write_uint(1, 16); }
+        server.GetStream().Write(Protocol_base.make_pkg(s2c_get_skill_info_res.t_msg_type, answer));
+        Assert.True(EngineLoop.RunUntil(() => tiles[0].SkillLevel.text == "3/20", 5f));
         Assert.True(tiles[1].Mlus.activeSelf);
 
         Tab(panel.AttSkillTog);

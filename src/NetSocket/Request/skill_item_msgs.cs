@@ -28,11 +28,26 @@ namespace NetSocket.Request
         public s2c_remove_stone_res() { msg_type_ = t_msg_type; }
     }
 
+    /// <summary>
+    /// The answer to c2s_get_skill_info: the player's skills (an 8-bit count, each as
+    /// s2c_skill_learn) and books (an 8-bit count, each as s2c_skillup_res).
+    /// </summary>
     [MessagePortal(50085)]
     public class s2c_get_skill_info_res : Protocol_base
     {
         public const ushort t_msg_type = 50085;
+        public List<s2c_skill_learn> skills = new List<s2c_skill_learn>();
+        public List<s2c_skillup_res> books = new List<s2c_skillup_res>();
         public s2c_get_skill_info_res() { msg_type_ = t_msg_type; }
+
+        public override Iclient_requst readbyte(BitsArray buff)
+        {
+            for (uint n = buff.read_uint(8); n > 0; n--)
+                skills.Add((s2c_skill_learn)new s2c_skill_learn().readbyte(buff));
+            for (uint n = buff.read_uint(8); n > 0; n--)
+                books.Add((s2c_skillup_res)new s2c_skillup_res().readbyte(buff));
+            return this;
+        }
     }
 
     /// <summary>A skill book went up: its 12-bit bkid (as c2s_skexp_up) and 16-bit level.</summary>
