@@ -505,7 +505,7 @@ public class LoginPanel : MonoBehaviour
         btn_lastLogin.GetComponentInChildren<UILabel>().text = GetServerByType("lastLogin")["srv_name"].Value;
     }
 
-    public JSONNode GetServerByType(string type)
+    public static JSONNode GetServerByType(string type)
     {
         if (PlayerPrefs.HasKey(type) && PlayerPrefs.GetInt(type) > 0)
         {

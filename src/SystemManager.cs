@@ -75,16 +75,10 @@ public class SystemManager : MonoBehaviour
         return null;
     }
 
-    /// <summary>The server last logged in (PlayerPrefs key type), else the newest listed.</summary>
+    /// <summary>The server last logged in (PlayerPrefs key type), else the newest listed: the login screen's.</summary>
     public JSONNode GetServerByType(string type)
     {
-        JSONNode newest = null;
-        for (int i = 0; i < serverData.Count; i++)
-        {
-            if (serverData[i]["sid"].AsInt == PlayerPrefs.GetInt(type)) return serverData[i];
-            if (newest == null || serverData[i]["sid"].AsInt > newest["sid"].AsInt) newest = serverData[i];
-        }
-        return newest;
+        return LoginPanel.GetServerByType(type);
     }
 
     /// <summary>The loading screen, made when first asked for; it stays across the scene it loads.</summary>
@@ -143,7 +137,7 @@ public class SystemManager : MonoBehaviour
     public void DoJoinGameEx(bool chosen)
     {
         if (!chosen)
-            sid = LoginPanel.Instance.GetServerByType("lastLogin")["sid"].AsInt;
+            sid = LoginPanel.GetServerByType("lastLogin")["sid"].AsInt;
         PlatformSdkManager.Instance.Connector.Login(OnSdkLogin, null);
     }
 
