@@ -52,6 +52,8 @@ public class SystemManager : MonoBehaviour
     {
         if (scene.name == "LoginStep")
             StartCoroutine(OpenLogin());
+        else if (scene.name == charCreateLevel && mCharList != null && mCharList.Count > 0)
+            MsgManager.instance.JoinWorldSendMsg();
     }
 
     IEnumerator OpenLogin()

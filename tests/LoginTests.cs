@@ -182,13 +182,16 @@ public class LoginTests : IDisposable
     }
 
     [Fact]
-    public void TheSdkLoginAnswersWithTheAccountAndEntersAndAPaymentAnswersUnpaid()
+    public void TheSdkLoginAnswersWithTheAccountAndEntersTheWorldOnMap1AndAPaymentAnswersUnpaid()
     {
         AToUConnector_Basic.account = "sdkuser";
         LoginPanel panel = Open(null, "isLoginSDK=true");
         Assert.True(EngineLoop.RunUntil(() => SystemManager.Username == "sdkuser", 5f));
-        Assert.NotNull(Reply<s2c_ret_login>().chas);
+        uint cid = Reply<s2c_ret_login>().chas[0].cid;
         Assert.False(panel.bg.activeSelf);
+        Reply<s2c_join_world_res>();
+        Assert.Equal((cid, "sdkuser", 1u), (PlayerManager.characterInfo.cid, PlayerManager.characterInfo.name, MapManager.Instance.currentId));
+        Assert.Equal((1u, 0u), (PlayerManager.characterInfo.iron_shield.line, PlayerManager.characterInfo.pro_shield.line_lvl));
 
         SdkAnswers answers = PlatformSdkManager.Instance.gameObject.AddComponent<SdkAnswers>();
         PlatformSdkManager.Instance.Connector.ExchangeGoods("{\"itemID\": \"1\"}");

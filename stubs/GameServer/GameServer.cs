@@ -230,8 +230,9 @@ public class GameServer
     }
 
     /// <summary>
-    /// s2c_join_world_res for one of the account's characters: its head (ids, name, level 1), the
-    /// rest of the fields zero, which reads as empty lists and absent options.
+    /// s2c_join_world_res for one of the account's characters: its head (map 1, ids, name, level 1),
+    /// both shields at their first line and level (line 1, level 0), the rest of the fields zero,
+    /// which reads as empty lists and absent options.
     /// </summary>
     private BitsArray JoinWorld(uint cid, string account)
     {
@@ -245,14 +246,27 @@ public class GameServer
         BitsArray bits = new BitsArray();
         // prestige, tcyb_lott, tcyb_lott_cost, room, map_id, iid; then cid, uid (the same number
         // here) and the seven 32-bit purses.
-        foreach (int width in new[] { 24, 24, 24, 4, 12, 12 })
+        foreach (int width in new[] { 24, 24, 24, 4 })
             bits.write_uint(0, width);
+        bits.write_uint(1, 12);
+        bits.write_uint(0, 12);
         bits.write_uint(cha.cid, 24);
         bits.write_uint(cha.cid, 32);
         for (int i = 0; i < 7; i++)
             bits.write_uint(0, 32);
         bits.write_str(account);
         bits.write_uint(1, 10);
+        // The 947 bits from congcnt to the daily targets' presence bit, then pro_shield and
+        // iron_shield (present; line, line_lvl, pt).
+        for (int i = 0; i < 947; i++)
+            bits.write_bool(false);
+        for (int shield = 0; shield < 2; shield++)
+        {
+            bits.write_bool(true);
+            bits.write_uint(1, 7);
+            bits.write_uint(0, 7);
+            bits.write_uint(0, 32);
+        }
         for (int i = 0; i < 256; i++)
             bits.write_uint(0, 8);
         return bits;
