@@ -225,7 +225,10 @@ public partial class MsgManager
             listeners[typeof(T)] = Delegate.Remove(listening, handler);
     }
 
-    /// <summary>Hands each reply received since the last frame to its listeners; one nobody listens for is dropped.</summary>
+    /// <summary>
+    /// Hands each reply received since the last frame to its listeners; one nobody listens for is
+    /// dropped. A dropped connection shows the reconnect tip.
+    /// </summary>
     void Update()
     {
         foreach (Protocol_base msg in ClientHandle.Receive())
@@ -234,6 +237,8 @@ public partial class MsgManager
             if (listeners.TryGetValue(msg.GetType(), out listening) && listening != null)
                 listening.DynamicInvoke(msg);
         }
+        if (ClientHandle.Lost())
+            showtips(0);
     }
 
     public static float realtimeSinceLogin

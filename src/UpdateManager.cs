@@ -1216,6 +1216,7 @@ public class UpdateManager : MonoBehaviour
 
         currentStep = UpdateStep_Base.Step.GetServerIp;
         serverFilesInfor = null;
+        this.enabled = true;
 
         ConfirmDialogUpdate.Instance.CloseDialog();
 

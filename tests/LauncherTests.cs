@@ -101,6 +101,25 @@ public class LauncherTests
     }
 
     [Fact]
+    public void AMissingGameConfigFailsAndTheRetryAfterItIsBackDownloadsAndLoadsTheLogin()
+    {
+        using (var server = new UpdateServer(2, Files))
+        {
+            string config = Path.Combine(server.Root, "Channels/normal/GameConfig.txt");
+            File.Move(config, config + ".away");
+            Play.Start(server.Ip);
+            Assert.True(EngineLoop.RunUntil(() => Dialog.activeSelf, 10f));
+            Assert.Equal("更新失败，请稍后重试", ConfirmDialogUpdate.Instance.contentLabel.text);
+            EngineLoop.Run(0.5f);
+            File.Move(config + ".away", config);
+            Assert.Equal("更新失败，请稍后重试", Confirm());
+            Assert.Equal("有资源需要更新，大小[ffaf46]0.00MB[-]", Confirm());
+            Assert.True(EngineLoop.RunUntil(InLogin, 10f));
+            Assert.Equal("world!", File.ReadAllText(Local("b.txt")));
+        }
+    }
+
+    [Fact]
     public void TheAnnouncementAddressIsFetchedAndAMissingOneLeavesTheLauncherGoing()
     {
         using (var server = new UpdateServer(0))

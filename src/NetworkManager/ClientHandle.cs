@@ -15,7 +15,9 @@
  * frame may come in pieces, or several in one read), makes the reply class for the code by
  * MessagePortalAttribute.Create, decodes it with readbyte and queues it; a frame whose id no class
  * has is dropped. The main thread takes the decoded messages with Receive (MsgManager.Update calls
- * it once a frame and hands each message to its listeners).
+ * it once a frame and hands each message to its listeners). A connection that drops while it is
+ * the current one (not closed by Close or a new Connect) is told once by Lost (MsgManager then
+ * shows the reconnect tip).
  */
 using System;
 using System.Collections.Generic;
@@ -39,6 +41,7 @@ namespace NetworkManager
         private static string _host;
         private static int _port;
         private static readonly Queue<Protocol_base> _received = new Queue<Protocol_base>();
+        private static volatile bool _lost;
 
         /// <summary>Connects to the game server (closing any connection before) and starts reading.</summary>
         public static bool Connect(string host, int port)
@@ -71,10 +74,19 @@ namespace NetworkManager
 
         public static void Close()
         {
-            if (_client != null)
-                _client.Close();
+            TcpClient client = _client;
             _client = null;
             _stream = null;
+            if (client != null)
+                client.Close();
+        }
+
+        /// <summary>Whether the connection dropped (not closed by Close) since the last call (main thread).</summary>
+        public static bool Lost()
+        {
+            bool lost = _lost;
+            _lost = false;
+            return lost;
         }
 
         /// <summary>Writes the request's frame; with no connection the request is dropped.</summary>
@@ -123,6 +135,8 @@ namespace NetworkManager
             }
             catch (IOException) { }
             catch (ObjectDisposedException) { }
+            if (stream == _stream)
+                _lost = true;
         }
 
         /// <summary>Decodes the whole frames at the start of buf; returns the bytes they took.</summary>

@@ -8,7 +8,7 @@
 // also the login's servers: GET /serverlist lists Servers, each at this stand-in's address; POST
 // /reg (username, password) makes an account unless the name is taken, and POST /login takes a
 // made account's password; both answer {"res": "1"} or {"res": "0"}.
-// Usage: GameServer <port> [<security type> <security key>]
+// Usage: GameServer <port> [<security type> <security key>]; a line "drop" drops the clients.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -45,8 +45,9 @@ public class GameServer
     {
         GameServer server = new GameServer(int.Parse(args[0]), args.Length > 2 ? int.Parse(args[1]) : 0, args.Length > 2 ? args[2] : null);
         server.Start();
-        Console.WriteLine("Game server on 127.0.0.1:" + server.Port + ", its HTTP side on 127.0.0.1:" + server.HttpPort + "; Enter stops it.");
-        Console.ReadLine();
+        Console.WriteLine("Game server on 127.0.0.1:" + server.Port + ", its HTTP side on 127.0.0.1:" + server.HttpPort + "; Enter stops it, \"drop\" drops the clients.");
+        while (Console.ReadLine() == "drop")
+            server.Drop();
         server.Stop();
     }
 
@@ -87,8 +88,17 @@ public class GameServer
     {
         _listener.Stop();
         _http.Close();
+        Drop();
+    }
+
+    /// <summary>Closes the clients' connections, as a server that drops them does; new ones are still taken.</summary>
+    public void Drop()
+    {
         lock (_clients)
+        {
             _clients.ForEach(c => c.Close());
+            _clients.Clear();
+        }
     }
 
     private void Accept()
