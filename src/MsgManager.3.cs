@@ -629,6 +629,7 @@ public partial class MsgManager
     void WhenSplitItemRes(s2c_split_item_res msg)
     {
         if (__Hitfix0_WhenSplitItemRes != null) { __Hitfix0_WhenSplitItemRes(this, msg); return; }
+        if (msg.res == 1 && GUIManager.TradPanel.IsShow()) GUIManager.TradPanel.sendSplitItemToTrade(msg.to.id);
     }
 
     void WhenUseItemsRes(s2c_use_uitem_res msg)

@@ -1109,8 +1109,8 @@ public class Pad_Trade : PadBase
     public void split()
     {
         // Taking the whole stack skips the split request and offers the stack's own id directly;
-        // any smaller count is sent to the server as a split instead, and nothing here adds the
-        // new stack to the trade bar.
+        // any smaller count is sent to the server as a split instead, whose reply
+        // (MsgManager.WhenSplitItemRes) offers the new stack.
         if (currentSplitNum == splitItem.bagItem.info.cnt)
         {
             sendSplitAllItem();

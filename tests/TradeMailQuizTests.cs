@@ -84,6 +84,19 @@ public class TradeMailQuizTests
         b.read_bool();
         b.read_uint(7);
         Assert.Equal(102u, b.read_uint(32));
+        // 2 of the 5 are split off; the server's new stack goes to the trade.
+        Click(Slot(pad.bagObj, 102).gameObject);
+        Click(pad.splitObj, "Add");
+        Click(pad.splitObj, "Ok");
+        b = server.Next(c2s_split_item.t_msg_type);
+        Assert.Equal((102u, 2u), (b.read_uint(32), b.read_uint(10)));
+        server.Push<s2c_split_item_res>(1, 16, 102, 32, 3, 10, 104, 32, 2, 10);
+        EngineLoop.RunUntil(() => false, 0.2f);
+        b = server.Next(c2s_trade_add_itm.t_msg_type);
+        b.read_bool();
+        b.read_bool();
+        b.read_uint(7);
+        Assert.Equal(104u, b.read_uint(32));
         data.on_trade_add_itm(Reply<s2c_trade_add_itm>(1, 24, false, true, 1, 7, 101, 32, 3101, 16, 1, 10, false, false));
         Assert.Equal(101u, pad.bottemRight.GetComponentsInChildren<GuiBagItem>()[0].bagItem.info.id);
         Assert.Equal(Color.gray, Slot(pad.bagObj, 101).icon.color);
