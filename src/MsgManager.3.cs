@@ -956,6 +956,7 @@ public partial class MsgManager
     void WhenGotNewMail(s2c_got_new_mail msg)
     {
         if (__Hitfix0_WhenGotNewMail != null) { __Hitfix0_WhenGotNewMail(this, msg); return; }
+        GUIManager.MailPanel.SetMailRed(true);
     }
 
     void WhenSendMailRes(s2c_send_mail_res msg)

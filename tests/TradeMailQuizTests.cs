@@ -203,6 +203,9 @@ public class TradeMailQuizTests
         data.delMailSuccess(12);
         Assert.Equal(new uint[] { 21 }, pad.mailParant.GetComponentsInChildren<template_mail>().Select(r => r.id));
         Assert.Equal(21u, server.Next(c2s_get_mail.t_msg_type).read_uint(32));
+        Assert.False(pad.RedPoint[1].activeSelf);
+        server.Push<s2c_got_new_mail>();
+        Assert.True(EngineLoop.RunUntil(() => pad.RedPoint[1].activeSelf, 5f));
         Assert.True(server.Idle());
     }
 
