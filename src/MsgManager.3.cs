@@ -519,6 +519,7 @@ public partial class MsgManager
         {
             GUIManager.SkillPanel.SkillPrefabPanel.Refreshqexp();
             GUIManager.SkillPanel.RefreshTfexp();
+            GUIManager.SkillPanel.QiSkillQexp.text = PlayerManager.characterInfo.qexp.ToString();
         }
     }
 
@@ -735,6 +736,7 @@ public partial class MsgManager
         skillsInfo skill = GUIManager.SkillPanel.changeMsgDataForSkillsInfo(msg);
         GameDataManager.skillData.get_skill_list()[skill.skid] = skill;
         GUIManager.SkillPanel.addNewSkill(msg);
+        GUIManager.SkillPanel.SkillPrefabPanel.RefreshPanel(msg.skid, msg.sklvl);
     }
 
     void WhenSkillUpRes(s2c_skillup_res msg)

@@ -994,12 +994,12 @@ public class PlayerSkills : PadBase
 		Variant skillConf = LoadConfigManager.svrSkillConfig.get_skill_conf ((int)msgData.skid);
 		if (skillConf != null && skillConf.ContainsKey (SKill_TYPE_IMM)) {
 			skillsInfo tmpSd = changeMsgDataForSkillsInfo (msgData);
-			// The qigong branch refreshes through _changeSkillListArr. The other branches refresh
-			// directly after updating their list.
+			// Each branch refreshes the open page directly after updating its list.
 			if (_skillArr != null && skillConf ["skill_type"]._uint == Const.SKILL_TYPE_BREATH) {
 				_skillArr.Add (tmpSd);
 				_changeSkillListArr (tmpSd);
                 curTogID = 1;
+				refreshSkillData ();
 			} else if (_attkSkillArr != null && skillConf ["skill_type"]._uint == Const.SKILL_TYPE_CHEATS) {
 				_attkSkillArr.Add (tmpSd);
                 curTogID = 2;

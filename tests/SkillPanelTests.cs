@@ -89,6 +89,14 @@ public class SkillPanelTests : IDisposable
         return m;
     }
 
+    /// <summary>Sends the client a reply made of (value, width) pairs, as the game server would.</summary>
+    void Push(ushort id, params int[] fieldsAndWidths)
+    {
+        BitsArray w = new BitsArray();
+        for (int i = 0; i < fieldsAndWidths.Length; i += 2) w.write_uint((uint)fieldsAndWidths[i], fieldsAndWidths[i + 1]);
+        server.GetStream().Write(Protocol_base.make_pkg(id, w));
+    }
+
     [Fact]
     public void ListsFromTheServerFillThePagesWithRedDots()
     {
@@ -167,6 +175,13 @@ public class SkillPanelTests : IDisposable
         panel.addNewSkill(Reply<s2c_skill_learn>(50088, 0, 12, 0, 16, 102, 16, 1, 16, 0, 16, 0, 12));
         Tab(panel.QiSkillTog);
         Assert.Equal("1/20", Tile(panel.qiSkillPage, "护体").SkillLevel.text);
+
+        // The server's answer to an upgrade repaints the tile, the open popup and the qigong experience.
+        Click(Tile(panel.qiSkillPage, "内息"));
+        Push(s2c_skill_learn.t_msg_type, 0, 12, 0, 16, 101, 16, 3, 16, 0, 16, 0, 12);
+        Push(s2c_skexp_change.t_msg_type, -1, 24, 1, 1, 1, 4);
+        Assert.True(EngineLoop.RunUntil(() => panel.QiSkillQexp.text == "1", 5f));
+        Assert.Equal(new[] { "3/20", "3级", "4级" }, new[] { Tile(panel.qiSkillPage, "内息").SkillLevel, popup.CurSkillLevel, popup.NextSkillLevel }.Select(l => l.text));
     }
 
     [Fact]
