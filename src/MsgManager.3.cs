@@ -561,6 +561,7 @@ public partial class MsgManager
         selfIid = msg.iid;
         MapManager.Instance.EnterMap(msg.map_id);
         SendServerInfo();
+        UpdateSkill();
     }
 
     void WhenLineInfoRes(s2c_line_info_res msg)

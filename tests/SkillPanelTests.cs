@@ -185,6 +185,31 @@ public class SkillPanelTests : IDisposable
     }
 
     [Fact]
+    public void EnteringTheWorldAsksTheSkillsSoThePanelOpensOnTheBooks()
+    {
+        Play.Start();
+        listener.Start();
+        Assert.True(ClientHandle.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+        server = listener.AcceptTcpClient();
+        GameDataManager.skillData = new SkillsData();
+        // The world entry on map 1, the rest zero.
+        Push(s2c_join_world_res.t_msg_type, new[] { 0, 28, 0, 24, 0, 24, 1, 12 }.Concat(Enumerable.Repeat(new[] { 0, 32 }, 120).SelectMany(f => f)).ToArray());
+        Assert.True(EngineLoop.RunUntil(() => server.Available > 0, 5f));
+        Assert.Equal(new c2s_get_skill_info().writebyte(), Assert.Single(Sent()));
+        // The character as the zeroed entry left it, made level 60, career 1 of camp 1.
+        RoleInfo me = PlayerManager.characterInfo;
+        (me.level, me.carr, me.camp, me.carrlvl) = (60, 1, 1, 14);
+        Push(s2c_get_skill_info_res.t_msg_type, 0, 8, 2, 8, 11, 12, 1, 16, 21, 12, 1, 16);
+        Assert.True(EngineLoop.RunUntil(() => GameDataManager.skillData.get_book_list().Count == 2, 5f));
+
+        PlayerSkills panel = GUIManager.SkillPanel;
+        panel.ShowPad(true);
+        EngineLoop.Frame(0.02f);
+        Tab(panel.AttSkillTog);
+        Assert.Equal(new[] { "剑诀 1", "破军诀 锁定" }, panel.ShowATTTipPanel.GetComponentsInChildren<GuiSkillTemple>().Select(b => b.bookName.text + " " + b.bookLevel.text));
+    }
+
+    [Fact]
     public void WhatIsMissingIsNamedAndNothingIsSent()
     {
         PlayerSkills panel = Open();
