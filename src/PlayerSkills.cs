@@ -889,6 +889,9 @@ public class PlayerSkills : PadBase
 			_assisBookArr [i].islearn = true;
 		}
 		bool isFound = false;
+		if (bookIds == null) {
+			return;
+		}
 		foreach (string bkid in bookIds) {
 			if (hideBkidArr.IndexOf (Convert.ToUInt32 (bkid)) > -1) {
 				continue;

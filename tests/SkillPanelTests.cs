@@ -89,13 +89,15 @@ public class SkillPanelTests : IDisposable
         return m;
     }
 
-    /// <summary>Sends the client a reply made of (value, width) pairs, as the game server would.</summary>
-    void Push(ushort id, params int[] fieldsAndWidths)
+    /// <summary>A reply's frame made of (value, width) pairs, as the game server sends it.</summary>
+    static byte[] Frame(ushort id, params int[] fieldsAndWidths)
     {
         BitsArray w = new BitsArray();
         for (int i = 0; i < fieldsAndWidths.Length; i += 2) w.write_uint((uint)fieldsAndWidths[i], fieldsAndWidths[i + 1]);
-        server.GetStream().Write(Protocol_base.make_pkg(id, w));
+        return Protocol_base.make_pkg(id, w);
     }
+
+    void Push(ushort id, params int[] fieldsAndWidths) { server.GetStream().Write(Frame(id, fieldsAndWidths)); }
 
     [Fact]
     public void ListsFromTheServerFillThePagesWithRedDots()
@@ -207,6 +209,16 @@ public class SkillPanelTests : IDisposable
         EngineLoop.Frame(0.02f);
         Tab(panel.AttSkillTog);
         Assert.Equal(new[] { "剑诀 1", "破军诀 锁定" }, panel.ShowATTTipPanel.GetComponentsInChildren<GuiSkillTemple>().Select(b => b.bookName.text + " " + b.bookLevel.text));
+    }
+
+    [Fact]
+    public void ASkillInfoForACampWithNoBookListLetsTheReplyAfterItThrough()
+    {
+        PlayerSkills panel = Open();
+        PlayerManager.characterInfo.camp = 0;
+        // The skill info (no skills, no books) and a qigong experience change, in one write.
+        server.GetStream().Write(Frame(s2c_get_skill_info_res.t_msg_type, 0, 8, 0, 8).Concat(Frame(s2c_skexp_change.t_msg_type, 2, 24, 1, 1, 1, 4)).ToArray());
+        Assert.True(EngineLoop.RunUntil(() => panel.QiSkillQexp.text == "7", 5f));
     }
 
     [Fact]
