@@ -524,6 +524,7 @@ public partial class MsgManager
         {
             GUIManager.SkillPanel.SkillPrefabPanel.Refreshqexp();
             GUIManager.SkillPanel.RefreshTfexp();
+            GUIManager.SkillPanel.QiSkillQexp.text = PlayerManager.characterInfo.qexp.ToString();
         }
     }
 
@@ -565,6 +566,7 @@ public partial class MsgManager
         selfIid = msg.iid;
         MapManager.Instance.EnterMap(msg.map_id);
         SendServerInfo();
+        UpdateSkill();
     }
 
     void WhenLineInfoRes(s2c_line_info_res msg)
@@ -634,6 +636,7 @@ public partial class MsgManager
     void WhenSplitItemRes(s2c_split_item_res msg)
     {
         if (__Hitfix0_WhenSplitItemRes != null) { __Hitfix0_WhenSplitItemRes(this, msg); return; }
+        if (msg.res == 1 && GUIManager.TradPanel.IsShow()) GUIManager.TradPanel.sendSplitItemToTrade(msg.to.id);
     }
 
     void WhenUseItemsRes(s2c_use_uitem_res msg)
@@ -739,6 +742,7 @@ public partial class MsgManager
         skillsInfo skill = GUIManager.SkillPanel.changeMsgDataForSkillsInfo(msg);
         GameDataManager.skillData.get_skill_list()[skill.skid] = skill;
         GUIManager.SkillPanel.addNewSkill(msg);
+        GUIManager.SkillPanel.SkillPrefabPanel.RefreshPanel(msg.skid, msg.sklvl);
     }
 
     void WhenSkillUpRes(s2c_skillup_res msg)
@@ -960,6 +964,7 @@ public partial class MsgManager
     void WhenGotNewMail(s2c_got_new_mail msg)
     {
         if (__Hitfix0_WhenGotNewMail != null) { __Hitfix0_WhenGotNewMail(this, msg); return; }
+        GUIManager.MailPanel.SetMailRed(true);
     }
 
     void WhenSendMailRes(s2c_send_mail_res msg)

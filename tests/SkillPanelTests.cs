@@ -89,6 +89,16 @@ public class SkillPanelTests : IDisposable
         return m;
     }
 
+    /// <summary>A reply's frame made of (value, width) pairs, as the game server sends it.</summary>
+    static byte[] Frame(ushort id, params int[] fieldsAndWidths)
+    {
+        BitsArray w = new BitsArray();
+        for (int i = 0; i < fieldsAndWidths.Length; i += 2) w.write_uint((uint)fieldsAndWidths[i], fieldsAndWidths[i + 1]);
+        return Protocol_base.make_pkg(id, w);
+    }
+
+    void Push(ushort id, params int[] fieldsAndWidths) { server.GetStream().Write(Frame(id, fieldsAndWidths)); }
+
     [Fact]
     public void ListsFromTheServerFillThePagesWithRedDots()
     {
@@ -167,6 +177,48 @@ public class SkillPanelTests : IDisposable
         panel.addNewSkill(Reply<s2c_skill_learn>(50088, 0, 12, 0, 16, 102, 16, 1, 16, 0, 16, 0, 12));
         Tab(panel.QiSkillTog);
         Assert.Equal("1/20", Tile(panel.qiSkillPage, "护体").SkillLevel.text);
+
+        // The server's answer to an upgrade repaints the tile, the open popup and the qigong experience.
+        Click(Tile(panel.qiSkillPage, "内息"));
+        Push(s2c_skill_learn.t_msg_type, 0, 12, 0, 16, 101, 16, 3, 16, 0, 16, 0, 12);
+        Push(s2c_skexp_change.t_msg_type, -1, 24, 1, 1, 1, 4);
+        Assert.True(EngineLoop.RunUntil(() => panel.QiSkillQexp.text == "1", 5f));
+        Assert.Equal(new[] { "3/20", "3级", "4级" }, new[] { Tile(panel.qiSkillPage, "内息").SkillLevel, popup.CurSkillLevel, popup.NextSkillLevel }.Select(l => l.text));
+    }
+
+    [Fact]
+    public void EnteringTheWorldAsksTheSkillsSoThePanelOpensOnTheBooks()
+    {
+        Play.Start();
+        listener.Start();
+        Assert.True(ClientHandle.Connect("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port));
+        server = listener.AcceptTcpClient();
+        GameDataManager.skillData = new SkillsData();
+        // The world entry on map 1, the rest zero.
+        Push(s2c_join_world_res.t_msg_type, new[] { 0, 28, 0, 24, 0, 24, 1, 12 }.Concat(Enumerable.Repeat(new[] { 0, 32 }, 120).SelectMany(f => f)).ToArray());
+        Assert.True(EngineLoop.RunUntil(() => server.Available > 0, 5f));
+        Assert.Equal(new c2s_get_skill_info().writebyte(), Assert.Single(Sent()));
+        // The character as the zeroed entry left it, made level 60, career 1 of camp 1.
+        RoleInfo me = PlayerManager.characterInfo;
+        (me.level, me.carr, me.camp, me.carrlvl) = (60, 1, 1, 14);
+        Push(s2c_get_skill_info_res.t_msg_type, 0, 8, 2, 8, 11, 12, 1, 16, 21, 12, 1, 16);
+        Assert.True(EngineLoop.RunUntil(() => GameDataManager.skillData.get_book_list().Count == 2, 5f));
+
+        PlayerSkills panel = GUIManager.SkillPanel;
+        panel.ShowPad(true);
+        EngineLoop.Frame(0.02f);
+        Tab(panel.AttSkillTog);
+        Assert.Equal(new[] { "剑诀 1", "破军诀 锁定" }, panel.ShowATTTipPanel.GetComponentsInChildren<GuiSkillTemple>().Select(b => b.bookName.text + " " + b.bookLevel.text));
+    }
+
+    [Fact]
+    public void ASkillInfoForACampWithNoBookListLetsTheReplyAfterItThrough()
+    {
+        PlayerSkills panel = Open();
+        PlayerManager.characterInfo.camp = 0;
+        // The skill info (no skills, no books) and a qigong experience change, in one write.
+        server.GetStream().Write(Frame(s2c_get_skill_info_res.t_msg_type, 0, 8, 0, 8).Concat(Frame(s2c_skexp_change.t_msg_type, 2, 24, 1, 1, 1, 4)).ToArray());
+        Assert.True(EngineLoop.RunUntil(() => panel.QiSkillQexp.text == "7", 5f));
     }
 
     [Fact]
