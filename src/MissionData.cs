@@ -80,7 +80,7 @@ public class MissionData
             foreach (string kind in new[] { "km", "colm" })
                 if (goal.ContainsKey(kind))
                     foreach (Variant need in goal[kind]._arr)
-                        if (!info[kind]._arr.Exists(have => have["id"]._uint == need["id"]._uint && have["cnt"]._uint >= need["cnt"]._uint))
+                        if (info[kind]._arr == null || !info[kind]._arr.Exists(have => have["id"]._uint == need["id"]._uint && have["cnt"]._uint >= need["cnt"]._uint))
                             return 1;
         return 2;
     }

@@ -1011,12 +1011,14 @@ public partial class MsgManager
     {
         if (__Hitfix0_WhenAcceptRes != null) { __Hitfix0_WhenAcceptRes(this, msg); return; }
         GameDataManager.missionData.on_accept_mis(msg);
+        if (GUIManager.NpcPanel != null && GUIManager.NpcPanel.IsShow()) GUIManager.NpcPanel.ShowPad(false, 0);
     }
 
     void WhenComitRes(s2c_comit_mis_res msg)
     {
         if (__Hitfix0_WhenComitRes != null) { __Hitfix0_WhenComitRes(this, msg); return; }
         GameDataManager.missionData.on_comit_mis(msg);
+        if (GUIManager.NpcPanel != null && GUIManager.NpcPanel.IsShow()) GUIManager.NpcPanel.ShowPad(false, 0);
     }
 
     void WhenGetDbmktItmRes(s2c_get_dbmkt_itm_res msg)

@@ -1,3 +1,4 @@
+using NetSocket.Request;
 using UnityEngine;
 using Xunit;
 
@@ -23,5 +24,22 @@ public class AutoRunTests
         Assert.Equal(0u, player.components.aiMgr.GetCurAIDoMisId());
         EngineLoop.Run(5f);
         Assert.Equal(2u, player.components.aiMgr.GetCurAIDoMisId());
+    }
+
+    [Fact]
+    public void TheDialogueTheBotAcceptedInClosesOnTheServersReply()
+    {
+        Play.Start();
+        GameDataManager.missionData = new MissionData();
+        new GameObject("player").AddComponent<PlayController>();
+        using (var server = new ShopTests.Server())
+        {
+            new GameObject("bot").AddComponent<AutoRunGame>();
+            GUIManager.NpcPanel.OpenNPCFun(1001);
+            EngineLoop.Frame(0.1f);
+            Assert.Equal(1u, server.Next(c2s_accept_mis.t_msg_type).read_uint(15));
+            server.Push<s2c_accept_mis_res>(1, 16, 1, 15);
+            Assert.True(EngineLoop.RunUntil(() => !GUIManager.NpcPanel.IsShow(), 5f));
+        }
     }
 }

@@ -19,21 +19,20 @@ public class NpcDialogTests
         return new BitsArray(body[1..]);
     }
 
-    /// <summary>A reply as MsgManager hands it on: decoded by its readbyte from the server's bits.</summary>
-    static T Reply<T>(uint misid) where T : Protocol_base, new()
+    /// <summary>Sends the client a success reply for mission misid (no kill list), as the game server does.</summary>
+    static void Push<T>(NetworkStream s, uint misid) where T : Protocol_base, new()
     {
         var bits = new BitsArray();
         bits.write_int(1, 16);
         bits.write_uint(misid, 15);
-        var msg = new T();
-        msg.readbyte(new BitsArray(bits.byte_ary));
-        return msg;
+        s.Write(Protocol_base.make_pkg(new T().msg_type_, bits));
     }
 
     [Fact]
     public void TalkAcceptHandInEnterALevelAndClose()
     {
         Play.Start();
+        GameDataManager.missionData = new MissionData();
         new GameObject("player").AddComponent<PlayController>();
         var server = new TcpListener(IPAddress.Loopback, 0);
         server.Start();
@@ -49,15 +48,24 @@ public class NpcDialogTests
             Assert.Equal(("2001", "2"), (pad.awardItems2[0].icon.spriteName, pad.awardItems2[0].num.text));
             UICamera.Notify(pad.Type2.transform.Find("BtnOk").gameObject, "OnClick", null);
             Assert.Equal(1u, Request(peer.GetStream(), 110).read_uint(15));
-            GameDataManager.missionData.on_accept_mis(Reply<s2c_accept_mis_res>(1));
+            Push<s2c_accept_mis_res>(peer.GetStream(), 1);
+            Assert.True(EngineLoop.RunUntil(() => !pad.IsShow(), 5f));
 
             pad.OpenNPCFun(1001);
             Assert.Equal(("你来了，很好。", "提交任务"), (pad._desc2.text, pad._btn_ok_text2.text));
             pad.OnClickOk();
             Assert.Equal(1u, Request(peer.GetStream(), 111).read_uint(15));
-            GameDataManager.missionData.on_comit_mis(Reply<s2c_comit_mis_res>(1));
+            Push<s2c_comit_mis_res>(peer.GetStream(), 1);
+            Assert.True(EngineLoop.RunUntil(() => !pad.IsShow(), 5f));
             Assert.True(GameDataManager.missionData.is_mis_has_complete(1));
-            Assert.Equal(2u, GameDataManager.missionData.get_first_mis_npc(1001)[0]._uint);
+
+            pad.OpenNPCFun(1001);
+            pad.OnClickOk();
+            Assert.Equal(2u, Request(peer.GetStream(), 110).read_uint(15));
+            Push<s2c_accept_mis_res>(peer.GetStream(), 2);
+            Assert.True(EngineLoop.RunUntil(() => !pad.IsShow(), 5f));
+            pad.OpenNPCFun(1001);
+            Assert.Equal("关闭", pad._btn_ok_text2.text);
 
             pad.OpenNPCFun(1002);
             Assert.Equal(("进入野狼谷", "进入"), (pad._desc2.text, pad._btn_ok_text2.text));
