@@ -602,7 +602,9 @@ public partial class MsgManager
         if (__Hitfix0_WhenLvlUp != null) { __Hitfix0_WhenLvlUp(this, msg); return; }
         if (msg.iid != 0 && msg.iid != selfIid) return;
         PlayerManager.characterInfo.level = msg.level;
+        if (PlayController.Instance != null) PlayController.Instance.components.attr.mBaseAttrib.level = msg.level;
         if (GUIManager.SkillPanel != null) GUIManager.SkillPanel.OnSelfLvlup(msg.level);
+        if (GUIManager.TutorialPad != null) GUIManager.TutorialPad.CheckTutorial(true);
         SendLevelInfo();
     }
 

@@ -80,7 +80,8 @@ public class MoveTests
             Thread.Sleep(100);
             Assert.Equal(0, peer.Available);
 
-            player.components.attr.mBaseAttrib.level = 10;
+            peer.GetStream().Write(Protocol_base.make_pkg(s2c_lvl_up.t_msg_type, ShopTests.Bits(0, 12, 10, 10)));
+            Assert.True(EngineLoop.RunUntil(() => player.components.attr.mBaseAttrib.level == 10, 5f));
             player.components.locomotor.MoveTo(new Vector3(18, 0, 20));
             EngineLoop.Run(1.5f);
             player.components.aiMgr._curStop = new Point(20, 20);

@@ -1,3 +1,4 @@
+using NetSocket.Request;
 using UnityEngine;
 using Xunit;
 
@@ -43,7 +44,10 @@ public class TutorialTests
         PlayerManager.characterInfo.cur_mission_id = 0;
         GUIManager.TutorialPad.CheckTutorial(false);
         Assert.Equal("", PlayerPrefs.GetString("3_8_3"));
-        GUIManager.TutorialPad.CheckTutorial(true);
-        Assert.Equal("done", PlayerPrefs.GetString("3_8_3"));
+        using (var server = new ShopTests.Server())
+        {
+            server.Push<s2c_lvl_up>(0, 12, 10, 10);
+            Assert.True(EngineLoop.RunUntil(() => PlayerPrefs.GetString("3_8_3") == "done", 5f));
+        }
     }
 }
