@@ -609,7 +609,9 @@ public partial class MsgManager
         if (__Hitfix0_WhenLvlUp != null) { __Hitfix0_WhenLvlUp(this, msg); return; }
         if (msg.iid != 0 && msg.iid != selfIid) return;
         PlayerManager.characterInfo.level = msg.level;
+        if (PlayController.Instance != null) PlayController.Instance.components.attr.mBaseAttrib.level = msg.level;
         if (GUIManager.SkillPanel != null) GUIManager.SkillPanel.OnSelfLvlup(msg.level);
+        if (GUIManager.TutorialPad != null) GUIManager.TutorialPad.CheckTutorial(true);
         SendLevelInfo();
     }
 
@@ -1021,12 +1023,14 @@ public partial class MsgManager
     {
         if (__Hitfix0_WhenAcceptRes != null) { __Hitfix0_WhenAcceptRes(this, msg); return; }
         GameDataManager.missionData.on_accept_mis(msg);
+        if (GUIManager.NpcPanel != null && GUIManager.NpcPanel.IsShow()) GUIManager.NpcPanel.ShowPad(false, 0);
     }
 
     void WhenComitRes(s2c_comit_mis_res msg)
     {
         if (__Hitfix0_WhenComitRes != null) { __Hitfix0_WhenComitRes(this, msg); return; }
         GameDataManager.missionData.on_comit_mis(msg);
+        if (GUIManager.NpcPanel != null && GUIManager.NpcPanel.IsShow()) GUIManager.NpcPanel.ShowPad(false, 0);
     }
 
     void WhenGetDbmktItmRes(s2c_get_dbmkt_itm_res msg)
