@@ -21,4 +21,5 @@ public class GameDataManager
     public static VipInfoData vipInfoData = new VipInfoData();
     public static SkillsData skillData = new SkillsData();
     public static CardData cardData = new CardData();
+    public static pad_shop shopData = new pad_shop();
 }

@@ -1022,6 +1022,7 @@ public partial class MsgManager
     void WhenGetDbmktItmRes(s2c_get_dbmkt_itm_res msg)
     {
         if (__Hitfix0_WhenGetDbmktItmRes != null) { __Hitfix0_WhenGetDbmktItmRes(this, msg); return; }
+        GameDataManager.shopData.set_dbmkt_items(msg);
     }
 
     void Whenmisatamodify(s2c_mis_data_modify msg)

@@ -313,9 +313,12 @@ public class ShopTests
             (3007u, 90u, 0u), (3008u, 90u, 0u), (3004u, 90u, 0u), (3010u, 90u, 0u) })
             f.AddRange(new object[] { id, 32, id, 32, yb, 32, stm, 32, 600, 32 });
         f.AddRange(new object[] { true, 800, 16 });
-        var shop = new pad_shop();
-        shop.set_dbmkt_items(Reply<s2c_get_dbmkt_itm_res>(f.ToArray()));
-        Assert.Equal(8, shop.GetDiscnt());
+        pad_shop shop = GameDataManager.shopData;
+        using (var server = new Server())
+        {
+            server.Push<s2c_get_dbmkt_itm_res>(f.ToArray());
+            Assert.True(EngineLoop.RunUntil(() => shop.GetDiscnt() == 8, 5f));
+        }
         Assert.Equal(new[] { (3002u, 120u, 0u), (3001u, 100u, 0u), (3005u, 20u, 0u) }, Items(shop, "_curShowDbmktItems"));
 
         // The hot list takes 3002 as the market sells it; a reset-level-1 character is not sold 3006.
