@@ -933,7 +933,7 @@ public partial class MsgManager
             case 89:
                 ChargeBackModel1 rebate = GUIManager.ChargeBackPanel.charBackModel1;
                 if (msg.subtp == 1) rebate.UpdataData(msg.recharge_info);
-                else if (msg.subtp == 3) { rebate.UpdataBySubtp3(msg.recharge_info); rebate.UpdataContinuty(msg.recharge_continuity); }
+                else if (msg.subtp == 3) { rebate.UpdataBySubtp3(msg.recharge_info); rebate.UpdataContinuty(msg.recharge_continuity); if (rebate.all_rechage_info.Count > 0) rebate.UpdataData(rebate.all_rechage_info); }
                 else if (msg.subtp == 2 || msg.subtp == 4) rebate.UpdataGetAwdInfo(msg.id, msg.flag, msg.begin, msg.end);
                 else if (msg.subtp == 5) rebate.UpdataGetAwdContinuty(msg.id, msg.flag);
                 return;

@@ -175,6 +175,9 @@ public class ShopTests
         // A greyed tier sends nothing.
         Click(list.Find("2/GetBtn").gameObject);
         Assert.True(server.Idle());
+        // A new top-up of 350 on day 2: the records alone redraw the slots.
+        server.Push<s2c_ply_msg>(89, 8, 3, 4, 2, 8, 1, 12, b, 32, e, 32, 2, 2, 150, 32, 0, 12, b + 86400, 32, e + 86400, 32, 0, 2, 350, 32, 0, 8);
+        Assert.True(EngineLoop.RunUntil(() => Text(list, "2/Limit") == "[67ff67](350/100)" && !list.Find("2/Grey").gameObject.activeSelf, 5f));
     }
 
     [Fact]
