@@ -1319,6 +1319,7 @@ public class pad_Wuxun : PadBase
 				PlayerManager.characterInfo.UpdateEqp();
 			}
 			this.EqpBtn.SetActive(PlayerManager.characterInfo.level >= 90u);
+			this.GetTaitanModels((uint)PlayerManager.characterInfo.carr);
 			this.refrshpanel();
 			OpenSystemPageData openSystemPageDataById = SystemManager.database.getOpenSystemPageDataById(14, 1);
 			// The third tab is visible only once the level reaches the open level set for system

@@ -41,7 +41,6 @@ public class RankTests
         AdvancementTests.Bag(5801, 6117);
         PlayerManager.bagPacks.bagOpenCount = 20;
         pad_Wuxun pad = GUIManager.WuxunPanel;
-        pad.GetTaitanModels(1);
         pad.ShowPad(true);
         EngineLoop.Frame(0.1f);
         Assert.Equal(("[00ff00]90/21", "[00ff00]500/100", "无武勋"), (pad.NeedLvl.text, pad.NeedNob.text, pad.lvlname.text));
@@ -57,11 +56,10 @@ public class RankTests
             Click(pad.btn_UpGrade.GetComponent<UIButton>());
             BitsArray sent = server.Next(c2s_ply_msg.t_msg_type);
             Assert.Equal((10u, false, false), (sent.read_uint(8), sent.read_bool(), sent.read_bool()));
-            s2c_ply_msg reply = ShopTests.Reply<s2c_ply_msg>(10, 8, 1, 8, 400, 32);
-            role.noblv = reply.noblv;
-            role.nobpt = reply.nobpt;
-            pad.refrshpanel();
+            server.Push<s2c_ply_msg>(10, 8, 1, 8, 400, 32);
+            Assert.True(EngineLoop.RunUntil(() => role.noblv == 1, 5f));
             Assert.Equal(("[00ff00]400/200", "[ffffff]士兵", "星星1"), (pad.NeedNob.text, pad.lvlname.text, pad.StarList[0].spriteName));
+            Assert.True(pad.WuXunRed[0].activeSelf);
             Assert.Equal("星星1空", pad.StarList[1].spriteName);
 
             // The tabs: equipment (worn, and the bag's with a better-or-worse arrow), skills, models, breaks.
