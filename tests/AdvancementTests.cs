@@ -161,6 +161,11 @@ public class AdvancementTests
             Assert.Equal(new[] { "yiwancheng", "yiwancheng", "yiwancheng" }, new[] { pad.isFirstFinish, pad.isSecondFinish, pad.isThirdFinish }.Select(t => t.TextureName));
             Click(pad.transform.Find("Transfer").GetComponent<UIButton>());
             Assert.Equal(12u, server.Next(c2s_ply_msg.t_msg_type).read_uint(8));
+
+            // Advanced to stage 1: the next stage's title names the class.
+            server.Push<s2c_ply_msg>(12, 8, 1, 5);
+            Assert.True(EngineLoop.RunUntil(() => role.carrlvl == 1, 5f));
+            Assert.Equal("二转  剑侠", pad.TransferTitle.text);
         }
     }
 
