@@ -27,10 +27,11 @@ public class UIUtility
     /// <summary>
     /// A special broadcast's line made from its template ("chat_spec" table, "spec_&lt;spec.tp&gt;",
     /// the sender's and the target's names in place of %s), kept a message: {"msg": line}; null
-    /// when its kind has no template.
+    /// when it has no spec or its kind has no template.
     /// </summary>
     public static Variant CacheSpecChatData(s2c_chat_msg msg)
     {
+        if (msg.spec == null) return null;
         Variant data;
         if (specChatData.TryGetValue(msg, out data)) return data;
         string template = SystemManager.database.GetLanguagePark("chat_spec", "spec_" + msg.spec.tp);

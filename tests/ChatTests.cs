@@ -61,6 +61,10 @@ public class ChatTests
         {
             server.Push<s2c_chat_msg>(ChatBits(ChatType.NORMAL, 1, "Me", 0, "hello"));
             Assert.True(EngineLoop.RunUntil(() => room.grid.transform.childCount == 1, 5f));
+            // A server broadcast: no sender, no spec, only its text.
+            server.Push<s2c_chat_msg>((uint)ChatType.SPEC, 4, false, false, false, false, false, "维护通知");
+            Assert.True(EngineLoop.RunUntil(() => room.grid.transform.childCount == 2, 5f));
+            Assert.Equal("维护通知", room.grid.transform.GetChild(1).GetComponent<ShowChatPrebab>().Systalktable.text);
         }
         ShowChatPrebab own = room.grid.transform.GetChild(0).GetComponent<ShowChatPrebab>();
         Assert.True(own.self.activeSelf);
