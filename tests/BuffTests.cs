@@ -18,13 +18,15 @@ public class BuffTests
         Assert.Equal("宠物经验加成", row.description.text);
         EngineLoop.Frame(0f);
         Assert.Matches("^1天2时3分[34]秒$", row.time.text);
+        UICamera.Notify(row.gameObject, "OnClick", null);
+        var tip = GUIManager.Instance.GetPanelObj("UIToolBuffTip").GetComponent<UIToolBuffTip>();
+        Assert.Equal("宠物经验", tip.buffname.text);
 
         row.UpdateBuff(0, new msg_state_par { id = 12 });
         Assert.Equal("buff_12", row.bufficon.spriteName);
         Assert.Equal("攻击提升", row.buffname.text);
         Assert.Equal("攻击+10", row.description.text);
         UICamera.Notify(row.gameObject, "OnClick", null);
-        var tip = GUIManager.Instance.GetPanelObj("UIToolBuffTip").GetComponent<UIToolBuffTip>();
         Assert.True(tip.gameObject.activeSelf);
         Assert.Equal("攻击提升", tip.buffname.text);
         Assert.Equal("攻击+10", tip.description.text);
