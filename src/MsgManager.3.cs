@@ -944,7 +944,7 @@ public partial class MsgManager
             case 89:
                 ChargeBackModel1 rebate = GUIManager.ChargeBackPanel.charBackModel1;
                 if (msg.subtp == 1) rebate.UpdataData(msg.recharge_info);
-                else if (msg.subtp == 3) { rebate.UpdataBySubtp3(msg.recharge_info); rebate.UpdataContinuty(msg.recharge_continuity); }
+                else if (msg.subtp == 3) { rebate.UpdataBySubtp3(msg.recharge_info); rebate.UpdataContinuty(msg.recharge_continuity); if (rebate.all_rechage_info.Count > 0) rebate.UpdataData(rebate.all_rechage_info); }
                 else if (msg.subtp == 2 || msg.subtp == 4) rebate.UpdataGetAwdInfo(msg.id, msg.flag, msg.begin, msg.end);
                 else if (msg.subtp == 5) rebate.UpdataGetAwdContinuty(msg.id, msg.flag);
                 return;
@@ -1036,6 +1036,7 @@ public partial class MsgManager
     void WhenGetDbmktItmRes(s2c_get_dbmkt_itm_res msg)
     {
         if (__Hitfix0_WhenGetDbmktItmRes != null) { __Hitfix0_WhenGetDbmktItmRes(this, msg); return; }
+        GameDataManager.shopData.set_dbmkt_items(msg);
     }
 
     void Whenmisatamodify(s2c_mis_data_modify msg)

@@ -175,6 +175,9 @@ public class ShopTests
         // A greyed tier sends nothing.
         Click(list.Find("2/GetBtn").gameObject);
         Assert.True(server.Idle());
+        // A new top-up of 350 on day 2: the records alone redraw the slots.
+        server.Push<s2c_ply_msg>(89, 8, 3, 4, 2, 8, 1, 12, b, 32, e, 32, 2, 2, 150, 32, 0, 12, b + 86400, 32, e + 86400, 32, 0, 2, 350, 32, 0, 8);
+        Assert.True(EngineLoop.RunUntil(() => Text(list, "2/Limit") == "[67ff67](350/100)" && !list.Find("2/Grey").gameObject.activeSelf, 5f));
     }
 
     [Fact]
@@ -313,9 +316,12 @@ public class ShopTests
             (3007u, 90u, 0u), (3008u, 90u, 0u), (3004u, 90u, 0u), (3010u, 90u, 0u) })
             f.AddRange(new object[] { id, 32, id, 32, yb, 32, stm, 32, 600, 32 });
         f.AddRange(new object[] { true, 800, 16 });
-        var shop = new pad_shop();
-        shop.set_dbmkt_items(Reply<s2c_get_dbmkt_itm_res>(f.ToArray()));
-        Assert.Equal(8, shop.GetDiscnt());
+        pad_shop shop = GameDataManager.shopData;
+        using (var server = new Server())
+        {
+            server.Push<s2c_get_dbmkt_itm_res>(f.ToArray());
+            Assert.True(EngineLoop.RunUntil(() => shop.GetDiscnt() == 8, 5f));
+        }
         Assert.Equal(new[] { (3002u, 120u, 0u), (3001u, 100u, 0u), (3005u, 20u, 0u) }, Items(shop, "_curShowDbmktItems"));
 
         // The hot list takes 3002 as the market sells it; a reset-level-1 character is not sold 3006.
