@@ -66,16 +66,17 @@ public class NetworkTests
             Assert.True(ClientHandle.Connect("127.0.0.1", server.Port));
             Assert.True(ClientHandle.Connect("127.0.0.1", server.Port));
             UnityEngine.GameObject tip = GUIManager.Instance.GetPanelObj("DialogTip");
-            UnityEngine.EngineLoop.Run(0.3f);
+            int refreshed = 0;
+            MsgManager.instance.SetFunRefresh(() => refreshed++);
+            MsgManager.instance.Requie_WorldCount();
+            Assert.True(UnityEngine.EngineLoop.RunUntil(() => refreshed == 1, 5f));
             Assert.False(tip.activeSelf);
             server.Drop();
             Assert.True(UnityEngine.EngineLoop.RunUntil(() => tip.activeSelf, 5f));
             Assert.Equal(("与服务器的连接已断开，是否重新连接？", "确定"), (tip.transform.Find("Text").GetComponent<UILabel>().text, tip.transform.Find("Yes/Label").GetComponent<UILabel>().text));
             UICamera.Notify(tip.transform.Find("Yes").gameObject, "OnClick", null);
-            int refreshed = 0;
-            MsgManager.instance.SetFunRefresh(() => refreshed++);
             MsgManager.instance.Requie_WorldCount();
-            Assert.True(UnityEngine.EngineLoop.RunUntil(() => refreshed == 1, 5f));
+            Assert.True(UnityEngine.EngineLoop.RunUntil(() => refreshed == 2, 5f));
             Assert.False(tip.activeSelf);
         }
         finally

@@ -80,10 +80,17 @@ public class SkillPanelTests : IDisposable
         return new[] { 12, 4, 12 }.Select(w => b.read_bool() ? (int)b.read_uint(w) : -1).ToArray();
     }
 
-    static T Reply<T>(ushort id, params int[] fieldsAndWidths) where T : Protocol_base
+    /// <summary>The bits of (value, width) pairs.</summary>
+    static BitsArray Bits(int[] fieldsAndWidths)
     {
         BitsArray w = new BitsArray();
         for (int i = 0; i < fieldsAndWidths.Length; i += 2) w.write_uint((uint)fieldsAndWidths[i], fieldsAndWidths[i + 1]);
+        return w;
+    }
+
+    static T Reply<T>(ushort id, params int[] fieldsAndWidths) where T : Protocol_base
+    {
+        BitsArray w = Bits(fieldsAndWidths);
         T m = Assert.IsType<T>(MessagePortalAttribute.Create(id));
         m.readbyte(new BitsArray(w.byte_ary.Take((int)w.get_byte_size()).ToArray()));
         return m;
@@ -92,9 +99,7 @@ public class SkillPanelTests : IDisposable
     /// <summary>A reply's frame made of (value, width) pairs, as the game server sends it.</summary>
     static byte[] Frame(ushort id, params int[] fieldsAndWidths)
     {
-        BitsArray w = new BitsArray();
-        for (int i = 0; i < fieldsAndWidths.Length; i += 2) w.write_uint((uint)fieldsAndWidths[i], fieldsAndWidths[i + 1]);
-        return Protocol_base.make_pkg(id, w);
+        return Protocol_base.make_pkg(id, Bits(fieldsAndWidths));
     }
 
     void Push(ushort id, params int[] fieldsAndWidths) { server.GetStream().Write(Frame(id, fieldsAndWidths)); }
