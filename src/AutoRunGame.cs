@@ -57,13 +57,13 @@ public class AutoRunGame : MonoBehaviour
         if (GUIManager.Bossinfo != null && GUIManager.Bossinfo.gameObject.activeSelf == true)
             return;
 
-        if (GUIManager.MainGUIPanel._taskTrack.activeSelf == false)
+        if (GUIManager.MainGUIPanel != null && GUIManager.MainGUIPanel._taskTrack.activeSelf == false)
             return;
 
 
 
         // Each branch closes one panel and returns, so stacked panels close one per 5-second tick.
-        if (GUIManager.PadGiftBad != null && GUIManager.PadGiftBad.gameObject.activeSelf == true && GUIManager.TutorialPad.gameObject.activeSelf == false)
+        if (GUIManager.PadGiftBad != null && GUIManager.PadGiftBad.gameObject.activeSelf == true && (GUIManager.TutorialPad == null || GUIManager.TutorialPad.gameObject.activeSelf == false))
         {
             GUIManager.PadGiftBad.Closed();
             return;
@@ -73,21 +73,21 @@ public class AutoRunGame : MonoBehaviour
 
         // Close only when no tutorial is showing, so a tutorial that opened this panel is not
         // interrupted.
-        if (GUIManager.SkillPanel != null && GUIManager.SkillPanel.gameObject.activeSelf == true && GUIManager.TutorialPad.gameObject.activeSelf == false)
+        if (GUIManager.SkillPanel != null && GUIManager.SkillPanel.gameObject.activeSelf == true && (GUIManager.TutorialPad == null || GUIManager.TutorialPad.gameObject.activeSelf == false))
         {
             GUIManager.SkillPanel.closebtn();
             return;
         }
 
 
-        if (GUIManager.PadCloak != null && GUIManager.PadCloak.gameObject.activeSelf == true && GUIManager.TutorialPad.gameObject.activeSelf == false)
+        if (GUIManager.PadCloak != null && GUIManager.PadCloak.gameObject.activeSelf == true && (GUIManager.TutorialPad == null || GUIManager.TutorialPad.gameObject.activeSelf == false))
         {
             GUIManager.PadCloak.ClosePad();
             return;
         }
 
 
-        if (GUIManager.TranferPad != null && GUIManager.TranferPad.gameObject.activeSelf == true && GUIManager.TutorialPad.gameObject.activeSelf == false)
+        if (GUIManager.TranferPad != null && GUIManager.TranferPad.gameObject.activeSelf == true && (GUIManager.TutorialPad == null || GUIManager.TutorialPad.gameObject.activeSelf == false))
         {
             GUIManager.TranferPad.ClosePad();
             return;
