@@ -42,7 +42,7 @@ public class DebugTrace : MonoBehaviour {
             {
                 str += "{cmd:" + ele.Key + ", \n";
                 // Only dictionary values are expanded; any other value prints just its key.
-                if (ele.Value.GetType() == typeof(Dictionary<string, object>))
+                if (ele.Value != null && ele.Value.GetType() == typeof(Dictionary<string, object>))
                 {
                     str += LogD(ele.Value as Dictionary<string, object>);
                 }
@@ -106,7 +106,7 @@ public class DebugTrace : MonoBehaviour {
             return WriteBool(ob);
         }
         // Types without a writer fall back to their own ToString.
-        return ob.ToString();
+        return ob == null ? "null" : ob.ToString();
     }
 
     private static string WriteBool(object data)
