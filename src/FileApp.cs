@@ -77,6 +77,7 @@ public class FileApp
 
 	public static void CheckDirectory(string path)
 	{
+			if (string.IsNullOrEmpty( path )) return;
 			DirectoryInfo dir = new DirectoryInfo( path );
 			if(!dir.Exists)
 			{ 
@@ -104,9 +105,10 @@ public class FileApp
 			var content = "";
 			if(File.Exists(path))
 			{
-					var s = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+					using (var s = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 					// Decodes with the system default code page, unlike ReadAllText above.
-					var read = new StreamReader(s, Encoding.Default);
+					using (var read = new StreamReader(s, Encoding.Default))
+					{
 					string line;
 					while ((line= read.ReadLine())!=null) 
 					{ 
@@ -115,6 +117,7 @@ public class FileApp
 					}
 					read.Close();
 					read.Dispose();
+					}
 			}
 			return content;
 	}
