@@ -102,7 +102,7 @@ namespace Kent.Elsania.KBCsv
             {
                 // The sum ignores value order and wraps on overflow; equal records still get equal
                 // hashes.
-                hash += _values[i].GetHashCode();
+                hash += _values[i] == null ? 0 : _values[i].GetHashCode();
             }
 
             return hash;
