@@ -459,6 +459,10 @@ public class Locomotor : MonoBehaviour
                     // matches the AI's current stop. Otherwise it just goes idle.
                     if (inst.ObType == ObjectType.MajorCharacter)
                     {
+                        if (_movePoints.Count > 0 && moveToNextPoint())
+                        {
+                            return move_dist;
+                        }
                         if (inst.components.aiMgr._curStop != null
                             && inst.components.aiMgr._curStop.x == move_to_x && inst.components.aiMgr._curStop.y == move_to_y)
                         {
@@ -633,8 +637,12 @@ public class Locomotor : MonoBehaviour
 
     public void _onReachPos(bool isUpdate = false)
     {
-        // Nothing happens while waypoints remain queued. isUpdate keeps the current state instead
-        // of forcing idle.
+        // While waypoints remain queued, the next one is walked instead. isUpdate keeps the current
+        // state instead of forcing idle.
+        if (_movePoints.Count > 0 && moveToNextPoint())
+        {
+            return;
+        }
         if (_movePoints.Count <= 0)
         {
 
