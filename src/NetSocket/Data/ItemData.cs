@@ -80,6 +80,9 @@ public class AdditionAttInfo
 
 public class Wh
 {
+    public uint bcnt;
+    public uint kcnt;
+    public bool brk;
 }
 
 public class itemInfo

@@ -160,9 +160,9 @@ namespace NetSocket.Request
 					// at all.
 					if (buff.read_bits_available () > 1 && buff.read_bool ()) {
 						new_eqp.wh = new Wh ();
-						new_eqp.bcnt = buff.read_uint (24);
-						new_eqp.kcnt = buff.read_uint (24);
-						new_eqp.brk = buff.read_bool ();
+						new_eqp.wh.bcnt = buff.read_uint (24);
+						new_eqp.wh.kcnt = buff.read_uint (24);
+						new_eqp.wh.brk = buff.read_bool ();
 					}
 				}
 			}
