@@ -310,7 +310,7 @@ namespace NetSocket.Request
 			if(itms!=null)//道具列表		
 			{
 				bits.write_bool(true);
-				int item_len = itms.Count;
+				int item_len = Math.Min(itms.Count, 7);
 				int write_len = 0;
 				bits.write_uint((UInt32)item_len,3);
 				write_len = 0;
@@ -705,9 +705,8 @@ namespace NetSocket.Request
 
 			BitsArray bits = new BitsArray();
 			bits.write_uint(tp,4);//信息类型，1自己，2角色
-			// tm goes out only when tp is 3. For any other tp the presence bit is false whatever
-			// tm holds, so setting tm alone changes nothing.
-			if(tp == 3)
+			// tm goes out only when it is above -9999999; otherwise the presence bit is false.
+			if(tm > -9999999)
 			{
 				bits.write_bool(true);
 				bits.write_uint((UInt32)tm,32);
