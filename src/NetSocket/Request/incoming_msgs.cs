@@ -679,8 +679,8 @@ namespace NetSocket.Request
 						clang = buff.read_int (32);
 					}
 					if (buff.read_bits_available () > 1 && buff.read_bool ()) {
-						// Signed 24-bit, range -8388608..8388607.
-						gift_cid = buff.read_int (24);
+						// Unsigned 24-bit, range 0..16777215.
+						gift_cid = (int)buff.read_uint (24);
 					}
 					if (buff.read_bits_available () > 1 && buff.read_bool ()) {
 						// A 4-bit value, so 0..15 after the cast.
