@@ -613,7 +613,7 @@ namespace NetSocket.Request
             
             if (buff.read_bits_available() > 1 && buff.read_bool())
             {
-                this.pinfo.passive_add_hp_per = (int)buff.read_uint(24);
+                this.pinfo.skexp = (int)buff.read_uint(24);
             }
             
             return this;
