@@ -434,9 +434,9 @@ namespace NetSocket.Request
 							}
 							if (buff.read_bits_available() > 1 && buff.read_bool()) {
 								equipval.wh = new Wh();
-								equipval.bcnt = buff.read_uint(24);
-								equipval.kcnt = buff.read_uint(24);
-								equipval.brk = buff.read_bool();
+								equipval.wh.bcnt = buff.read_uint(24);
+								equipval.wh.kcnt = buff.read_uint(24);
+								equipval.wh.brk = buff.read_bool();
 							}
 							if (buff.read_bits_available() > 1 && buff.read_bool()) {
 								equipval.addition_att = new AdditionAttInfo();
