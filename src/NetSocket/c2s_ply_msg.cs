@@ -868,10 +868,10 @@ namespace Request
                                 else
                                 if (subtp == 2){
                                     bit_ary.write_uint(id,8);
-                                    // ques goes out only with two or more entries. It sends a
+                                    // ques goes out only with one or more entries. It sends a
                                     // 6-bit count, then a 6-bit id and a 4-bit choice for each
                                     // entry.
-                                    if(ques!= null && ques.Count>1)
+                                    if(ques!= null && ques.Count>0)
                                     {
                                         int array_count = ques.Count;
                                         bit_ary.write_uint((uint)array_count,6);
