@@ -178,9 +178,9 @@ namespace NetSocket
                         if((buff.read_bits_available() > 1) && buff.read_bool())
                         {
                             itm.wh = new Wh();
-                            itm.bcnt = buff.read_uint(24);
-                            itm.kcnt = buff.read_uint(24);
-                            itm.brk = buff.read_bool();
+                            itm.wh.bcnt = buff.read_uint(24);
+                            itm.wh.kcnt = buff.read_uint(24);
+                            itm.wh.brk = buff.read_bool();
                         }
                     }
                     else {
