@@ -19,6 +19,7 @@ namespace Nordarix
 
         public Magic(BaseController inst)
         {
+            this.inst = inst;
             maxMp = 100;
             minMp = 0;
             currentmp = maxMp;
