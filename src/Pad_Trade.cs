@@ -297,6 +297,8 @@ public class Pad_Trade : PadBase
             applyDict.Remove(currentApplyId);
             applyGrid.repositionNow = true;
         }
+
+        currentApplyId = 0;
     }
 
     /// <summary>
@@ -663,7 +665,20 @@ public class Pad_Trade : PadBase
         }
 
         uint gold = uint.Parse(myGoldPut.value);
-        GameDataManager.tradeData.trade_add_itm(gold, 0, null);
+        if (gold > PlayerManager.characterInfo.gold)//自己金币不够
+        {
+            UIToolTipManager.Instance.ShowPopTipMessage(SystemManager.database.GetLanguagePark("lan_panel", "trade7"), PopTipMsgType.SYSMSG_TYPE_MIDMSG);
+            myGoldPut.value = goldUint.ToString();
+            return;
+        }
+
+        if (gold <= goldUint)
+        {
+            myGoldPut.value = goldUint.ToString();
+            return;
+        }
+
+        GameDataManager.tradeData.trade_add_itm(gold - goldUint, 0, null);
     }
 
     /// <summary>

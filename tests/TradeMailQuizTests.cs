@@ -58,6 +58,9 @@ public class TradeMailQuizTests
         BitsArray b = server.Next(c2s_trade_req_confirm.t_msg_type);
         Assert.Equal(2u, b.read_uint(24));
         Assert.True(b.read_bool());
+        // the handled request is answered once
+        Click(pad.tradeApply, "Agree");
+        Assert.True(server.Idle());
 
         data.on_trade_req_confirm(Reply<s2c_trade_req_confirm_res>(2, 24, "Bob", true));
         EngineLoop.Frame(0f);
