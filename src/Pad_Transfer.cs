@@ -524,8 +524,8 @@ public class Pad_Transfer : PadBase
                                 finished++;
                             }
                         }
-                        // When both min and max are present, each one adds to `finished` on its
-                        // own. That is why Fined below uses >= rather than ==.
+                        // When both min and max are present, either one passing marks the check
+                        // finished; `finished` is recounted from the checks below.
                         if (subData.ContainsKey("max"))
                         {
                             desc = DebugTrace.Printf(desc, new string[] { (string)subData["max"] });
@@ -552,6 +552,7 @@ public class Pad_Transfer : PadBase
                     states.Add(subStep);
                 }
 
+                finished = states.FindAll(s => s.Finished).Count;
                 // A step adds to finCnt only when every step before it with checks was also fully
                 // finished.
                 if (all == finished) //全部完成
@@ -1479,8 +1480,9 @@ public class Pad_Transfer : PadBase
 				}
 				string title = SystemManager.database.GetLanguagePark("transfer", "pkinfo");
 				str =  "[410c00]"+ title + "[-]";
-				if (cnt != ratio)
+				if (remCnt < needCnt)
 				{
+					complete = false;
                     str +=  "[e64c2e]" + remCnt + "/" + needCnt + "[-]";
 				}
 				else
@@ -1515,6 +1517,7 @@ public class Pad_Transfer : PadBase
 					if(km == null)
 					{
 						// An accepted mission with no "km" progress adds no line for this monster.
+						complete = false;
 						continue;
 					}
 					
