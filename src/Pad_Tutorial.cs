@@ -77,6 +77,9 @@ public class Pad_Tutorial : PadBase {
 		}
 
 		for (int i = 0; i < GuildDataList.Count; i++) {
+			if (PlayerPrefs.GetString (SystemManager.sid + "_" + PlayerManager.characterInfo.cid + "_" + GuildDataList [i].GuildID) == "done") {
+				continue;
+			}
 			// OpenTaskID 0 means the guide is triggered only by reaching exactly OpenLevel through
 			// a level-up, -1 means it is never started from here, and any other value starts it
 			// when that mission is current and the level is high enough.
@@ -409,10 +412,9 @@ public class Pad_Tutorial : PadBase {
 		tempLabel = label;
 		tempWords = words;
 		isRuning = false;
-		// StopCoroutine with a new enumerator instance does not stop the typing already running;
-		// instead, clearing isRuning ends the old loop once it resumes.
-		StopCoroutine( WordTyping() );
-		StartCoroutine( WordTyping() );
+		// Stopping the coroutine by name ends the typing already running before the new run starts.
+		StopCoroutine( "WordTyping" );
+		StartCoroutine( "WordTyping" );
 	}
 	IEnumerator WordTyping (){
 		if (tempLabel == null || tempWords == string.Empty) {
