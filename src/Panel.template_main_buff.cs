@@ -54,7 +54,7 @@ public class template_main_buff : UnityEngine.MonoBehaviour
         if (_selfStates.id == 201U || this._bufftmp2.Contains(_selfStates.id.ToString()))
         {
             variant = LoadConfigManager.svrSkillConfig.get_state_desc((int)this.data.id);
-            this.bufficon.spriteName = variant["name"]._str;
+            this.bufficon.spriteName = variant["icon"]._str;
             text += SystemManager.database.GetLanguagePark("UITileBuff", "state_desc_" + _selfStates.id);
             this.buffname.text = SystemManager.database.GetLanguagePark("buffStateName", "state_" + this.data.id) + SystemManager.database.GetLanguagePark("addbuff", "1");
             if (this._bufftmp2.Contains(_selfStates.id.ToString()))
@@ -176,9 +176,8 @@ public class template_main_buff : UnityEngine.MonoBehaviour
         num = num - num2 * 3600U - num3 * 60U;
         uint num4 = num2 / 24U;
         num2 -= num4 * 24U;
-        // When pandatiem is still zero, nothing is shown. This also holds for buffs that are not
-        // pet experience buffs.
-        if (this.pandatiem <= 0U)
+        // When pandatiem is still zero for a pet experience buff, nothing is shown.
+        if (this._bufftmp2.Contains(this.data.id.ToString()) && this.pandatiem <= 0U)
         {
             this.time.text = string.Empty;
             return;

@@ -12,6 +12,10 @@ public class BuffTests
         // a pet experience buff ends with the worn pet item: 1 day 2 hours 3 minutes 4 seconds from now
         PlayerManager.bagPacks.EquipmentPackIndexs[9] = new EquipmentItem { info = new ItemInfo { tpid = 5001, expire = (uint)(Connection.cur_server_tm / 1000 + 93784) } };
         var row = GUIManager.Instance.GetPanelObj("template_main_buff").GetComponent<template_main_buff>();
+        // an ordinary buff counts down to its own end: 1 hour 2 minutes 3 seconds from now
+        row.UpdateBuff(0, new msg_state_par { id = 12, end_tm = (int)(Connection.cur_server_tm / 1000 + 3723) });
+        EngineLoop.Frame(0f);
+        Assert.Matches("^1时2分[23]秒$", row.time.text);
         row.UpdateBuff(0, new msg_state_par { id = 301 });
         Assert.Equal("buff_301", row.bufficon.spriteName);
         Assert.Equal("宠物经验(加成)", row.buffname.text);
