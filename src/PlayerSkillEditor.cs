@@ -39,6 +39,16 @@ public class PlayerSkillEditor : MonoBehaviour {
         
     }
 
+    private static int ParseInt(string text, int fallback) {
+        int value;
+        return int.TryParse(text, out value) ? value : fallback;
+    }
+
+    private static float ParseFloat(string text, float fallback) {
+        float value;
+        return float.TryParse(text, out value) ? value : fallback;
+    }
+
     void DrawGUIArea1() {
 		GUI.enabled = true;
 
@@ -50,8 +60,8 @@ public class PlayerSkillEditor : MonoBehaviour {
 		GUILayout.Label("请输入想要释放的技能id");
 		GUILayout.EndHorizontal();
 		GUILayout.BeginHorizontal();
-		skillid = int.Parse(GUILayout.TextField(skillid.ToString(), GUILayout.Width(100)));
-		curShakeIndex = int.Parse(GUILayout.TextField(curShakeIndex.ToString(), GUILayout.Width(100)));
+		skillid = ParseInt(GUILayout.TextField(skillid.ToString(), GUILayout.Width(100)), skillid);
+		curShakeIndex = ParseInt(GUILayout.TextField(curShakeIndex.ToString(), GUILayout.Width(100)), curShakeIndex);
 		GUILayout.EndHorizontal();
 		GUILayout.BeginHorizontal();
 
@@ -137,7 +147,7 @@ public class PlayerSkillEditor : MonoBehaviour {
         GUILayout.Label("Decay: " + sconfig.Decay.ToString("0.00%"));
         sconfig.Decay = GUILayout.HorizontalSlider(sconfig.Decay, 0f, 1f);
 
-        sconfig.ShakeDelay = int.Parse(GUILayout.TextField(sconfig.ShakeDelay.ToString(), GUILayout.Width(100)));
+        sconfig.ShakeDelay = ParseInt(GUILayout.TextField(sconfig.ShakeDelay.ToString(), GUILayout.Width(100)), sconfig.ShakeDelay);
 
         GUILayout.Space(5);
 
@@ -146,11 +156,11 @@ public class PlayerSkillEditor : MonoBehaviour {
             GUILayout.BeginVertical();
             GUILayout.Label("camera view id " + cameraviewInfo.CameraMoveID, GUILayout.Width(100));
 
-            cameraviewInfo.TargetView = int.Parse(GUILayout.TextField(cameraviewInfo.TargetView.ToString(), GUILayout.Width(100)));
-            cameraviewInfo.ToSpeed = float.Parse(GUILayout.TextField(cameraviewInfo.ToSpeed.ToString(), GUILayout.Width(100)));
-            cameraviewInfo.BackSpeed = float.Parse(GUILayout.TextField(cameraviewInfo.BackSpeed.ToString(), GUILayout.Width(100)));
-            cameraviewInfo.ArriveStay = float.Parse(GUILayout.TextField(cameraviewInfo.ArriveStay.ToString(), GUILayout.Width(100)));
-            cameraviewInfo.StartDelay = int.Parse(GUILayout.TextField(cameraviewInfo.StartDelay.ToString(), GUILayout.Width(100)));
+            cameraviewInfo.TargetView = ParseInt(GUILayout.TextField(cameraviewInfo.TargetView.ToString(), GUILayout.Width(100)), cameraviewInfo.TargetView);
+            cameraviewInfo.ToSpeed = ParseFloat(GUILayout.TextField(cameraviewInfo.ToSpeed.ToString(), GUILayout.Width(100)), cameraviewInfo.ToSpeed);
+            cameraviewInfo.BackSpeed = ParseFloat(GUILayout.TextField(cameraviewInfo.BackSpeed.ToString(), GUILayout.Width(100)), cameraviewInfo.BackSpeed);
+            cameraviewInfo.ArriveStay = ParseFloat(GUILayout.TextField(cameraviewInfo.ArriveStay.ToString(), GUILayout.Width(100)), cameraviewInfo.ArriveStay);
+            cameraviewInfo.StartDelay = ParseInt(GUILayout.TextField(cameraviewInfo.StartDelay.ToString(), GUILayout.Width(100)), cameraviewInfo.StartDelay);
             GUILayout.EndVertical();
         }
 
@@ -167,10 +177,12 @@ public class PlayerSkillEditor : MonoBehaviour {
     void DrawSkillInfoGUI() {
         GUILayout.BeginArea(new Rect(0, 0, Screen.width, Screen.height));
         if(skillinfo==null) {
+            GUILayout.EndArea();
             return;
         }
         GUILayout.BeginVertical();
         GUILayout.EndVertical();
+        GUILayout.EndArea();
         
     }
 
