@@ -66,6 +66,8 @@ public class RichText : UILabel
             Destroy(item.gameObject);
         }
         m_spriteList.Clear();
+        lastScale = 1;
+        lastIndex = 0;
         text = str;
         ShowEmotionLabel();
         if (mAutoWidth)
