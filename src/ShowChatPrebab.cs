@@ -193,14 +193,14 @@ public class ShowChatPrebab : MonoBehaviour
         }
     }
     /// <summary>
-    /// Both animations are paused after the line is built, so voice icons stay still until a clip
+    /// Both animations are paused before the line is built, so voice icons stay still until a clip
     /// actually plays.
     /// </summary>
     public void SetDate(s2c_chat_msg data)
     {
-        isselfORSys(data);
         otheruiani.Pause();
         selfuiani.Pause();
+        isselfORSys(data);
     }
 
     private string Tocolor;
@@ -457,7 +457,7 @@ public class ShowChatPrebab : MonoBehaviour
             
 
             string[] strs = txt.split("yy=");
-            if (strs.Length > 1)
+            if (strs.Length > 2)
             {
                 selTxt.gameObject.SetActive(false);
                 selYy.gameObject.SetActive(true);
@@ -567,7 +567,7 @@ public class ShowChatPrebab : MonoBehaviour
         if (txt.Contains("yy="))
         {
             string[] strs = txt.split("yy=");
-            if (strs.Length > 1)
+            if (strs.Length > 2)
             {
                 otherTxt.gameObject.SetActive(false);
                 otherYy.gameObject.SetActive(true);
