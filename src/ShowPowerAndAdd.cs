@@ -31,6 +31,11 @@ public class ShowPowerAndAdd : UnityEngine.MonoBehaviour
     [Hotfix]
     public void ShowPower(int CurrentNum, int AddNum)
     {
+        if (this.isRunning && this.currentNum >= this.goalNum)
+        {
+            base.StopCoroutine("NumberAnimating");
+            this.isRunning = false;
+        }
         base.gameObject.SetActive(true);
         TweenAlpha.Begin(this.Bg, 0.1f, 1f);
         this.currentNum = CurrentNum;

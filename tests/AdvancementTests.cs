@@ -186,6 +186,13 @@ public class AdvancementTests
         Assert.Equal(Enumerable.Range(0, 16).Select(k => (1000 + 3 * k).ToString()), shown);
         Assert.False(power.gameObject.activeSelf);
 
+        // A gain that comes while the last one fades counts up anew.
+        power.ShowPower(1000, 45);
+        for (int i = 0; i < 60; i++) EngineLoop.Frame(1f / 30f);
+        power.ShowPower(1045, 10);
+        for (int i = 0; i < 45; i++) EngineLoop.Frame(1f / 30f);
+        Assert.Equal(("1055", true), (power.PowerLabel.text, power.gameObject.activeSelf));
+
         // Off the main screen the popup hides at once.
         GUIManager.MainGUIPanel.ShowPad(false);
         power.ShowPower(1045, 10);
