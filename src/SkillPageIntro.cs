@@ -301,9 +301,9 @@ public class PlayerSkillsIntro : SkillPage
         {
             nextskillName2.text = lvl;
         }
-        // A missing next level is shown as blank instead of the "null" text. This check reads
-        // nextskillName2 outside the null guard above.
-        if (nextskillName2.text == SystemManager.database.GetLanguagePark("newpanel", "null"))
+        // A missing next level is shown as blank instead of the "null" text. This check only
+        // runs when nextskillName2 is assigned.
+        if (nextskillName2 != null && nextskillName2.text == SystemManager.database.GetLanguagePark("newpanel", "null"))
         {
             nextskillName2.text = string.Empty;
         }
