@@ -47,9 +47,9 @@ public class sliderControl : MonoBehaviour
             if (isplay)
             {
                 thumb.spriteName = "锁定";
-                // The step uses fixedDeltaTime although it runs in Update, so speed depends on the
-                // frame rate: at the default 0.02 the bar moves 0.004 per frame.
-                Slider.value -= spacetime * Time.fixedDeltaTime;
+                // The step uses deltaTime because it runs in Update, so speed is independent of the
+                // frame rate.
+                Slider.value -= spacetime * Time.deltaTime;
                 if (Slider.value <= 0)
                 {
                     isplay = false;
@@ -65,7 +65,7 @@ public class sliderControl : MonoBehaviour
             if (isplay)
             {
                 thumb.spriteName = "滑动";
-                Slider.value += spacetime * Time.fixedDeltaTime;
+                Slider.value += spacetime * Time.deltaTime;
                 if (Slider.value >= 1)
                 {
                     isplay = false;
@@ -79,12 +79,15 @@ public class sliderControl : MonoBehaviour
         }
     }
     /// <summary>
-    /// Puts the slider back in the unlocked state at full value without animating. isplay is not
+    /// Puts the slider back in the unlocked state at full value without animating. isplay is
     /// cleared.
     /// </summary>
     public void RestSlide()
     {
+        isplay = false;
         _isSlide = true;
+        txt.color = new Color(255 / 255.0f, 255 / 255.0f, 255 / 255.0f);
+        txt.effectColor = new Color(129 / 255.0f, 60 / 255.0f, 0);
         thumb.spriteName = "滑动";
         Slider.value = 1;
         txt.text = SystemManager.database.GetLanguagePark("newpanel", "slide");
