@@ -433,6 +433,7 @@ public class UpdateManager : MonoBehaviour
     public void Unload()
     {
         UpdateStep_Base.Event_CurStepInfor -= SetCurStep;
+        UpdateStep_Base.Event_UpdateTips -= SetVersionTip;
 
         UpdateStep_Base.Event_AllComplete -= AllCompleted;
         downloadManager.Event_AllComplete -= AllCompleted;
@@ -848,6 +849,7 @@ public class UpdateManager : MonoBehaviour
             {
                 www.assetBundle.Unload(false);
             }
+            www.Dispose();
             Debug.LogError("AnouncementUrl IsNot Exist " + AnouncementUrl);
             
             if (doneaction != null) { doneaction(); }
@@ -899,6 +901,7 @@ public class UpdateManager : MonoBehaviour
                 {
                     www.assetBundle.Unload(false);
                 }
+                www.Dispose();
                 SceneManager.LoadSceneAsync("LoginStep");
                 yield break;
             }
@@ -938,6 +941,7 @@ public class UpdateManager : MonoBehaviour
                 {
                     ww.assetBundle.Unload(false);
                 }
+                ww.Dispose();
                 SceneManager.LoadSceneAsync("LoginStep");
                 yield break;
             }
@@ -974,7 +978,10 @@ public class UpdateManager : MonoBehaviour
             }
         }
         AnounceMent.SetActive(isShow);
-        ClickAnounceButton(ButtonLable[0].transform.parent.gameObject);
+        if (isShow)
+        {
+            ClickAnounceButton(ButtonLable[0].transform.parent.gameObject);
+        }
     }
     //点击展示内容
     public void ClickAnounceButton(GameObject obj)
@@ -1175,7 +1182,7 @@ public class UpdateManager : MonoBehaviour
             LoggerHelper.Error("超过300s未下载完成==>Filename:" + item.gameFile.filename + "==prg ==" + item.www.progress, true);
             float prg = item.www.progress;
             item.retryTime++;
-            if (item.retryTime <= 3)
+            if (item.retryTime < 3)
             {
                 LoggerHelper.Error("下载超时-->Checktimes()==>Filename:" + item.gameFile.filename + "重试次数：" + item.retryTime, true);
                 item.www.Dispose();
