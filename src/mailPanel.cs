@@ -239,14 +239,14 @@ public class mailPanel : PadBase
         }
 
 
-        // All reward slots are cleared before refilling, even when this mail is not the selected
+        // All reward slots are cleared before refilling, only when this mail is the selected
         // one.
-        for (int i = 0; i < this.awardItems.Length; i++)
-        {
-            this.awardItems[i].SetValue((BagItem)null);
-        }
         if (selectId == data.id)
         {
+            for (int i = 0; i < this.awardItems.Length; i++)
+            {
+                this.awardItems[i].SetValue((BagItem)null);
+            }
             uisv.SetDragAmount(0, 0, false);
             // Level-clear mails keep the generic level title here. formatMailData has already
             // rewritten the title, so this test only hits when the rewritten text still contains
@@ -277,8 +277,8 @@ public class mailPanel : PadBase
             mailType.text = SystemManager.database.GetLanguagePark("newpanel", "fromsSys");
             int item = 0;
             // Rewards are shown in this order: bound currency, gold, items, then equipment, one
-            // slot each. The slots are made in groups of 5 by creatckbag, and more rewards than
-            // slots would index past the array.
+            // slot each. The slots are made in groups of 5 by creatckbag, and rewards beyond the
+            // slots are not shown.
             if (data.itm != null && !hasGetGmailItem(data.id))
             {
                 if (data.itm.bndyb > 0)
@@ -286,14 +286,14 @@ public class mailPanel : PadBase
                     awardItems[item].ShowAwdInfo(APP.createGroup("bndyb", data.itm.bndyb), false);
                     item++;
                 }
-                if (data.itm.gld > 0)
+                if (data.itm.gld > 0 && item < awardItems.Length)
                 {
                     awardItems[item].ShowAwdInfo(APP.createGroup("gld", data.itm.gld), false);
                     item++;
                 }
                 if (data.itm.itm != null)
                 {
-                    for (int i = 0; i < data.itm.itm.Count; i++)
+                    for (int i = 0; i < data.itm.itm.Count && item < awardItems.Length; i++)
                     {
                         awardItems[item].ShowAwdInfo(APP.createGroup("tpid", data.itm.itm[i].id, "cnt", data.itm.itm[i].cnt), false);
                         item++;
@@ -301,7 +301,7 @@ public class mailPanel : PadBase
                 }
                 if (data.itm.eqp != null)
                 {
-                    for (int i = 0; i < data.itm.eqp.Count; i++)
+                    for (int i = 0; i < data.itm.eqp.Count && item < awardItems.Length; i++)
                     {
                         // For equipment the slot count field is given flvl.
                         awardItems[item].ShowAwdInfo(APP.createGroup("tpid", data.itm.eqp[i].id, "cnt", data.itm.eqp[i].flvl), false);
@@ -574,9 +574,9 @@ public class mailPanel : PadBase
         // Whole days since the mail was sent, from the server clock in milliseconds divided down
         // to seconds. For a mail 3.5 days old, num2 is 3 and the label reads 7 days.
         uint num2 = (num - tm) / 24 / 3600;  //哪天的时间
-        // In unsigned arithmetic, a mail older than 10 days wraps to a huge value and is clamped
-        // to 10 by the check below. A tm later than the server time also wraps.
-        uint day = 10 - num2;//削减时间后得到的时间
+        // A mail older than 10 days shows 0. A tm later than the server time wraps in unsigned
+        // arithmetic and is clamped to 10 by the check below.
+        uint day = (num2 > 10 && num >= tm) ? 0 : 10 - num2;//削减时间后得到的时间
 
         if (day > 10)
             day = 10;

@@ -166,6 +166,7 @@ public class TradeMailQuizTests
         template_mail[] rows = pad.mailParant.GetComponentsInChildren<template_mail>();
         Assert.Equal(new uint[] { 21, 12, 11 }, rows.Select(r => r.id));
         Assert.Equal("7天", rows[2].dayText.text);
+        Assert.Equal("0天", pad.getMailDay(now - 11 * 86400));
         Assert.Equal(21u, server.Next(c2s_get_mail.t_msg_type).read_uint(32));
 
         Click(rows[1].gameObject);
