@@ -1524,6 +1524,7 @@ public class pad_Wuxun : PadBase
 		if ((long)((ulong)noblv) >= (long)this._nobilityData.Count)
 		{
 			Debug.LogError("武勋等级数据不匹配！");
+			return;
 		}
 		Nobdata nobdata = this._nobilityData[(int)noblv];
 		for (int i = 0; i < nobdata.atts.Count; i++)
@@ -1997,8 +1998,8 @@ public class pad_Wuxun : PadBase
 		this.WxEquipmentItemsRight[0].SetBackground("项链", this.roleAltas);
 		this.WxEquipmentItemsRight[1].SetBackground("耳环", this.roleAltas);
 		this.WxEquipmentItemsRight[2].SetBackground("耳环", this.roleAltas);
-		this.WxEquipmentItemsRight[3].SetBackground("戒子", this.roleAltas);
-		this.WxEquipmentItemsRight[4].SetBackground("戒子", this.roleAltas);
+		this.WxEquipmentItemsRight[3].SetBackground("戒指", this.roleAltas);
+		this.WxEquipmentItemsRight[4].SetBackground("戒指", this.roleAltas);
 	}
 
 	/// <summary>
