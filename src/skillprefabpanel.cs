@@ -48,6 +48,10 @@ public class skillprefabpanel : MonoBehaviour
 	/// </summary>
 	private int _check;
 
+	private NeedShowInfo _lastData;
+
+	private bool _hasData;
+
 	public skillprefabpanel()
 	{
 	}
@@ -79,6 +83,8 @@ public class skillprefabpanel : MonoBehaviour
 	public void SetSkillDate(NeedShowInfo data)
 	{
 		this._check = 0;
+		this._lastData = data;
+		this._hasData = true;
 		this.isImmorSkill = data.isImSkill;
 		base.gameObject.SetActive(true);
 		this.CurSkillinfo = new baseSkillInfo();
@@ -374,14 +380,14 @@ public class skillprefabpanel : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Repaints the exp line against a requirement of 1, so it shows the player's current exp over
-	/// 1; this can also lower _check.
+	/// Refills the panel from the last shown data, so the exp line and the button follow the
+	/// player's current exp.
 	/// </summary>
 	public void Refreshqexp()
 	{
-		if (base.gameObject.activeSelf)
+		if (base.gameObject.activeSelf && this._hasData)
 		{
-			this._setNeedQEXP(1u);
+			this.SetSkillDate(this._lastData);
 		}
 	}
 }

@@ -240,14 +240,15 @@ public class SkillPanelTests : IDisposable
         Click(practice);
         Assert.Equal("技能经验不足，无法升级", Tip("PopTipMessage"));
 
-        // The popup stays open while the experience is spent elsewhere; its button still takes the click.
+        // The popup stays open while the experience is spent elsewhere; its button greys and takes no click.
         Tab(panel.QiSkillTog);
         Click(Tile(panel.qiSkillPage, "内息"));
         PlayerManager.characterInfo.qexp = 0;
         panel.SkillPrefabPanel.Refreshqexp();
         Assert.Equal("[f90808]0/1", panel.SkillPrefabPanel.NeedQEXP.text);
+        Assert.True(panel.SkillPrefabPanel.GreyupgradeBtn.activeSelf);
         Click(panel.SkillPrefabPanel.upgradeBtn);
-        Assert.Equal("修为不足，无法升级", Tip("PopTipMessage"));
+        Assert.Equal("技能经验不足，无法升级", Tip("PopTipMessage"));
 
         Tab(panel.ImSkillTog);
         Click(Tile(panel.ImSkillPage.transform, "仙力"));
