@@ -22,7 +22,7 @@ public class template_mis_line : MonoBehaviour
                 if ((int)misData["type"] == 4)
                 {
                     Variant conf = LoadConfigManager.svrMissionConfig.get_mission_conf((uint)misData["tp"], PlayerManager.characterInfo.camp);
-                    if (conf.ContainsKey("rmis"))
+                    if (conf != null && conf.ContainsKey("rmis"))
                     {
                         int rmistype = GameDataManager.rmissionData.GetRmisType((int)conf["rmis"]);
                         if (rmistype == 3)
@@ -45,7 +45,10 @@ public class template_mis_line : MonoBehaviour
             {
                 GUIManager.TaskPanel.ClearAward();
             }
-            UpdateMis();
+            if (misData != null)
+            {
+                UpdateMis();
+            }
         }
         GameManager.audioManager.PlayPeristSoundWithName("jm_ty_1", "jm_ty_1", false, true);
     }
