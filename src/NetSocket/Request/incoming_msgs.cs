@@ -748,9 +748,9 @@ namespace NetSocket.Request
 							}
 							if (buff.read_bits_available () > 1 && buff.read_bool ()) {
 								newitm.wh = new Wh ();
-								newitm.bcnt = buff.read_uint (24);	// 2<<23
-								newitm.kcnt = buff.read_uint (24);	// 2<<23
-								newitm.brk = buff.read_bool ();	//true/false
+								newitm.wh.bcnt = buff.read_uint (24);	// 2<<23
+								newitm.wh.kcnt = buff.read_uint (24);	// 2<<23
+								newitm.wh.brk = buff.read_bool ();	//true/false
 							}
 							itms.Add (newitm);
 						}

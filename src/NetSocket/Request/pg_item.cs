@@ -138,7 +138,7 @@ namespace NetSocket.Request
                             if (buff.read_bits_available() > 1 && buff.read_bool()) { eqp.veriex_cnt = buff.read_uint(3); }
                             // The bcnt, kcnt and brk values are stored on eqp itself, next to the
                             // new wh object.
-                            if (buff.read_bits_available() > 1 && buff.read_bool()) { eqp.wh = new Wh(); eqp.bcnt = buff.read_uint(24); eqp.kcnt = buff.read_uint(24); eqp.brk = buff.read_bool(); }
+                            if (buff.read_bits_available() > 1 && buff.read_bool()) { eqp.wh = new Wh(); eqp.wh.bcnt = buff.read_uint(24); eqp.wh.kcnt = buff.read_uint(24); eqp.wh.brk = buff.read_bool(); }
                             if (buff.read_bits_available() > 1 && buff.read_bool()) { eqp.addition_att = new AdditionAttInfo(); eqp.addition_att.att_id = buff.read_uint(32); eqp.addition_att.att_lvl = buff.read_uint(32); }
                             if (buff.read_bits_available() > 1 && buff.read_bool()) { eqp.fh = buff.read_uint(5); }
                             if (buff.read_bits_available() > 1 && buff.read_bool()) { eqp.aw = (int)buff.read_uint(10); }
@@ -290,7 +290,7 @@ namespace NetSocket.Request
                             if (buff.read_bits_available() > 1 && buff.read_bool()) { itm.dura = buff.read_uint(16); }
                             if (buff.read_bits_available() > 1 && buff.read_bool()) { itm.expire = buff.read_uint(32); }
                             // bcnt and kcnt are 24-bit values, from 0 to 16777215.
-                            if (buff.read_bits_available() > 1 && buff.read_bool()) { itm.wh = new Wh(); itm.bcnt = buff.read_uint(24); itm.kcnt = buff.read_uint(24);itm.brk = buff.read_bool(); }
+                            if (buff.read_bits_available() > 1 && buff.read_bool()) { itm.wh = new Wh(); itm.wh.bcnt = buff.read_uint(24); itm.wh.kcnt = buff.read_uint(24);itm.wh.brk = buff.read_bool(); }
                             info.itm.Add(itm);
                         }
                     }

@@ -167,9 +167,9 @@ namespace NetSocket.Request
 							if((buff.read_bits_available() > 1) && buff.read_bool())
 							{
 								obj1.wh = new Wh();
-								obj1.bcnt = (uint)buff.read_uint(24);
-								obj1.kcnt = (uint)buff.read_uint(24);
-								obj1.brk = buff.read_bool();
+								obj1.wh.bcnt = (uint)buff.read_uint(24);
+								obj1.wh.kcnt = (uint)buff.read_uint(24);
+								obj1.wh.brk = buff.read_bool();
 							}
 							if((buff.read_bits_available() > 1) && buff.read_bool())
 							{
