@@ -914,6 +914,7 @@ public class LoginPanel : MonoBehaviour
                     {
                         www.assetBundle.Unload(false);
                     }
+                    www.Dispose();
                     notice.SetActive(false);
                     yield break;
                 }
