@@ -187,13 +187,13 @@ public partial class MsgManager : MonoBehaviour
 
     /// <summary>
     /// Comparison for sorting CharInfo values, with the larger last value first. For last values
-    /// 100 and 200, cig(a100, b200) returns 200.CompareTo(100), which is positive, so b200 sorts
+    /// 100 and 200, CompareByLastPlayed(a100, b200) returns 200.CompareTo(100), which is positive, so b200 sorts
     /// before a100.
     /// </summary>
-    private static int cig(CharInfo small, CharInfo big)
+    private static int CompareByLastPlayed(CharInfo small, CharInfo big)
     {
-        // When cia is set, it decides the order and the built-in comparison is not used.
-        if (cia != null) return cia(small, big);
+        // When compareByLastPlayedHook is set, it decides the order and the built-in comparison is not used.
+        if (compareByLastPlayedHook != null) return compareByLastPlayedHook(small, big);
         // The arguments are swapped relative to an ascending sort, which is what makes the order
         // descending. Equal last values return 0, so their relative order depends on the sort
         // algorithm.
@@ -201,39 +201,39 @@ public partial class MsgManager : MonoBehaviour
     }
 
     // 重新尝试连接 
-    private static void cih()
+    private static void Reconnect()
     {
-        // When cib is set, it runs instead of the reconnect.
-        if (cib != null) { cib(); return; }
+        // When reconnectHook is set, it runs instead of the reconnect.
+        if (reconnectHook != null) { reconnectHook(); return; }
         NetworkManager.ClientHandle.RemaxConnect();
     }
 
     /// <summary>
-    /// This does the same reconnect as cih, but it is overridden through its own delegate, cic.
+    /// This does the same reconnect as Reconnect, but it is overridden through its own delegate, retryConnectHook.
     /// Replacing one of them leaves the other unchanged.
     /// </summary>
-    private static void cii()
+    private static void RetryConnect()
     {
-        if (cic != null) { cic(); return; }
+        if (retryConnectHook != null) { retryConnectHook(); return; }
         NetworkManager.ClientHandle.RemaxConnect();
     }
 
     /// <summary>
-    /// Shows the bag panel. When cie is set, it runs instead.
+    /// Shows the bag panel. When showBagHook is set, it runs instead.
     /// </summary>
-    private static void cij()
+    private static void ShowBag()
     {
-        if (cie != null) { cie();return; }
+        if (showBagHook != null) { showBagHook();return; }
         GUIManager.BagPanel.ShowPad(true, 2);
     }
     
     /// <summary>
     /// 解锁
     /// </summary>
-    private void cik()
+    private void Unlock()
     {
-        // When cif is set, it receives this instance and runs instead of OnClickUnLock.
-        if (cif != null) { cif(this);return; }
+        // When unlockHook is set, it receives this instance and runs instead of OnClickUnLock.
+        if (unlockHook != null) { unlockHook(this);return; }
         OnClickUnLock();
     }
     

@@ -13,11 +13,11 @@ using XLua;
 /// </summary>
 public partial class MsgManager
 {
-    private static __Gen_Hotfix_Delegate142 cia;
-    private static __Gen_Hotfix_Delegate81 cib;
-    private static __Gen_Hotfix_Delegate81 cic;
-    private static __Gen_Hotfix_Delegate81 cie;
-    private static __Gen_Hotfix_Delegate0 cif;
+    private static __Gen_Hotfix_Delegate142 compareByLastPlayedHook;
+    private static __Gen_Hotfix_Delegate81 reconnectHook;
+    private static __Gen_Hotfix_Delegate81 retryConnectHook;
+    private static __Gen_Hotfix_Delegate81 showBagHook;
+    private static __Gen_Hotfix_Delegate0 unlockHook;
     readonly Dictionary<Type, Delegate> listeners = new Dictionary<Type, Delegate>();
     /// <summary>The player's own object id in the world, as the world entry told it.</summary>
     uint selfIid;
@@ -346,32 +346,32 @@ public partial class MsgManager
     static void Callback0()
     {
         if (__Hitfix0_Callback0 != null) { __Hitfix0_Callback0(); return; }
-        cih();
+        Reconnect();
     }
 
     static void Callback1()
     {
         if (__Hitfix0_Callback1 != null) { __Hitfix0_Callback1(); return; }
-        cii();
+        RetryConnect();
     }
 
     static void Callback2()
     {
         if (__Hitfix0_Callback2 != null) { __Hitfix0_Callback2(); return; }
-        cij();
+        ShowBag();
     }
 
     void InstanceCallback()
     {
         if (__Hitfix0_InstanceCallback != null) { __Hitfix0_InstanceCallback(this); return; }
-        cik();
+        Unlock();
     }
 
     /// <summary>The order of the character list: the last played first.</summary>
     static int CompareCharInfo(CharInfo a, CharInfo b)
     {
         if (__Hitfix0_CompareCharInfo != null) return __Hitfix0_CompareCharInfo(a, b);
-        return cig(a, b);
+        return CompareByLastPlayed(a, b);
     }
 
     void WhenLogin(s2c_ret_login msg)
