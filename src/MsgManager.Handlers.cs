@@ -6,7 +6,7 @@ using UnityEngine;
 using XLua;
 
 /// <summary>
-/// The message hub's third part: it listens for the server's replies (Awake), takes them from the
+/// The message hub's handlers: it listens for the server's replies (Awake), takes them from the
 /// network client each frame (Update) and hands each to the handlers listening for its type; each
 /// handler passes its message to the panel or data that has it. Every method runs its hot-fix hook
 /// instead of its body when one is set.
