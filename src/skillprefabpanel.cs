@@ -50,8 +50,6 @@ public class skillprefabpanel : MonoBehaviour
 
 	private NeedShowInfo _lastData;
 
-	private bool _hasData;
-
 	public skillprefabpanel()
 	{
 	}
@@ -84,7 +82,6 @@ public class skillprefabpanel : MonoBehaviour
 	{
 		this._check = 0;
 		this._lastData = data;
-		this._hasData = true;
 		this.isImmorSkill = data.isImSkill;
 		base.gameObject.SetActive(true);
 		this.CurSkillinfo = new baseSkillInfo();
@@ -385,7 +382,7 @@ public class skillprefabpanel : MonoBehaviour
 	/// </summary>
 	public void Refreshqexp()
 	{
-		if (base.gameObject.activeSelf && this._hasData)
+		if (base.gameObject.activeSelf && this._lastData != null)
 		{
 			this.SetSkillDate(this._lastData);
 		}
