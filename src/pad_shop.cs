@@ -858,7 +858,7 @@ public class pad_shop
 
 	/// <summary>
 	/// List overload used for server market items. Unlike the Variant overload, only the conf's
-	/// attchk is consulted, and items without a conf are dropped.
+	/// attchk is consulted (a conf without one passes), and items without a conf are dropped.
 	/// </summary>
 	private List<ShopItmsInfo> getCarrItem(List<ShopItmsInfo> items)
 	{
@@ -883,7 +883,7 @@ public class pad_shop
 			if (item_conf != null && item_conf.ContainsKey("conf") && item_conf["conf"] != null)
 			{
 				Variant variant = item_conf["conf"];
-				List<Variant> arr = variant["attchk"]._arr;
+				List<Variant> arr = variant.ContainsKey("attchk") ? variant["attchk"]._arr : null;
 				if (arr != null && !LoadConfigManager.svrItemConfig.CheckItmAttNew(PlayerManager.characterInfo, arr))
 				{
 					flag = false;

@@ -307,13 +307,13 @@ public class ShopTests
     public void TheMarketListIsFilteredByItsTimeWindowSortedDiscountedAndSplitIntoHotAndBoundLists()
     {
         Play.Start();
-        // 3002's sale window is open, 3003's is over; 3004 needs level 50, 3010 has no config;
-        // 3007 and 3008 are on the bought-out lists (bfdbmktbuy, hfdbmktbuy).
+        // 3002's sale window is open, 3003's is over; 3004 needs level 50, 3010 has no config,
+        // 8001's config has no checks; 3007 and 3008 are on the bought-out lists (bfdbmktbuy, hfdbmktbuy).
         PlayerManager.characterInfo.level = 10;
         uint now = (uint)(Connection.cur_server_tm / 1000);
-        var f = new List<object> { 8, 8 };
+        var f = new List<object> { 9, 8 };
         foreach (var (id, yb, stm) in new[] { (3001u, 100u, 0u), (3002u, 120u, now - 60), (3003u, 150u, now - 700), (3005u, 20u, 0u),
-            (3007u, 90u, 0u), (3008u, 90u, 0u), (3004u, 90u, 0u), (3010u, 90u, 0u) })
+            (3007u, 90u, 0u), (3008u, 90u, 0u), (3004u, 90u, 0u), (3010u, 90u, 0u), (8001u, 30u, 0u) })
             f.AddRange(new object[] { id, 32, id, 32, yb, 32, stm, 32, 600, 32 });
         f.AddRange(new object[] { true, 800, 16 });
         pad_shop shop = GameDataManager.shopData;
@@ -322,7 +322,7 @@ public class ShopTests
             server.Push<s2c_get_dbmkt_itm_res>(f.ToArray());
             Assert.True(EngineLoop.RunUntil(() => shop.GetDiscnt() == 8, 5f));
         }
-        Assert.Equal(new[] { (3002u, 120u, 0u), (3001u, 100u, 0u), (3005u, 20u, 0u) }, Items(shop, "_curShowDbmktItems"));
+        Assert.Equal(new[] { (3002u, 120u, 0u), (3001u, 100u, 0u), (8001u, 30u, 0u), (3005u, 20u, 0u) }, Items(shop, "_curShowDbmktItems"));
 
         // The hot list takes 3002 as the market sells it; a reset-level-1 character is not sold 3006.
         PlayerManager.characterInfo.resetlvl = 1;
