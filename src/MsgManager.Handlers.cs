@@ -552,6 +552,7 @@ public partial class MsgManager
         role.pet_breeder_lvl = msg.pet_breeder_lvl;
         role.eqp_talent_total_lvl = msg.eqp_talent_total_lvl;
         role.eqp_fh_total_lvl = msg.eqp_fh_total_lvl;
+        role.eqp_grdlvl_total_lvl = msg.eqp_grdlvl_total_lvl;
         role.eqp_suit_total_lvl = msg.eqp_suit_total_lvl;
         role.autofinlvl = msg.autofinlvl;
         PlayerManager.bagPacks.EquipmentPackIndexs.Clear();

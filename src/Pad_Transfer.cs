@@ -312,7 +312,7 @@ public class Pad_Transfer : PadBase
         }
         else if (str == "eqp_grdlvl_total_lvl")
         {
-            return (int)self.eqp_talent_total_lvl;
+            return self.eqp_grdlvl_total_lvl;
         }
         else if (str == "eqp_talent_total_lvl")
         {

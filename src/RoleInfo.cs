@@ -22,6 +22,7 @@ public class RoleInfo
     public uint pet_breeder_lvl;
     public uint eqp_talent_total_lvl;
     public uint eqp_fh_total_lvl;
+    public int eqp_grdlvl_total_lvl;
     public int eqp_suit_total_lvl;
     public uint autofinlvl;
     /// <summary>The equipment worn, as the bag keeps it (UpdateEqp refreshes it).</summary>

@@ -167,6 +167,28 @@ public class AdvancementTests
             Assert.True(EngineLoop.RunUntil(() => role.carrlvl == 1, 5f));
             Assert.Equal("二转  剑侠", pad.TransferTitle.text);
         }
+
+        // Stage 14 (asked with the immortal flag) is done by attribute checks: the equipment
+        // grade total meets its own check, whatever the talent total is.
+        Variant stages = pad.TransferItem["item"], carrlvls = LoadConfigManager.svrGeneralConfig.GetCarrlvl(1)["carrlvl"];
+        var withTop = new Variant();
+        for (int i = 1; i <= 14; i++) withTop[i.ToString()] = stages[i.ToString()] ?? stages["1"];
+        withTop["14"] = Variant.FromJson("{\"step\": [{\"attchk\": [{\"name\": \"eqp_grdlvl_total_lvl\", \"min\": 10}]}], \"bkids\": \"201\", \"skillid\": \"301\"}");
+        carrlvls["13"] = carrlvls["14"] = carrlvls["1"];
+        pad.TransferItem["item"] = withTop;
+        try
+        {
+            (role.carrlvl, role.eqp_talent_total_lvl, role.eqp_grdlvl_total_lvl, pad.Isimmorta) = (13, 0u, 10, true);
+            pad.ClosePad();
+            pad.ShowPad(true);
+            Assert.Equal((true, ""), (pad.isFirstFinish.gameObject.activeSelf, pad.FirstTaskArray[0].text));
+        }
+        finally
+        {
+            pad.TransferItem["item"] = stages;
+            carrlvls.Remove("13");
+            carrlvls.Remove("14");
+        }
     }
 
     [Fact]
