@@ -51,7 +51,7 @@ public class DebugTrace : MonoBehaviour {
         }
         Debug.Log(str);
         //写入文件
-        FileStream fs = new FileStream("D:\\A.txt", FileMode.Append);
+        FileStream fs = new FileStream(Application.persistentDataPath + "/A.txt", FileMode.Append);
         StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default);
         sw.Write(str);
         sw.Close();

@@ -108,5 +108,9 @@ public class UtilityTests
         Assert.Equal("plain", DebugTrace.Printf("plain", "x"));
         DebugTrace.add(DebugTrace.DTT_SYS, "logged");
         DebugTrace.Log("logged");
+        // The data log is appended to a file in the writable data folder.
+        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-tests", Path.GetRandomFileName());
+        DebugTrace.LogData(new Dictionary<string, object> { { "login", null } });
+        Assert.Contains("{cmd:login", File.ReadAllText(Path.Combine(Application.persistentDataPath, "A.txt")));
     }
 }
