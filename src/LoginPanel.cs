@@ -817,10 +817,12 @@ public class LoginPanel : MonoBehaviour
 			}
 		}
 
+#if UNITY_EDITOR
 		if (Input.GetKeyDown(KeyCode.A))
 		{
 			PlatformSdkManager.Instance.OnLoginSuccess("asdasd");
 		}
+#endif
 	}
 
     /// <summary>
